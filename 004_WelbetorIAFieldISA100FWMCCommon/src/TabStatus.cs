@@ -1,0 +1,12 @@
+namespace Welbetor.IA.Field.ISA100.FWMC.Common
+{
+    /// <summary>
+    /// The values rise with severity, so a larger number means a worse state.
+    /// </summary>
+    public enum TabStatus : byte
+    {
+        Normal = 0,
+        Warning = 1,
+        Bad = 2,
+    }
+}
