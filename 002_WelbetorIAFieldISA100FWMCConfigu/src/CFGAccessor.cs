@@ -374,6 +374,122 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             return ret;
         }
 
+        /// <summary>
+        /// Reads the whole configuration from the gateway (entity set, input registers,
+        /// concentrator objects, dispersion and CF objects, shared entities) and maps it into data.
+        /// Returns 906 when the gateway holds no configuration yet; data then carries what the
+        /// empty records give.
+        /// </summary>
+        public int UploadConfig(ref LocalData data)
+        {
+            Logger.Putlog(string.Format("Invoke operation: {0}", System.Reflection.MethodBase.GetCurrentMethod()), LogLevel.Info);
+            byte[] readCodes = { (byte)OperationCodeRead.ROCR_CFG_ENTITY_SET_DATA, (byte)OperationCodeRead.ROCR_INPUT_REG_DATA,
+                                 (byte)OperationCodeRead.ROCR_CONCENTRATOR_OBJECTS, (byte)OperationCodeRead.ROCR_DISPERSION_AND_CF_OBJECTS,
+                                 (byte)OperationCodeRead.ROCN_SHARE_ENTITY_DATA };
+            int ret = 0;
+            foreach (byte opCode in readCodes)
+            {
+                ret = SendRecvDataToYFGW410((byte)OperationType.OT_READ, opCode);
+                if (ret != 0)
+                {
+                    return ret;
+                }
+            }
+            CFGDataMapper.DBdataToLocalData((CfgDownUploadEntitySet)ulCfgEntitySet, (CfgDownUploadInputReg)ulInputReg,
+                                            (CfgDownUploadConcentratorObjects)ulConcenObj, (CfgDownUploadDispersionAndCFObjects)ulDisAndCFObj,
+                                            (CfgDownUploadMonShareEntities)ulShareEntities, ref data);
+            if (((CfgDownUploadMonShareEntities)ulShareEntities).config.headUsedRecordMax == 0)
+            {
+                return 906;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Maps data into the download records, records which entities differ from the uploaded
+        /// ones (in the entity series the gateway does not run now), writes all records and sends
+        /// the apply command for the given subnets and devices. On success the written records
+        /// become the uploaded ones the next download is compared with.
+        /// </summary>
+        public int DownloadConfig(ref LocalData data, List<ushort> downloadSubnetList, List<string> downloadDevList,
+                                  List<string> deletedBBRList, List<string> deletedDevList, List<ushort> changedSubentList)
+        {
+            Logger.Putlog(string.Format("Invoke operation: {0}", System.Reflection.MethodBase.GetCurrentMethod()), LogLevel.Info);
+            int ret = CFGReadGeneralInfo();
+            if (ret != 0)
+            {
+                return ret;
+            }
+            bool active = ((CFGReadGeneralInfo)ulCfgReadGeneralInfo).byEntitySeries == 0;
+            this.newerConfig = active;
+
+            CfgDownUploadEntitySet upEntitySet = (CfgDownUploadEntitySet)ulCfgEntitySet;
+            CfgDownUploadInputReg upInputReg = (CfgDownUploadInputReg)ulInputReg;
+            CfgDownUploadConcentratorObjects upConcenObj = (CfgDownUploadConcentratorObjects)ulConcenObj;
+            CfgDownUploadDispersionAndCFObjects upDisAndCFObj = (CfgDownUploadDispersionAndCFObjects)ulDisAndCFObj;
+            CfgDownUploadMonShareEntities upShareEntities = (CfgDownUploadMonShareEntities)ulShareEntities;
+            CFGDataMapper.LocalDataMapToDBData(ref data, upEntitySet, ref dlCfgEntitySet, upInputReg, ref dlInputRegister,
+                                               upConcenObj, ref dlConcenObj, upDisAndCFObj, ref dlDisAndCFObj,
+                                               upShareEntities, ref dlShareEntities);
+            this.changedEntityIndex.Clear();
+            CFGDataMapper.RecordChangedEntityIndex(upEntitySet, dlCfgEntitySet, upInputReg, dlInputRegister, upConcenObj, dlConcenObj,
+                                                   upDisAndCFObj, dlDisAndCFObj, upShareEntities, dlShareEntities,
+                                                   active, imageEntityChanged, ref changedEntityIndex);
+
+            byte[] writeCodes = { (byte)OperationCodeWrite.WOCW_CFG_ENTITY_SET_DATA, (byte)OperationCodeWrite.WOCW_INPUT_REG_DATA,
+                                  (byte)OperationCodeWrite.WOCN_CONCENTRATOR_OBJECTS, (byte)OperationCodeWrite.WOCW_DISPERSION_AND_CF_OBJECTS,
+                                  (byte)OperationCodeWrite.WOCN_SHARE_ENTITY_DATA };
+            foreach (byte opCode in writeCodes)
+            {
+                ret = SendRecvDataToYFGW410((byte)OperationType.OT_WRITE, opCode);
+                if (ret != 0)
+                {
+                    return ret;
+                }
+            }
+            ret = CMDApplyCofig(downloadSubnetList, downloadDevList, deletedBBRList, deletedDevList, changedSubentList, data);
+            if (ret == 0)
+            {
+                ulCfgEntitySet = CommonFileIO.ObjDeepCopy(dlCfgEntitySet);
+                ulInputReg = CommonFileIO.ObjDeepCopy(dlInputRegister);
+                ulConcenObj = CommonFileIO.ObjDeepCopy(dlConcenObj);
+                ulDisAndCFObj = CommonFileIO.ObjDeepCopy(dlDisAndCFObj);
+                ulShareEntities = CommonFileIO.ObjDeepCopy(dlShareEntities);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Reads the stage the gateway has reached applying a download (0xff: failed).
+        /// </summary>
+        public int GetStageNumberFromDB(ref byte stage)
+        {
+            int ret = SendRecvDataToYFGW410((byte)OperationType.OT_READ, (byte)OperationCodeRead.ROCR_CFG_APPLY_STATUS);
+            if (ret == 0)
+            {
+                stage = ((CfgUpStageNumber)ulCfgApplyStage).stageNumber;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Reads the result flags of an applied download.
+        /// </summary>
+        public int CFGReadStageResult(ref ulong stageResult)
+        {
+            Logger.Putlog(string.Format("Invoke operation: {0}", System.Reflection.MethodBase.GetCurrentMethod()), LogLevel.Info);
+            int ret = msgProcessor.SendRecvPayloadToYFGW410(
+                (Byte)OperationType.OT_READ,
+                (Byte)OperationCodeRead.CFGReadStageResults,
+                null,
+                ref this.ulCfgReadReserved2);
+            if (ret == 0)
+            {
+                stageResult = ((CFGReadReserved2Struct)ulCfgReadReserved2).ul64Data;
+            }
+            return ret;
+        }
+
         private int CFGReadGeneralInfo()
         {
             Logger.Putlog(string.Format("Invoke operation: {0}", System.Reflection.MethodBase.GetCurrentMethod()), LogLevel.Info);

@@ -17,6 +17,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// </summary>
         private static List<msgDef> msgList;
 
+        /// <summary>
+        /// ファイルインポート失敗
+        /// </summary>
+        public const int ERR_801_FILE_IMPORT_NG = 801;
+
         #endregion
 
         #region エラーハンドルのSTATIC関数

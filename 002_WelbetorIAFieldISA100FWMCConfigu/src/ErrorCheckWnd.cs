@@ -514,12 +514,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             }
             // CheckOnline is called twice, once for the primary with 736 and once for the
             // secondary with 737. Either one failing fails the item.
-            if (allowCheck==true && ErrorCheckFunc.CheckOnline(singleItemMsgList, currentData, 736, MNTPriSecStatus.Primary) == false)
+            if (allowCheck==true && ErrorCheckFunc.CheckOnline(singleItemMsgList, currentData, 736, MNTPriSecStatus.PRIMARY) == false)
             {
                 checkRet = false;
                 SetTitleType(ref titleType, ErrcheckMsgTile.Fail);
             }
-            if (allowCheck == true && ErrorCheckFunc.CheckOnline(singleItemMsgList, currentData, 737, MNTPriSecStatus.Seconday) == false)
+            if (allowCheck == true && ErrorCheckFunc.CheckOnline(singleItemMsgList, currentData, 737, MNTPriSecStatus.SECONDARY) == false)
             {
                 checkRet = false;
                 SetTitleType(ref titleType, ErrcheckMsgTile.Fail);
