@@ -462,8 +462,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         #region Map To OperationMode Setting
         private static void DBdataMapToOperationModeSetting(Entity_F_ENT_CONFIG_n entConfig, ref LocalData data)
         {
-            // The mode is always ADVANCED whatever the record holds.
-            data.OperationMode.ModeTypeFlag = OperationModeTypes.ADVANCED;
+            data.OperationMode.ModeTypeFlag = (OperationModeTypes)entConfig.operationMode;
         }
         #endregion Map To OperationMode Setting
 

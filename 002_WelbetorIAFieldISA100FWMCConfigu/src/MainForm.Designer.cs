@@ -105,7 +105,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator {
             this.UCPageResourcesSetting = new Welbetor.IA.Field.ISA100.FWMC.Configurator.ResourcesSetting();
             this.UCPageModBusConfigurationSetting = new Welbetor.IA.Field.ISA100.FWMC.Configurator.ModBusConfigurationSetting();
             this.UCPageSamplingConfigurationSetting = new Welbetor.IA.Field.ISA100.FWMC.Configurator.SamplingConfigurationSetting();
-            this.UCPageAlertConfigurationSetting = new Welbetor.IA.Field.ISA100.FWMC.Configurator.AlertConfigurationSetting();
+            this.UCPageAlertConfigurationSetting = new Welbetor.IA.Field.ISA100.FWMC.Configurator.AlertConfigurationSetting_new();
             this.UCPageGraphicEditorSetting = new Welbetor.IA.Field.ISA100.FWMC.Configurator.GraphicEditorSetting();
             this.UCPageISANetworkSetting = new Welbetor.IA.Field.ISA100.FWMC.Configurator.ISANetworkSetting();
             this.MainMenu.SuspendLayout();
@@ -800,7 +800,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator {
         private HoppingPatternSetting UCPageHoppingPattrenSetting;
         private ISANetworkSetting UCPageISANetworkSetting;
         private GraphicEditorSetting UCPageGraphicEditorSetting;
-        private AlertConfigurationSetting UCPageAlertConfigurationSetting;
+        private AlertConfigurationSetting_new UCPageAlertConfigurationSetting;
         private SamplingConfigurationSetting UCPageSamplingConfigurationSetting;
         private ModBusConfigurationSetting UCPageModBusConfigurationSetting;
        
