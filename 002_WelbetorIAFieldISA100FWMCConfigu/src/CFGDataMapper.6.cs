@@ -15,7 +15,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         *	@param		cfFileID(in), cfdID index;
         *	@return		none
         */
-        static private void CopyCfFileRecord(Common.cfFiles cfFile, ref Common.Entity_F_ENT_CF_FILES_n entCfFile, int cfFileID)
+        static private void CopyCfFileRecord(Common.cfFiles cfFile, ref Entity_F_ENT_CF_FILES_n entCfFile, int cfFileID)
         {
             Logger.Putlog(String.Format("==Download CF File, CFID {0}, Dev {1}, Vendor/Model {2}/{3} ",
                                           cfFileID,
@@ -44,7 +44,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         *	@return		none
         */
         static private void CopyCFFileObjectRecord(cfObjsForDB cfFileObject,
-                                                    ref Common.Entity_F_ENT_CF_OBJECTS_n entCfObj,
+                                                    ref Entity_F_ENT_CF_OBJECTS_n entCfObj,
                                                     int cfObjID, int cfFileID)
         {
             Logger.Putlog(String.Format("==Download CF Object, CFID {0}, ObjID {1}, blockDesp{2}, Tsap/ObjID/Type/AttrID/AttrIndex {3}/{4}/{5}/{6}/{7} ",
@@ -79,8 +79,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         *	@return		none
         */
         static private void CopyConcentratorRecord(SamplingConfigurationSettingData.SettingObjectData settingObjData,
-                                                   Common.Entity_F_ENT_DEVICE_n entDev,
-                                                   Common.Entity_F_ENT_CF_FILES_n entCFFile,
+                                                   Entity_F_ENT_DEVICE_n entDev,
+                                                   Entity_F_ENT_CF_FILES_n entCFFile,
                                                    Entity_F_ENT_CF_OBJECTS_n entCfObj,
                                                    int cfObjID,
                                                    ref Entity_F_ENT_CONCENTRATOR_OBJECTS_n entConcenObj,
@@ -179,8 +179,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         *	@return		none
         */
         static private void CopyDispersionRecord(SamplingConfigurationSettingData.SettingObjectData settingObjData,
-                                                 Common.Entity_F_ENT_DEVICE_n entDev,
-                                                 Common.Entity_F_ENT_CF_FILES_n entCFFile,
+                                                 Entity_F_ENT_DEVICE_n entDev,
+                                                 Entity_F_ENT_CF_FILES_n entCFFile,
                                                  Entity_F_ENT_CF_OBJECTS_n entCfObj,
                                                  int cfObjID,
                                                  ref Entity_F_ENT_DISPERSION_OBJECTS_n entDisperObj,
@@ -284,15 +284,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         *  @return void
         */
         static private void SamplingConfigurationMapToDBdata(ref LocalData data,
-                                                                Common.Entity_F_ENT_DEVICE_n entDev,
-                                                                Common.Entity_F_ENT_CF_FILES_n uploadEntCfFile,
-                                                                ref Common.Entity_F_ENT_CF_FILES_n entCfFile,
-                                                                Common.Entity_F_ENT_CF_OBJECTS_n uploadEntCfObj,
-                                                                ref Common.Entity_F_ENT_CF_OBJECTS_n entCfObj,
-                                                                Common.Entity_F_ENT_CONCENTRATOR_OBJECTS_n uploadEntConcenObj,
-                                                                ref Common.Entity_F_ENT_CONCENTRATOR_OBJECTS_n entConcenObj,
-                                                                Common.Entity_F_ENT_DISPERSION_OBJECTS_n uploadEntDisperObj,
-                                                                ref Common.Entity_F_ENT_DISPERSION_OBJECTS_n entDisperObj)
+                                                                Entity_F_ENT_DEVICE_n entDev,
+                                                                Entity_F_ENT_CF_FILES_n uploadEntCfFile,
+                                                                ref Entity_F_ENT_CF_FILES_n entCfFile,
+                                                                Entity_F_ENT_CF_OBJECTS_n uploadEntCfObj,
+                                                                ref Entity_F_ENT_CF_OBJECTS_n entCfObj,
+                                                                Entity_F_ENT_CONCENTRATOR_OBJECTS_n uploadEntConcenObj,
+                                                                ref Entity_F_ENT_CONCENTRATOR_OBJECTS_n entConcenObj,
+                                                                Entity_F_ENT_DISPERSION_OBJECTS_n uploadEntDisperObj,
+                                                                ref Entity_F_ENT_DISPERSION_OBJECTS_n entDisperObj)
         {
 
             // ObjDeepCopy avoids unexpected errors from careless copying between instances
@@ -301,20 +301,20 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 // The deep copy gives the new entity its own record arrays, so edits below leave
                 // the uploaded entity unchanged. When an uploaded array is null, the entity passed
                 // in by the caller is used as it stands.
-                entCfFile = (Common.Entity_F_ENT_CF_FILES_n)Common.CommonFileIO.ObjDeepCopy(uploadEntCfFile);// it is just a copying instances.
+                entCfFile = (Entity_F_ENT_CF_FILES_n)CommonFileIO.ObjDeepCopy(uploadEntCfFile);// it is just a copying instances.
             }
 
             if (uploadEntCfObj.cfObjects != null) // valid 
             {
-                entCfObj = (Common.Entity_F_ENT_CF_OBJECTS_n)Common.CommonFileIO.ObjDeepCopy(uploadEntCfObj);// it is just a copying instances.
+                entCfObj = (Entity_F_ENT_CF_OBJECTS_n)CommonFileIO.ObjDeepCopy(uploadEntCfObj);// it is just a copying instances.
             }
             if (uploadEntConcenObj.concentratorInfos != null)
             {
-                entConcenObj = (Entity_F_ENT_CONCENTRATOR_OBJECTS_n)Common.CommonFileIO.ObjDeepCopy(uploadEntConcenObj);// it is just a copying instances.
+                entConcenObj = (Entity_F_ENT_CONCENTRATOR_OBJECTS_n)CommonFileIO.ObjDeepCopy(uploadEntConcenObj);// it is just a copying instances.
             }
             if (uploadEntDisperObj.dispersionInfos != null)
             {
-                entDisperObj = (Entity_F_ENT_DISPERSION_OBJECTS_n)Common.CommonFileIO.ObjDeepCopy(uploadEntDisperObj);// it is just a copying instances.
+                entDisperObj = (Entity_F_ENT_DISPERSION_OBJECTS_n)CommonFileIO.ObjDeepCopy(uploadEntDisperObj);// it is just a copying instances.
             }
 
             // CF File
@@ -336,16 +336,16 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /**
         *	@brief		Update CF file entity
         *	@param		LocalData,IN
-        *	@param		Common.Entity_F_ENT_DEVICE,entDEv,IN,
+        *	@param		Entity_F_ENT_DEVICE,entDEv,IN,
         *               ntering as the refference, this is entity of device in the server DB.
-        *	@param		Common.Entity_F_ENT_CF_FILES,entCfFile,INOUT
+        *	@param		Entity_F_ENT_CF_FILES,entCfFile,INOUT
         *           in: the newly created entity to be updated with the latest content.
         *           out: the newly  appended entity to be updated with the latest content
         *	@return		none
         */
         static private void FillInCFEntity(ref LocalData data,
-                                            Common.Entity_F_ENT_DEVICE_n entDev,
-                                            ref Common.Entity_F_ENT_CF_FILES_n entCfFile)
+                                            Entity_F_ENT_DEVICE_n entDev,
+                                            ref Entity_F_ENT_CF_FILES_n entCfFile)
         {
             // Copy Data to entity
             for (int i = 0; i < entCfFile.head.headUsedRecordMax; i++)
@@ -427,18 +427,18 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         *	@brief		Update CF Object entity
         *               Reset object infor that are not saved in the current file.
         *	@param		LocalData,IN
-        *	@param		Common.Entity_F_ENT_DEVICE,entDev,IN,
+        *	@param		Entity_F_ENT_DEVICE,entDev,IN,
         *               nmtering as the refference, this is entity of device in the server DB.
-        *	@param		Common.Entity_F_ENT_CF_FILES,entCfFile,IN,reference only
-        *	@param		Common.Entity_F_ENT_CF_OBJECTS,entCfObj,INOUT
+        *	@param		Entity_F_ENT_CF_FILES,entCfFile,IN,reference only
+        *	@param		Entity_F_ENT_CF_OBJECTS,entCfObj,INOUT
         *           in: the newly created entity to be updated with the latest content.
         *           out: the newly  appended entity to be updated with the latest content
         *	@return		none
         */
         static private void FillInCFObjEntity(ref LocalData data,
-                                               Common.Entity_F_ENT_DEVICE_n entDev,
-                                               ref Common.Entity_F_ENT_CF_FILES_n entCfFile,
-                                               ref Common.Entity_F_ENT_CF_OBJECTS_n entCfObj)
+                                               Entity_F_ENT_DEVICE_n entDev,
+                                               ref Entity_F_ENT_CF_FILES_n entCfFile,
+                                               ref Entity_F_ENT_CF_OBJECTS_n entCfObj)
         {
             byte[] strVendor = new byte[17];
             byte[] strModel = new byte[17];
@@ -555,19 +555,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         *               1. Based on settingData, saving value to DB, copy to the entity
         *               2. Calculate nums of concenter objs
         *	@param		LocalData,IN
-        *	@param		Common.Entity_F_ENT_DEVICE,entDev,IN,referece only
-        *	@param		Common.Entity_F_ENT_CF_FILES,entCfFile,IN,reference only, use cfFile instance ID for binding in the object.
-        *	@param		Common.Entity_F_ENT_CF_OBJECTS,entCfObj,IN, referece only, use cfObject instance ID for binding in the concentrator object.
-        *	@param		Common.Entity_F_ENT_CONCENTRATOR_OBJECTS,entConcenObj INOUT
+        *	@param		Entity_F_ENT_DEVICE,entDev,IN,referece only
+        *	@param		Entity_F_ENT_CF_FILES,entCfFile,IN,reference only, use cfFile instance ID for binding in the object.
+        *	@param		Entity_F_ENT_CF_OBJECTS,entCfObj,IN, referece only, use cfObject instance ID for binding in the concentrator object.
+        *	@param		Entity_F_ENT_CONCENTRATOR_OBJECTS,entConcenObj INOUT
         *           in: the newly created entity to be updated with the latest content.
         *           out: the newly  appended entity to be updated with the latest content
         *	@return		none
         */
         static private void FillInConcentratorEntity(ref LocalData data,
-                                                      Common.Entity_F_ENT_DEVICE_n entDev,
-                                                      ref Common.Entity_F_ENT_CF_FILES_n entCfFile,
-                                                      ref Common.Entity_F_ENT_CF_OBJECTS_n entCfObj,
-                                                      ref Common.Entity_F_ENT_CONCENTRATOR_OBJECTS_n entConcenObj,
+                                                      Entity_F_ENT_DEVICE_n entDev,
+                                                      ref Entity_F_ENT_CF_FILES_n entCfFile,
+                                                      ref Entity_F_ENT_CF_OBJECTS_n entCfObj,
+                                                      ref Entity_F_ENT_CONCENTRATOR_OBJECTS_n entConcenObj,
                                                       ref ushort tempDisperCount)
         {
             // Copy Data to entity
@@ -691,8 +691,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// vendor and model bytes are checked against the file. The attribute ID is not compared,
         /// so several attribute records of one object can all match.
         /// </summary>
-        static private bool objCompare(Common.Entity_F_ENT_CF_FILES_n.CFInfo cf,
-                                        Common.Entity_F_ENT_CF_OBJECTS_n.CfObject obj,
+        static private bool objCompare(Entity_F_ENT_CF_FILES_n.CFInfo cf,
+                                        Entity_F_ENT_CF_OBJECTS_n.CfObject obj,
                                         SamplingConfigurationSettingData.SettingObjectData objData)
         {
             byte[] strVendor = new byte[17];

@@ -44,15 +44,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
             string path;
             // Under ClickOnce deployment the file is read from the root of C:. Otherwise it is
-            // read by relative path from the working directory. If no file exists, the embedded
-            // resource copy is used.
+            // read from the folder of the exe. If no file exists, the embedded resource copy is
+            // used.
             if (ApplicationDeployment.IsNetworkDeployed)
             {
                 string tfolder = Path.Combine("c:\\", "CFGLanguageText.xml");
                 path = tfolder;
             }
             else
-            { path = "CFGLanguageText.xml"; }
+            { path = Path.Combine(System.Windows.Forms.Application.StartupPath, "CFGLanguageText.xml"); }
             if (File.Exists(path))
             {
                 this.languageText = (LanguageTextData)CommonFileIO.ImportValueFromXML(this.languageText.GetType(), path);

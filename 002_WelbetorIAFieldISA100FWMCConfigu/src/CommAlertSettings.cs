@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Welbetor.IA.Field.ISA100.FWMC.Core.Config;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 {
@@ -167,7 +166,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         private void textBoxPER_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Marking the key as handled drops it, so the character never reaches the text box.
-            if (!Common.InputCheckFunc.AlertPERCheck(sender,e))
+            if (!InputCheckFunc.AlertPERCheck(sender,e))
             {
                 e.Handled = true;
             }
@@ -175,7 +174,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void textBoxRSSI_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Common.InputCheckFunc.AlertRSSICheck(sender, e))
+            if (!InputCheckFunc.AlertRSSICheck(sender, e))
             {
                 e.Handled = true;
             }
@@ -183,7 +182,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void textBoxPubLoss_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Common.InputCheckFunc.PublicationLossCheck(sender, e))
+            if (!InputCheckFunc.PublicationLossCheck(sender, e))
             {
                 e.Handled = true;
             }
@@ -191,7 +190,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void textBoxInterval_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Common.InputCheckFunc.IntervalCheck(sender, e))
+            if (!InputCheckFunc.IntervalCheck(sender, e))
             {
                 e.Handled = true;
             }
@@ -199,7 +198,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void textBoxLatency_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Common.InputCheckFunc.LatencyCheck(sender, e))
+            if (!InputCheckFunc.LatencyCheck(sender, e))
             {
                 e.Handled = true;
             }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Welbetor.IA.Field.ISA100.FWMC.Configurator.Properties;
-using Subnet;
+using static Welbetor.IA.Field.ISA100.FWMC.Configurator.Subnet;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 {

@@ -55,7 +55,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             // Scans the 49 values from initIP to initIP + 48. Returns the first one that is
             // neither a backbone address of this gateway nor the IPAddr of any BBR in any subnet.
             // If every value is taken, initIP itself is returned.
-            uint initIP = Common.CommonAlgorithm.GetUintIPFromString("192.168.200.111");
+            uint initIP = CommonAlgorithm.GetUintIPFromString("192.168.200.111");
             uint ipReturn = initIP;
             for (uint starIP = initIP; starIP <= initIP + 48; starIP++)
             {

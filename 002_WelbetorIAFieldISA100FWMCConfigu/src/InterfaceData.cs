@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Welbetor.IA.Field.ISA100.FWMC.Common.AppConst;
+using static Welbetor.IA.Field.ISA100.FWMC.Common.AppConst;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 {
@@ -68,24 +68,24 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
             switch (pageType)
             {
-                case CFGInterfaceSetting.PateType.Backbone:
+                case CFGInterfaceSetting.PateType.BackboneInterface:
                     this.CheckBoxEnableAutoAllocAddr.Visible = true;
                     this.LoadIpAddrCtrlList(false);
                     break;
 
-                case CFGInterfaceSetting.PateType.Control1:
+                case CFGInterfaceSetting.PateType.CtrlInterface1:
                     // Only Control1 adds the gateway box to the list, so only that page checks the
                     // gateway against the subnet.
                     this.LoadIpAddrCtrlList(true);
                     break;
 
-                case CFGInterfaceSetting.PateType.Control2:
+                case CFGInterfaceSetting.PateType.CtrlInterface2:
                     this.CheckBoxEnablePort.Visible = true;
                     this.labelP2Flag.Visible = true;
                     this.LoadIpAddrCtrlList(false);
                     break;
 
-                case CFGInterfaceSetting.PateType.Control3:
+                case CFGInterfaceSetting.PateType.CtrlInterface3:
                     this.CheckBoxEnablePort.Visible = true;
                     this.labelP3Flag.Visible = true;
                     this.LoadIpAddrCtrlList(false);
@@ -155,19 +155,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         {
             switch (pageType)
             {
-                case CFGInterfaceSetting.PateType.Backbone:
+                case CFGInterfaceSetting.PateType.BackboneInterface:
                     SetBBRInterfaceData(data);
                     break;
 
-                case CFGInterfaceSetting.PateType.Control1:
+                case CFGInterfaceSetting.PateType.CtrlInterface1:
                     SetCtrlInterface1Data(data);
                     break;
 
-                case CFGInterfaceSetting.PateType.Control2:
+                case CFGInterfaceSetting.PateType.CtrlInterface2:
                     SetCtrlInterface2Data(data);
                     break;
 
-                case CFGInterfaceSetting.PateType.Control3:
+                case CFGInterfaceSetting.PateType.CtrlInterface3:
                     SetCtrlInterface3Data(data);
                     break;
 
@@ -245,19 +245,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             {
                 switch (pageType)
                 {
-                    case CFGInterfaceSetting.PateType.Backbone:
+                    case CFGInterfaceSetting.PateType.BackboneInterface:
                         GetBBRInterfaceData(ref data);
                         break;
 
-                    case CFGInterfaceSetting.PateType.Control1:
+                    case CFGInterfaceSetting.PateType.CtrlInterface1:
                         GetCtrlInterface1Data(ref data);
                         break;
 
-                    case CFGInterfaceSetting.PateType.Control2:
+                    case CFGInterfaceSetting.PateType.CtrlInterface2:
                         GetCtrlInterface2Data(ref data);
                         break;
 
-                    case CFGInterfaceSetting.PateType.Control3:
+                    case CFGInterfaceSetting.PateType.CtrlInterface3:
                         GetCtrlInterface3Data(ref data);
                         break;
 
@@ -328,17 +328,17 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         {
             switch (pageType)
             {
-                case CFGInterfaceSetting.PateType.Backbone:
+                case CFGInterfaceSetting.PateType.BackboneInterface:
                     if (this.CheckBoxEnableAutoAllocAddr.Checked)
                         return true;
                     break;
 
-                case CFGInterfaceSetting.PateType.Control2:
+                case CFGInterfaceSetting.PateType.CtrlInterface2:
                     if (!this.CheckBoxEnablePort.Checked)
                         return true;
                     break;
 
-                case CFGInterfaceSetting.PateType.Control3:
+                case CFGInterfaceSetting.PateType.CtrlInterface3:
                     if (!this.CheckBoxEnablePort.Checked)
                         return true;
                     break;
@@ -419,7 +419,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         public List<YFGWIPAddrBox> GetSubCPUIPCtrlList()
         {
             List<YFGWIPAddrBox> subCtrlList = new List<YFGWIPAddrBox>();
-            if (pageType == CFGInterfaceSetting.PateType.Backbone)
+            if (pageType == CFGInterfaceSetting.PateType.BackboneInterface)
             {
                 if (RDEnabled)
                 {
@@ -439,19 +439,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         {
             switch (pageType)
             {
-                case CFGInterfaceSetting.PateType.Backbone:
+                case CFGInterfaceSetting.PateType.BackboneInterface:
                     this.UpdateGraphForBBR();
                     break;
 
-                case CFGInterfaceSetting.PateType.Control1:
+                case CFGInterfaceSetting.PateType.CtrlInterface1:
                     this.UpdateGraphForC1();
                     break;
 
-                case CFGInterfaceSetting.PateType.Control2:
+                case CFGInterfaceSetting.PateType.CtrlInterface2:
                     this.UpdateGraphForC2();
                     break;
 
-                case CFGInterfaceSetting.PateType.Control3:
+                case CFGInterfaceSetting.PateType.CtrlInterface3:
                     this.UpdateGraphForC3();
                     break;
 

@@ -1,5 +1,5 @@
 using Welbetor.IA.Field.ISA100.FWMC.Common;
-using Welbetor.IA.Field.ISA100.FWMC.Common.AppConst;
+using static Welbetor.IA.Field.ISA100.FWMC.Common.AppConst;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -31,15 +31,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         const String defaultMaxIpAddr = "192.168.200.200";
         const String defaultBBRBaseIpAddr = "192.168.200.111";
 
-        InterfaceData tabBBRIF_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.BBR_INTERFACE, true);
-        InterfaceData tabCtrlIF1_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_1, true);
-        InterfaceData tabCtrlIF2_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_2, true);
-        InterfaceData tabCtrlIF3_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_3, true);
+        InterfaceData tabBBRIF_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.BackboneInterface, true);
+        InterfaceData tabCtrlIF1_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CtrlInterface1, true);
+        InterfaceData tabCtrlIF2_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CtrlInterface2, true);
+        InterfaceData tabCtrlIF3_RDON_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CtrlInterface3, true);
 
-        InterfaceData tabBBRIF_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.BBR_INTERFACE, false);
-        InterfaceData tabCtrlIF1_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_1, false);
-        InterfaceData tabCtrlIF2_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_2, false);
-        InterfaceData tabCtrlIF3_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_3, false);
+        InterfaceData tabBBRIF_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.BackboneInterface, false);
+        InterfaceData tabCtrlIF1_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CtrlInterface1, false);
+        InterfaceData tabCtrlIF2_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CtrlInterface2, false);
+        InterfaceData tabCtrlIF3_RDOFF_Data = new InterfaceData(AppConst.CFGInterfaceSetting.PateType.CtrlInterface3, false);
 
         List<InterfaceData> interfaceDataList_RDON = new List<InterfaceData>();
         List<InterfaceData> interfaceDataList_RDOFF = new List<InterfaceData>();
@@ -503,7 +503,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 foreach (YFGWIPAddrBox item in ifData.IpAddrCtrlList)
                 {
                     Boolean isEffective = true;
-                    if (ifData.pageType == AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_2 || ifData.pageType == AppConst.CFGInterfaceSetting.PateType.CTRL_INTERFACE_3)
+                    if (ifData.pageType == AppConst.CFGInterfaceSetting.PateType.CtrlInterface2 || ifData.pageType == AppConst.CFGInterfaceSetting.PateType.CtrlInterface3)
                     {
                         if (!item.Enabled) isEffective = false;
                     }

@@ -1426,19 +1426,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 YFGWSaveFileDialog dlg = new YFGWSaveFileDialog();
                 ModbusFileType fileType = modbusExportForm.GetModbusFileType();
 
-                if (fileType == ModbusFileType.MBClient)
+                if (fileType == ModbusFileType.CentumVP)
                 {
                     dlg.FileName = "Modbus-client.csv";
                     dlg.Title = string.Format(CultureInfo.InvariantCulture, "Save {0} File...", "csv");
                     dlg.Filter = ".csv|*.csv";
                 }
-                else if (fileType == ModbusFileType.MBCSVMap)
+                else if (fileType == ModbusFileType.CSV)
                 {
                     dlg.FileName = "Modbus-csvmap.csv";
                     dlg.Title = string.Format(CultureInfo.InvariantCulture, "Save {0} File...", "csv");
                     dlg.Filter = ".csv|*.csv";
                 }
-                else if (fileType == ModbusFileType.GA10Xml)
+                else if (fileType == ModbusFileType.GA10)
                 {
                     dlg.FileName = "YFGW410.xml";
                     dlg.Title = string.Format(CultureInfo.InvariantCulture, "Save {0} File...", "xml");
@@ -1452,7 +1452,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
                     // The parameter list is refreshed from UIData first so the map reflects the
                     // current data.
-                    if (fileType == ModbusFileType.MBCSVMap)
+                    if (fileType == ModbusFileType.CSV)
                     {
                         this.UCPageModBusConfigurationSetting.RefreshParaList(UIData);
 
@@ -1461,11 +1461,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
                         ret = FileIOMgr.ExportMBCSVFile(dlg.FileName, AllParaList, UIData);
                     }
-                    else if (fileType == ModbusFileType.MBClient)
+                    else if (fileType == ModbusFileType.CentumVP)
                     {
                         ret = FileIOMgr.ExportMBClientFile(dlg.FileName, UIData);
                     }
-                    else if (fileType == ModbusFileType.GA10Xml)
+                    else if (fileType == ModbusFileType.GA10)
                     {
                         //check file name
                         while (dlgResult == DialogResult.OK && !CheckFileNameForGA10(Path.GetFileNameWithoutExtension(dlg.FileName)))
@@ -1546,19 +1546,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Common.CommonFileIO.ConfigData data = new Common.CommonFileIO.ConfigData();
+                CommonFileIO.ConfigData data = new CommonFileIO.ConfigData();
                 setRouterData(UIData,ref data);
-                Common.CommonFileIO.WriteRouterInfoFile(dlg.FileName, data);
+                CommonFileIO.WriteRouterInfoFile(dlg.FileName, data);
             }
         }
 
-        private void setRouterData(LocalData UIData, ref Common.CommonFileIO.ConfigData routerData)
+        private void setRouterData(LocalData UIData, ref CommonFileIO.ConfigData routerData)
         {
             UInt16 tagCnt = 0;
-            Common.CommonFileIO.Tag tag = new Common.CommonFileIO.Tag();
+            CommonFileIO.Tag tag = new CommonFileIO.Tag();
 
             //YFGW410 setting
-            routerData.YFGW410Settings = new Common.CommonFileIO.strc410Setting();
+            routerData.YFGW410Settings = new CommonFileIO.strc410Setting();
             // Tag IDs are handed out in order from 0. The gateway gets 0, then each subnet's BBRs,
             // then its field devices. With one subnet of 2 BBRs and 3 devices, the BBRs get 1 and
             // 2 and the devices 3 to 5. Each BBR's tagID is taken before the counter moves, so it
@@ -1569,12 +1569,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             tag.tagID = tagCnt++;
             routerData.TagList.Add(tag);
 
-            Common.CommonFileIO.strc410Setting.EtherPort f1;
-            f1 = new Common.CommonFileIO.strc410Setting.EtherPort();
-            Common.CommonFileIO.strc410Setting.EtherPort f2;
-            f2 = new Common.CommonFileIO.strc410Setting.EtherPort();
-            Common.CommonFileIO.strc410Setting.EtherPort f3;
-            f3 = new Common.CommonFileIO.strc410Setting.EtherPort();
+            CommonFileIO.strc410Setting.EtherPort f1;
+            f1 = new CommonFileIO.strc410Setting.EtherPort();
+            CommonFileIO.strc410Setting.EtherPort f2;
+            f2 = new CommonFileIO.strc410Setting.EtherPort();
+            CommonFileIO.strc410Setting.EtherPort f3;
+            f3 = new CommonFileIO.strc410Setting.EtherPort();
 
             // F1 is always enabled and is the only port with a gateway address. IPAddr.Y and
             // IPAddr.Z are written only with redundancy on; otherwise they are empty.
@@ -1632,7 +1632,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
             foreach (Subnet subnet in UIData.ISANetwork.SubnetList)
             {
-                Common.CommonFileIO.Subnet newSubnetConfig = new Common.CommonFileIO.Subnet();
+                CommonFileIO.Subnet newSubnetConfig = new CommonFileIO.Subnet();
                 newSubnetConfig.NetworkInfo.NetworkID = subnet.SubnetInfor.SubnetID;
                 // A band index of 100 is written as hop pattern 255. Any other value is copied, so
                 // 3 stays 3.
@@ -1647,8 +1647,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
                 foreach (Subnet.BBR bbr in subnet.BBRList)
                 {
-                    Common.CommonFileIO.Subnet.BBR newBBR;
-                    newBBR = new Common.CommonFileIO.Subnet.BBR();
+                    CommonFileIO.Subnet.BBR newBBR;
+                    newBBR = new CommonFileIO.Subnet.BBR();
 
                     newBBR.ModelType = bbr.ModelType;
                     newBBR.DuocastID = bbr.DuocastGroupIndex;
@@ -1669,8 +1669,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
                 foreach (Subnet.FieldDev fieldDev in subnet.FieldDevList)
                 {
-                    Welbetor.IA.Field.ISA100.FWMC.Common.CommonFileIO.Subnet.FieldDev field;
-                    field = new Welbetor.IA.Field.ISA100.FWMC.Common.CommonFileIO.Subnet.FieldDev();
+                    Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.Subnet.FieldDev field;
+                    field = new Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.Subnet.FieldDev();
                     // All tags of this subnet are already listed. A parent is therefore found if
                     // it is the gateway, a BBR, or a device of this or an earlier subnet. An empty
                     // parent tag is written as 0xFFFF.
@@ -1709,11 +1709,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             routerData.Header.CheckKey.HeaderKey = StringFunc.GetStringFromMD5Code(CommonFileIO.GetKvalueFromObj(routerData.Header));
         }
 
-        private UInt16 getTagID(List<Common.CommonFileIO.Tag> list, String devTag)
+        private UInt16 getTagID(List<CommonFileIO.Tag> list, String devTag)
         {
             // Matching ignores case. No match returns 0, the same ID as the gateway tag.
             UInt16 tagID = 0;
-            foreach (Common.CommonFileIO.Tag tag in list)
+            foreach (CommonFileIO.Tag tag in list)
             {
                 if(string.Compare(devTag, tag.DevTag,true) == 0)
                 {
@@ -1736,7 +1736,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             dlg.FileName = "ConfigData.xml";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                Welbetor.IA.Field.ISA100.FWMC.Common.CommonFileIO.ConfigData data = (Common.CommonFileIO.ConfigData)CommonFileIO.ImportValueFromXML(typeof(Welbetor.IA.Field.ISA100.FWMC.Common.CommonFileIO.ConfigData), dlg.FileName);
+                Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.ConfigData data = (CommonFileIO.ConfigData)CommonFileIO.ImportValueFromXML(typeof(Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.ConfigData), dlg.FileName);
 
                 checkRouterData(data);
                 string fpath = Path.GetFullPath(dlg.FileName);
@@ -1748,7 +1748,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             }
         }
 
-        private void checkRouterData(Common.CommonFileIO.ConfigData data)
+        private void checkRouterData(CommonFileIO.ConfigData data)
         {
             string xmlHeaderKey = data.Header.CheckKey.HeaderKey;
             // This follows the same procedure as setRouterData: blank the stored key, hash the
@@ -2039,6 +2039,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 // Only the dialog check records isErrorCheckOK; the silent check used before
                 // Resources leaves it unchanged.
                 isErrorCheckOK = wnd.CheckRusult;
+                switchDownloadButton(isErrorCheckOK);
                 return isErrorCheckOK;
             }
             else
@@ -2052,8 +2053,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void switchDownloadButton(bool flag)
         {
-            this.downloadToolStripMenuItem.Enabled = isOnlineMode;
-            this.btDownload.Enabled = isOnlineMode;
+            this.downloadToolStripMenuItem.Enabled = isOnlineMode && flag;
+            this.btDownload.Enabled = isOnlineMode && flag;
         }
 
         /// <summary>

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using System.ServiceModel;
 using System.Xml.Serialization;
-using Welbetor.IA.Field.ISA100.UAP1;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Configurator

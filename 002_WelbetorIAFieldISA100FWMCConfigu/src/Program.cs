@@ -116,7 +116,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             actInfo = null;
             try
             {
-                actFilePath = Path.Combine(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName), CommonConst.ACTIVATION_FILE); ;
+                actFilePath = Path.Combine(Application.StartupPath, CommonConst.ACTIVATION_FILE); ;
             }
             catch
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
-using sfpcalc;
 using System.Drawing;
 using System.Linq;
 
