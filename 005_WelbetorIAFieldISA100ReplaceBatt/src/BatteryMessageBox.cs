@@ -7,32 +7,6 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
     using System.Windows;
 
     /// <summary>
-    /// Message type
-    /// </summary>
-    public enum BatMsgType
-    {
-        /// <summary>
-        /// Error
-        /// </summary>
-        Error,
-
-        /// <summary>
-        /// Information
-        /// </summary>
-        Information,
-
-        /// <summary>
-        /// Warning
-        /// </summary>
-        Warning,
-
-        /// <summary>
-        /// Normal
-        /// </summary>
-        Normal
-    }
-
-    /// <summary>
     /// Battery Message box Class
     /// </summary>
     public static class BatteryMessageBox
