@@ -92,7 +92,8 @@ namespace Northwoods.Go
             if (!autoResizes) return;
             string shown = Multiline ? text : text.Replace("\r", "").Replace("\n", " ");
             SizeF size = measureGraphics.MeasureString(shown.Length == 0 ? " " : shown, font);
-            size = new SizeF((float)Math.Ceiling(size.Width) + 2, (float)Math.Ceiling(size.Height));
+            // Room of 4 below the text, so a box trimmed a little still shows all of it.
+            size = new SizeF((float)Math.Ceiling(size.Width) + 2, (float)Math.Ceiling(size.Height) + 4);
             if (text.Length == 0) size.Width = 2;
             PointF keep = Location;
             Size = size;
@@ -112,6 +113,7 @@ namespace Northwoods.Go
             using (SolidBrush fore = new SolidBrush(textColor))
             using (StringFormat format = new StringFormat())
             {
+                format.FormatFlags |= StringFormatFlags.NoClip;
                 if (!Multiline) format.FormatFlags |= StringFormatFlags.NoWrap;
                 format.Alignment = LocationSpot == TopCenter ? StringAlignment.Center : StringAlignment.Near;
                 g.DrawString(text, font, fore, r, format);
