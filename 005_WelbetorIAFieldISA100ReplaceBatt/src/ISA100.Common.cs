@@ -129,7 +129,12 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
         /// <summary>
         /// Join response was sent.
         /// </summary>
-        SEC_JOIN_RESPONSE_SENT = 5
+        SEC_JOIN_RESPONSE_SENT = 5,
+
+        /// <summary>
+        /// Joined before and no longer connected: the Monitor's DISABLED join state.
+        /// </summary>
+        JOINED = NO_JOIN_SEQUENCE
 
 
     }
