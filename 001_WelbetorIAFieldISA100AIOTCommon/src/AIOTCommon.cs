@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 
@@ -223,7 +223,14 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// Unknown uses 255, outside the 0 to 3 bands. A "greater than" comparison meant to find
         /// low battery would also match it.
         /// </summary>
-        Unknown = 255
+        Unknown = 255,
+        /// <summary>
+        /// Second spellings of the four bands, in the same order (ReplaceBattery image converter).
+        /// </summary>
+        COM = LinePowered,
+        MCPR = GreaterThan75Per,
+        BPHY = Between25Perand75Per,
+        CPHY = LessThan25Per
     }
 
     /// <summary>
@@ -866,7 +873,11 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         ChDataSeq = 0,
         EUI64 = 1,
         Joinkey = 2,
-        Others = 3
+        Others = 3,
+        /// <summary>
+        /// A plain read/write byte block, checked and converted like Others.
+        /// </summary>
+        ReadWrite = 4
     }
 
     /// <summary>
@@ -879,7 +890,13 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// </summary>
         BaudRate = 0,
         SubObjType = 1,
-        Others = 2
+        Others = 2,
+        /// <summary>
+        /// A plain byte written or read as is (device role, FN110 channel ID flag), checked and
+        /// converted like Others.
+        /// </summary>
+        Write = 3,
+        FN110_ChanIDFlag = 4
     }
 
     /// <summary>
@@ -1703,7 +1720,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// <summary>
         /// Data header.
         /// </summary>
-        public HEADER head;
+        public GWModuleOpDataDefine.HEADER head;
 
         /// <summary>
         /// The type of entity image.
@@ -2104,7 +2121,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// <summary>
         /// Data header.
         /// </summary>
-        public HEADER head;
+        public GWModuleOpDataDefine.HEADER head;
 
         /// <summary>
         /// The type of entity image.

@@ -1225,6 +1225,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
     }
 
     #region ########################################### PVValue Data ###############################################
+#if false // BasicVarType is built once, from BasicVarType.cs; this copy repeats it.
     /// <summary>
     /// Base for one register-mapped variable: where it sits in a register area, how large it is,
     /// and how it converts to and from 16-bit register words.
@@ -1252,5 +1253,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public abstract void ConvertToUshortList(ref List<UInt16> ushortList);
         public abstract void ConvertFromUshortList(List<UInt16> ushortList);
     }
+#endif
     #endregion /PVValue Data
 }

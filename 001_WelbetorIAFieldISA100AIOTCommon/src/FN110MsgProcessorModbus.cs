@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Reflection;
 using System.Threading;
-using InternalRunForRemoteMonitor;
-using Welbetor.IA.Field.ISA100.InternalRun;
 
 namespace Welbetor.IA.Field.ISA100.AIOTCommon
 {

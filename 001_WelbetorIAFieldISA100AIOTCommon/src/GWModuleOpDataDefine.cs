@@ -51,20 +51,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
 
         #region//上传日志结构体
         /// <summary>
-        /// Pack = 1 gives a 16-byte layout: 4 + 2 + 2 + 2 + 2 + 4, with no padding between the
-        /// 16-bit and 32-bit fields.
-        /// </summary>
-        [StructLayout(LayoutKind.Sequential, Pack=1)]
-        public struct LogReadResponsePara
-        {
-            public UInt32 logTimeOffset;
-            public UInt16 recordNum;
-            public UInt16 startRecordID;
-            public UInt16 lastRecordID;
-            public UInt16 reserved1;
-            public UInt32 total_record_num;
-        }
-        /// <summary>
         /// Holds decoded log records in a plain class that is never marshalled, so the list can
         /// grow to any length, unlike the fixed arrays in the structs.
         /// </summary>
@@ -76,43 +62,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         #endregion
 
         #region//用户管理界面结构体
-        //主记录区结构体
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct Entity_F_ENT_USER_ACCOUNTS
-        {
-            public HEADER head;
-            /// <summary>
-            /// Always 30 slots on the wire; head.headUsedRecordMax says how many of them are used
-            /// and the rest stay zero.
-            /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
-            public User[] usersInfo;
-            // 主记录内部结构体
-            [StructLayout(LayoutKind.Sequential, Pack = 1), SerializableAttribute()]
-            public struct User
-            {
-                public byte groupID;						// 组（用户类型）
-                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
-                public byte[] reserved1;			    	// 保留区预留：0x000000　// 无符号8bit整数
-                /// <summary>
-                /// 17 bytes with a terminating zero leaves at most 16 usable name characters.
-                /// </summary>
-                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
-                public byte[] name;							// 用户名称　// ASCII码　// 字符串以0结尾
-                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
-                public byte[] reserved2;			    	// 保留区预留：0x000000　// 无符号8bit整数
-                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
-                public byte[] password;						// 密码　// 20字节
-                /// <summary>
-                /// 64 bytes including the terminating zero leaves at most 63 ASCII characters of
-                /// text.
-                /// </summary>
-                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
-                public byte[] description;					// 描述　// 长度大于0字节，小于等于64字节的ASCII码　// 字符串以0结尾
-                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 19)]
-                public byte[] reserved3;				    // 保留区预留　// 无符号8bit整数
-            }
-        }
         #endregion
 
         #region//网关FastToh上传系统状态命令
@@ -136,27 +85,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
             public byte[] keyCode;		//LICENSE_KEY_SIZE
         }
-        //单网关读取License->执行类->读取计算机MAC地址
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct LTReadMacAddrStruct
-        {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
-            public byte[] macAddr;
-        }
-        //单网关读取License->执行类->读Key码
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct LTReadKeyCodeStruct
-        {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
-            public byte[] keyCode;
-        }
-        //单网关读取License->执行类->读类型码
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct LTReadTypeCodeStruct
-        {
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
-            public byte[] typeCode;
-        }
         //单网关License执行类 执行类Reserved Struct写
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct LTWriteReservedStruct
@@ -164,12 +92,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             public int reservedData;
         }
 
-        //单网关License执行类 执行类Reserved Struct读
-        [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct LTReadReservedStruct
-        {
-            public int reservedData;
-        }
 
         //单网关License执行类 执行类ReservedStruct 用于(Lt执行命令)
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -624,5 +546,90 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         }
         #endregion
 
+    }
+
+    // Used by plain name by the gateway socket processors (001 YFGW410MsgProcessorSocket, 004 MessageProcessor).
+    /// <summary>
+    /// Pack = 1 gives a 16-byte layout: 4 + 2 + 2 + 2 + 2 + 4, with no padding between the
+    /// 16-bit and 32-bit fields.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack=1)]
+    public struct LogReadResponsePara
+    {
+        public UInt32 logTimeOffset;
+        public UInt16 recordNum;
+        public UInt16 startRecordID;
+        public UInt16 lastRecordID;
+        public UInt16 reserved1;
+        public UInt32 total_record_num;
+    }
+    //单网关读取License->执行类->读取计算机MAC地址
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct LTReadMacAddrStruct
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
+        public byte[] macAddr;
+    }
+    //单网关读取License->执行类->读Key码
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct LTReadKeyCodeStruct
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        public byte[] keyCode;
+    }
+    //单网关读取License->执行类->读类型码
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct LTReadTypeCodeStruct
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        public byte[] typeCode;
+    }
+
+    //单网关License执行类 执行类Reserved Struct读
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct LTReadReservedStruct
+    {
+        public int reservedData;
+    }
+}
+
+namespace Entity
+{
+    //主记录区结构体
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct Entity_F_ENT_USER_ACCOUNTS
+    {
+        public Welbetor.IA.Field.ISA100.AIOTCommon.GWModuleOpDataDefine.HEADER head;
+        /// <summary>
+        /// Always 30 slots on the wire; head.headUsedRecordMax says how many of them are used
+        /// and the rest stay zero.
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30)]
+        public User[] usersInfo;
+        // 主记录内部结构体
+        [StructLayout(LayoutKind.Sequential, Pack = 1), SerializableAttribute()]
+        public struct User
+        {
+            public byte groupID;						// 组（用户类型）
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
+            public byte[] reserved1;			    	// 保留区预留：0x000000　// 无符号8bit整数
+            /// <summary>
+            /// 17 bytes with a terminating zero leaves at most 16 usable name characters.
+            /// </summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
+            public byte[] name;							// 用户名称　// ASCII码　// 字符串以0结尾
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
+            public byte[] reserved2;			    	// 保留区预留：0x000000　// 无符号8bit整数
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            public byte[] password;						// 密码　// 20字节
+            /// <summary>
+            /// 64 bytes including the terminating zero leaves at most 63 ASCII characters of
+            /// text.
+            /// </summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 64)]
+            public byte[] description;					// 描述　// 长度大于0字节，小于等于64字节的ASCII码　// 字符串以0结尾
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 19)]
+            public byte[] reserved3;				    // 保留区预留　// 无符号8bit整数
+        }
     }
 }

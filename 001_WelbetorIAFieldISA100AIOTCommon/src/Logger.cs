@@ -68,7 +68,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
 
         private static LogLevel currentLevel = LogLevel.OFF;
         private static LogOutType currentOutType = LogOutType.Ciphertext;
-        private static readonly string strLogPath = Path.Combine(Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), @"log");
+        private static readonly string strLogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"log");
         private static string strLogName = @"IWGALog";
         private static readonly string dateTimeOfStarting = DateTime.Now.ToString(@"_yyyyMMdd", CultureInfo.InvariantCulture);
         /// <summary>
@@ -83,7 +83,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         private static readonly int maxCountOfFiles = 14;
         private static readonly string irDACommLogFile = Path.Combine(strLogPath, "ISA100_IRCommLibLog.txt");
 
-        private static void Putlog(string message)
+        public static void Putlog(string message)
         {
             string datetime = DateTime.Now.ToString(@"yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
             if (currentOutType == LogOutType.Ciphertext)

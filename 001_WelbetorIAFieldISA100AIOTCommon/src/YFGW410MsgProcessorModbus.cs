@@ -70,6 +70,15 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             return result;
         }
 
+        /// <summary>
+        /// The gateway's Modbus TCP link is read only here: as with the operations Read does not
+        /// handle, a write sends nothing and returns 0.
+        /// </summary>
+        protected override int Write(Byte opType, Byte opCode, Object downPayloadData)
+        {
+            return 0;
+        }
+
         protected override void SetIsConnectionOK(int operationResult)
         {
             // These result codes mark the link as down. No code here sets it back to true.

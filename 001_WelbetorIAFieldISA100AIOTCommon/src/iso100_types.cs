@@ -31,6 +31,17 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
     };
 
     /// <summary>
+    /// YFGW410 device tag: ConstValueInYFGW410IF.maxLenOfDevTag (20) bytes, blank padded, the tag
+    /// of the gateway database records and commands (DeviceTag above is the 17-byte FN110 and
+    /// gateway module tag).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct DeviceTagFor410
+    {
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = ConstValueInYFGW410IF.maxLenOfDevTag)] public byte[] deviceTag;
+    };
+
+    /// <summary>
     ///  共通 : ISA技術資料 SP100.11a 8バイトEUI-64アドレス
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
