@@ -21,7 +21,6 @@ namespace Northwoods.Go
         public PointF DocPoint { get; set; }
         public Point ViewPoint { get; set; }
         public MouseButtons Buttons { get; set; }
-        public Keys Modifiers { get; set; }
     }
 
     /// <summary>A mouse input on an object: the innermost object under the mouse.</summary>
@@ -33,7 +32,6 @@ namespace Northwoods.Go
             DocPoint = input.DocPoint;
             ViewPoint = input.ViewPoint;
             Buttons = input.Buttons;
-            Modifiers = input.Modifiers;
         }
 
         public GoObject GoObject { get; private set; }
