@@ -27,7 +27,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     {
                         using (StreamWriter sw = new StreamWriter(ms))
                         {
-                            CommonFileIO.ExportValutToXMLStream(data, sw);
+                            CommonFileIO.ExportValueToXMLStream(data, sw);
                             int nLength = (int)ms.Length;
                             byte[] buf = new byte[nLength];
                             ms.Seek(0, SeekOrigin.Begin);

@@ -218,6 +218,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         CFG = 0,
         MNT,
         LicenseTool,
+        CONFIGURATION = CFG,
+        Monitor = MNT,
     }
 
     //ＧＵＩ間情報交換タイプ

@@ -27,7 +27,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
         public bool isOnline = true;
 
-        private StartupSetting.YFGW410ServerInfo info = null;
+        private StartupSetting.YFGW410ServerInfo info;
 
         private void InitUI(RmtAccessor SMAccessor, ConsoleType consoleType)
         {

@@ -575,7 +575,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 this.isConnectionOK = true;
                 this.DownloadDataToByteStream(this.NewTransactionID(), (byte)OperationType.UserAccountManagement,
-                    (byte)OperationCodeUserAccount.Login, userLogin);
+                    (byte)OperationCodeUserAccountManage.UsrActLogIn, userLogin);
                 status = this.communicator.SendDataToYF410(this.payloadToSend);
                 if (status == 0)
                 {
@@ -622,7 +622,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         public int SendRecvPayloadToYFGW410(byte opType, byte opCode, Object downPayloadData, ref Object upPayloadData)
         {
             int status = 0;//情况下的返值
-            if (opType == (byte)OperationType.UserAccountManagement && opCode == (byte)OperationCodeUserAccount.Login)
+            if (opType == (byte)OperationType.UserAccountManagement && opCode == (byte)OperationCodeUserAccountManage.UsrActLogIn)
             {
                 userLogin = (UserLogin)downPayloadData;
             }
@@ -665,7 +665,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
             if (status == 0)
             {
-                this.DownloadDataToByteStream(this.NewTransactionID(), (byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommand.ExecGetBigEntity, parameter);
+                this.DownloadDataToByteStream(this.NewTransactionID(), (byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadBigEntity, parameter);
 
                 status = this.communicator.SendDataToYF410(this.payloadToSend);
                 if (status == 0)
@@ -712,7 +712,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
             if (status == 0)
             {
-                this.DownloadDataToByteStream(this.NewTransactionID(), (byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommand.ExecGetPartEntity, parameter);
+                this.DownloadDataToByteStream(this.NewTransactionID(), (byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadPartEntity, parameter);
 
                 status = this.communicator.SendDataToYF410(this.payloadToSend);
                 if (status == 0)

@@ -15,6 +15,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         private int flickInterval = 300;
         private int flickMaxTimes = 7;
         private string warningMsg = "";
+
+        /// <summary>
+        /// Message ids of the warnings a form sets on its fields (Set(int)).
+        /// </summary>
+        public static class ErrorType
+        {
+            public const int Body_UnicodeError = ErrCode.ErrCodeInvalidCharacter102;
+        }
+
+        public static class AlertType
+        {
+            public const int ERROR = ErrCode.ErrCodeAlertValueInputError108;
+        }
         /// <summary>
         /// Default constructor. 
         /// </summary>

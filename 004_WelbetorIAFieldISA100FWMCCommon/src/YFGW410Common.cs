@@ -331,6 +331,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         DataToYFGW410 = 0x04,
         CommandExecToYFGW410 = 0x05,
         FileDownUpload = 0x06,
+        /// <summary>The log read is a command (OperationCodeLogRead).</summary>
+        LogRead = CommandExecToYFGW410,
     }
 
     public enum OperationCodeUserAccountManage : byte
