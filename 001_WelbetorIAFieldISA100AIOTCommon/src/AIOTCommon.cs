@@ -37,6 +37,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         radio = 0x00,
         sensor = 0x01,
         backbone = 0x02,
+        FIRM_TYPE_ISA_RADIO = radio,
+        FIRM_TYPE_SENSOR = sensor,
+        FIRM_TYPE_BB = backbone,
     }
 
     /// <summary>
@@ -147,6 +150,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         INFO = 0x00,
         WARN = 0x01,
         ERROR = 0x02,
+        Info = INFO,
+        Warning = WARN,
+        Error = ERROR,
     }
 
     /// <summary>
@@ -176,6 +182,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// </summary>
         NormalMode = 0x00,
         MaintenanceMode = 0x01,
+        On = MaintenanceMode,
     }
 
     /// <summary>
@@ -189,6 +196,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         Notpublished = 0,
         Published = 1,
         Timeout = 2,
+        NOT_PUBLISHED = Notpublished,
+        PUBLISHED = Published,
+        SESSION_TIMEOUT = Timeout,
     }
     #endregion MntAIOTCommonEnum_1
 
@@ -230,7 +240,14 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         COM = LinePowered,
         MCPR = GreaterThan75Per,
         BPHY = Between25Perand75Per,
-        CPHY = LessThan25Per
+        CPHY = LessThan25Per,
+        Normal1 = GreaterThan75Per,
+        Normal2 = LinePowered,
+        Normal3 = Between25Perand75Per,
+        Normal4 = LessThan25Per,
+        Percent100To75 = GreaterThan75Per,
+        Percent75To25 = Between25Perand75Per,
+        Percent25To0 = LessThan25Per,
     }
 
     /// <summary>
@@ -274,6 +291,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         Unknown = 0x00,
         a80211 = 0x01,
         bg80211 = 0x02,
+        IEEE802dot11a = a80211,
+        IEEE802dot11bg = bg80211,
     }
 
     /// <summary>
@@ -287,6 +306,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         INIT = 0x00,
         Active = 0x01,
         Standby = 0x02,
+        StandBy = Standby,
+        YFGWWorkingMode_Current = Active,
+        YFGWWorkingMode_Standby = Standby,
     }
 
     /// <summary>
@@ -300,7 +322,17 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         Normal = 0x00,
         Information = 0x01,
         Warning = 0x02,
-        Error = 0x03
+        Error = 0x03,
+
+        /// <summary>
+        /// Second spellings: a question is a Normal box (Yes, No), OK/Cancel is a Warning box.
+        /// </summary>
+        ERROR = Error,
+        Alert = Warning,
+        OKCANCEL = Warning,
+        QUESTION_OK_CANCEL = Warning,
+        Confirm = Normal,
+        Question = Normal,
     }
 
     /// <summary>
@@ -334,6 +366,31 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         Warning = 3,
         Bad = 4,
         NotJoin = 5,
+        /// <summary>
+        /// A configured device with no live data.
+        /// </summary>
+        iconUnused = 6,
+
+        /// <summary>
+        /// Second spellings of the statuses above.
+        /// </summary>
+        Connect = Joining,
+        OffLine = NotJoin,
+        Absence = NotJoin,
+        Warn = Warning,
+        Abnormal = Joining,
+        Information = Joining,
+        Alert = Bad,
+        Unknown = None,
+        Undefined = None,
+        NORMAL = Normal,
+        OPERATING_HEALTY = Normal,
+        OPERATING_ALERT = Warning,
+        OPERATING_UNBIND = NotJoin,
+        OPERATING_UNDEFINED = None,
+        CommErr = Joining,
+        PowerErr = Warning,
+        BothErr = Bad,
     }
 
     /// <summary>
@@ -351,7 +408,24 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// None is placed between RT and OtherDev. It is not the zero value.
         /// </summary>
         None = 3,
-        OtherDev = 4
+        OtherDev = 4,
+        BBR = 5,
+        GroupDev = 6,
+        SM = 7,
+        Comment = 8,
+
+        /// <summary>
+        /// Second spellings of the node types above.
+        /// </summary>
+        YFGW = GW,
+        Gateway = GW,
+        FieldDev = IO,
+        Device = IO,
+        FieldRouter = RT,
+        Router = RT,
+        BackBoneRouter = BBR,
+        DeviceGroup = GroupDev,
+        Group = GroupDev,
     }
 
     /// <summary>
@@ -447,6 +521,10 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         FileDownloadData = 2,
         FileUploadStart = 3,
         FileUploadData = 4,
+        /// <summary>
+        /// The file query is answered like an upload start (file size and block size).
+        /// </summary>
+        FileQueryInfo = FileUploadStart,
     }
     #endregion MntAIOTCommonEnum_3
 

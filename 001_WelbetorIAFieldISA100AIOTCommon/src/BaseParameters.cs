@@ -114,6 +114,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// both set.
         /// </summary>
         PERRSSICode = 0x0001, // Per と RSSI が同時に悪化する場合対応（YFGW410では、制御コマンドで「---」を返却する）
+        SixHopsCode = 0x0002, // 6 hops support
         ProfinetCode= 0x0100  // YFGW510のみの対応 Profinet対応
     }
 

@@ -96,17 +96,44 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
 
     /// <summary>
     /// Device role as the gateway reports it: ISA100 role bits (IO 0x01, router 0x02, backbone
-    /// router 0x04, gateway 0x08, system manager 0x10), IOAuto as in CFGFieldDevRolesFor410.
+    /// router 0x04, gateway 0x08, system manager 0x10, network manager 0x20) and their
+    /// combinations; IOAuto as in CFGFieldDevRolesFor410.
     /// </summary>
     public enum MNTDevRoles : ushort
     {
+        Unknown = 0x0000,
         IO = 0x0001,
         Router = 0x0002,
         RouterIO = 0x0003,
         BBR = 0x0004,
         GW = 0x0008,
+        YFGW609 = 0x000C,
+        SMgr = 0x0010,
         GWSM = 0x0018,
+        YFGW410_AsPeerAP = 0x001C,
+        NMgr = 0x0020,
         IOAuto = 0x8002,
+
+        /// <summary>
+        /// Second spellings of the roles above.
+        /// </summary>
+        NormalPE = IO,
+        FIELD_DEVICE = IO,
+        DEVICE_ROLE_IO = IO,
+        PEAsPeerAP = Router,
+        DEVICE_ROLE_ROUTER = Router,
+        FieldRouter = RouterIO,
+        fieldRouter = RouterIO,
+        DEVICE_ROLE_IO_ROUTER = RouterIO,
+        backbone = BBR,
+        BR = BBR,
+        DEVICE_ROLE_NO_ROUTER_BACKBONE_ROUTER = BBR,
+        Gateway = GW,
+        DEVICE_ROLE_GATEWAY = GW,
+        SYSTEM_MANAGER = SMgr,
+        DEVICE_ROLE_SYSTEM_MANAGER = SMgr,
+        YFGW410 = GWSM,
+        DEVICE_ROLE_GATEWAY_SYSTEM_MANAGER = GWSM,
     }
 
     /// <summary>

@@ -20,6 +20,40 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// Progress of the running download, 0 to 10000.
         /// </summary>
         public static int OperProgressValue = 0;
+
+        /// <summary>
+        /// Second spellings of IsOperationDone and OperProgressValue, for the Windows Forms programs.
+        /// </summary>
+        public static bool isOperationDone
+        {
+            get { return IsOperationDone; }
+            set { IsOperationDone = value; }
+        }
+
+        public static int operProgressValue
+        {
+            get { return OperProgressValue; }
+            set { OperProgressValue = value; }
+        }
+        #endregion
+
+        #region Gateway options (tokuchu code)
+        /// <summary>
+        /// Options the gateway's tokuchu code switches on (CFGTokuchucode bits).
+        /// </summary>
+        public static bool ModbusPERRSSIOption = false;
+        public static bool SixHopsOption = false;
+        public static bool ProfinetOption = false;
+
+        /// <summary>
+        /// Sets each option from its bit in the tokuchu code read from the gateway.
+        /// </summary>
+        public static void SetOptionsByTokuchuCode(ushort tokuchuCode)
+        {
+            ModbusPERRSSIOption = (tokuchuCode & (ushort)CFGTokuchucode.PERRSSICode) != 0;
+            SixHopsOption = (tokuchuCode & (ushort)CFGTokuchucode.SixHopsCode) != 0;
+            ProfinetOption = (tokuchuCode & (ushort)CFGTokuchucode.ProfinetCode) != 0;
+        }
         #endregion
 
         #region Modbus settings

@@ -456,5 +456,86 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
             return true;
         }
+        #region Windows Forms key press checks
+        // Each returns false for a key its rule rejects (the caller then sets e.Handled = true);
+        // backspace is always accepted.
+
+        public static bool UserNameCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsNumber(e.KeyChar) || IsLetter(e.KeyChar) || IsMinusOrDash(e.KeyChar) || IsUnderscore(e.KeyChar);
+        }
+
+        public static bool DevTagCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsNumber(e.KeyChar) || IsLetter(e.KeyChar) || IsMinusOrDash(e.KeyChar) || IsUnderscore(e.KeyChar);
+        }
+
+        public static bool PassWordCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsVisibleCharacter(e.KeyChar);
+        }
+
+        public static bool CommentCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsVisibleCharacter(e.KeyChar);
+        }
+
+        public static bool DescriptionCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsVisibleCharacter(e.KeyChar);
+        }
+
+        public static bool NumberCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsNumber(e.KeyChar);
+        }
+
+        /// <summary>
+        /// RSSI thresholds are negative: digits and '-' (as AlertRSSICheck(string)).
+        /// </summary>
+        public static bool AlertRSSICheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsNumber(e.KeyChar) || IsMinusOrDash(e.KeyChar);
+        }
+
+        public static bool AlertPERCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return NumberCheck(sender, e);
+        }
+
+        public static bool AlertBatteryCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return NumberCheck(sender, e);
+        }
+
+        /// <summary>
+        /// A publication period is a whole number of seconds or 0.5: digits and '.'.
+        /// </summary>
+        public static bool PublicationPeriodCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return IsBackspace(e.KeyChar) || IsNumber(e.KeyChar) || IsDot(e.KeyChar);
+        }
+
+        public static bool StaleLimitCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return NumberCheck(sender, e);
+        }
+
+        public static bool PublicationLossCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return NumberCheck(sender, e);
+        }
+
+        public static bool IntervalCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return NumberCheck(sender, e);
+        }
+
+        public static bool LatencyCheck(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            return NumberCheck(sender, e);
+        }
+        #endregion
     }
+
 }
