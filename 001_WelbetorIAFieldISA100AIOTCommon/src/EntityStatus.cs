@@ -444,8 +444,7 @@ namespace Entity
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct Entity_L_ENT_YFGW410_TOKUCHU
     {
-        public GWModuleOpDataDefine.HEADER head;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 1)] public UInt16[] tokuchuCode;      //!< 特注コード
+        public UInt16 tokuchuCode;                  //!< 特注コード (CFGTokuchucode bits; RmtAccessor.ReadTokuchuCode)
     }
 
     /// <summary>
