@@ -426,15 +426,22 @@ namespace Entity
     }
 
     /// <summary>
-    /// SUBNET_RF_TRANSMISSION : サブネット毎の電波送信禁止状態 (maxNumOfNetwork = 20; the programs read no field of it)
+    /// SUBNET_RF_TRANSMISSION : サブネット毎の電波送信状態 (maxNumOfNetwork = 20)
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct Entity_SUBNET_RF_TRANSMISSION
     {
         public GWModuleOpDataDefine.HEADER head;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public UInt16[] networkID;        //!< ネットワークID
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public byte[] rfTransmission;     //!< 送信状態 (0:許可 1:禁止)
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)] public SubnetRF[] subnets;
+
+        [Serializable]
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct SubnetRF
+        {
+            public UInt16 networkID;                //!< ネットワークID
+            public byte rfStatus;                   //!< 電波送信状態 (MNTAccessor.GetRFStatusFromDBCode)
+        }
     }
 
     /// <summary>
