@@ -73,7 +73,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             // When the uploaded table has no ACL array, the passed-in entAcl is updated as it
             // stands. Otherwise the work is done on a deep copy of the uploaded table.
             if(upLoadEntAcl.acls != null)
-               entAcl = CommonFileIO.ObjDeepCopy(upLoadEntAcl) as Entity_F_ENT_ACl_n;
+               entAcl = (Entity_F_ENT_ACl_n)CommonFileIO.ObjDeepCopy(upLoadEntAcl);
 
             entConfig.aclFwmcEnable = System.Convert.ToByte(localDada.AccessConList.FWMCEnabled);
             entConfig.aclGsapEnable = System.Convert.ToByte(localDada.AccessConList.ApplicationIFEnabled);
@@ -159,7 +159,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             // When the uploaded table has no pattern array, the passed-in entHPattern is updated
             // as it stands.
             if (uploadEntHPattern.hoppingPattern != null)
-                entHPattern = CommonFileIO.ObjDeepCopy(uploadEntHPattern) as Entity_F_ENT_HOPPING_PATTERN_n;
+                entHPattern = (Entity_F_ENT_HOPPING_PATTERN_n)CommonFileIO.ObjDeepCopy(uploadEntHPattern);
 
             entConfig.hptUseDefault = System.Convert.ToByte( data.HoppingPattern.DefaultChannelEnabled );
             // Stored as an index derived from the depth, not the depth itself.

@@ -155,11 +155,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void CalculateDistance(ref AreaInfo area)
         {
-            DevDistanceInfo DevDis;
             DestDevDistance RTDis;
             foreach (IODevInfo IODev in area.SelectedIODevList)
             {
-                DevDis = new DevDistanceInfo();
+                DevDistanceInfo DevDis = new DevDistanceInfo();
                 DevDis.DevTag = IODev.DevTag;
 
                 foreach (DevIconInfo BBR in area.BBRDevList)
