@@ -143,6 +143,18 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         }
 
         /// <summary>
+        /// Reads the shown values back, the reverse of UpdateValue: the period text 0.5 gives -2.
+        /// Call after InputValueCheck has passed.
+        /// </summary>
+        public void GetValue(ref CFGSamplingDataUpdatePolicy updatePolicy, ref Int16 publicationPeriod, ref byte staleLimit, ref CFGSamplingDataRetryMode retryMode)
+        {
+            updatePolicy = comboBoxUpdatePolicy.SelectedIndex == 1 ? CFGSamplingDataUpdatePolicy.NonPeriodic : CFGSamplingDataUpdatePolicy.Periodic;
+            publicationPeriod = this.comboBoxPeriod.Text == "0.5" ? (Int16)(-2) : Int16.Parse(this.comboBoxPeriod.Text);
+            staleLimit = byte.Parse(this.comboBoxStaleLimit.Text);
+            retryMode = (CFGSamplingDataRetryMode)comboBoxRetryMode.SelectedItem;
+        }
+
+        /// <summary>
         /// Event handler for ComboBoxPeriod DropDown
         /// </summary>
         private void OnComboBoxPeriod_DropDown(object sender, EventArgs e)
