@@ -1036,6 +1036,10 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// </summary>
         CentumVP = 0,
         GA10 = 1,
+        /// <summary>
+        /// The Modbus register map as CSV.
+        /// </summary>
+        CSV = 2,
     }
     #endregion AIOTCommonFN110Struct1
 

@@ -232,6 +232,48 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             return str;
         }
         #endregion
+        /// <summary>
+        /// Sorts tree nodes in place by their text (ordinal order).
+        /// </summary>
+        public static void SortTreeView(List<System.Windows.Forms.TreeNode> nodeList)
+        {
+            nodeList.Sort((a, b) => string.CompareOrdinal(a.Text, b.Text));
+        }
+
+        /// <summary>
+        /// Sorts network nodes ("Network ID: 5") in place by the number in their text.
+        /// </summary>
+        public static void SortTreeViewForNetworkIDNode(List<System.Windows.Forms.TreeNode> nodeList)
+        {
+            nodeList.Sort((a, b) => GetNumberInText(a.Text).CompareTo(GetNumberInText(b.Text)));
+        }
+
+        /// <summary>
+        /// Sorts UAP nodes ("UAP05", "UAP101") in place by their TSAP number.
+        /// </summary>
+        public static void SortTreeViewForUAPNode(List<System.Windows.Forms.TreeNode> nodeList)
+        {
+            nodeList.Sort((a, b) => GetNumberInText(a.Text).CompareTo(GetNumberInText(b.Text)));
+        }
+
+        /// <summary>
+        /// Sorts Modbus object nodes ("AI01.PV") in place by their text; object numbers are two digits.
+        /// </summary>
+        public static void SortTreeViewForModbusObjNode(List<System.Windows.Forms.TreeNode> nodeList)
+        {
+            nodeList.Sort((a, b) => string.CompareOrdinal(a.Text, b.Text));
+        }
+
+        /// <summary>
+        /// The first run of digits in the text as a number; -1 when there is none.
+        /// </summary>
+        private static long GetNumberInText(string text)
+        {
+            string digits = new string((text ?? string.Empty).SkipWhile(c => !char.IsDigit(c)).TakeWhile(char.IsDigit).ToArray());
+            long number;
+            return long.TryParse(digits, NumberStyles.None, CultureInfo.InvariantCulture, out number) ? number : -1;
+        }
+
 
         #region for StructType
         /// <summary>

@@ -15,13 +15,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
     private readonly Action<T> executeAction;
 
     /// <summary>
-    /// CanExecuteChanged field
+    /// CanExecuteChanged field (never raised: the command can always run)
     /// </summary>
-    public event EventHandler CanExecuteChanged
-    {
-      add { CommandManager.RequerySuggested += value; }
-      remove { CommandManager.RequerySuggested -= value; }
-    }
+    public event EventHandler CanExecuteChanged;
 
     /// <summary>
     /// Initializes a new instance of the DelegateCommand class
