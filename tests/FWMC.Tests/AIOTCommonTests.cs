@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Ports;
+using FMRepModbus.ModbusComm;
+using Welbetor.IA.Field.ISA100.AIOTCommon;
+using Xunit;
+
+namespace FWMC.Tests
+{
+    public class AIOTCommonTests
+    {
+        /// <summary>
+        /// A serial line: what the master writes is kept, reads return the slave's reply.
+        /// </summary>
+        private class SerialLine : Stream
+        {
+            private readonly MemoryStream reply;
+            public readonly MemoryStream Sent = new MemoryStream();
+
+            public SerialLine(string replyHex)
+            {
+                reply = new MemoryStream(Hex(replyHex));
+            }
+
+            public override int Read(byte[] buffer, int offset, int count) { return reply.Read(buffer, offset, count); }
+            public override void Write(byte[] buffer, int offset, int count) { Sent.Write(buffer, offset, count); }
+            public override bool CanRead { get { return true; } }
+            public override bool CanWrite { get { return true; } }
+            public override bool CanSeek { get { return false; } }
+            public override long Length { get { throw new NotSupportedException(); } }
+            public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+            public override void Flush() { }
+            public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
+            public override void SetLength(long value) { throw new NotSupportedException(); }
+        }
+
+        private static byte[] Hex(string hex)
+        {
+            string[] parts = hex.Split(' ');
+            byte[] bytes = new byte[parts.Length];
+            for (int i = 0; i < parts.Length; i++)
+            {
+                bytes[i] = Convert.ToByte(parts[i], 16);
+            }
+            return bytes;
+        }
+
+        private static Modbus RtuMaster(SerialLine line, out ModbusSerialPort port)
+        {
+            port = new ModbusSerialPort(1, "COM1", 9600, Parity.None, 8, StopBits.One, 1000);
+            port.stream = line;
+            return new Modbus(port);
+        }
+
+        [Fact]
+        public void ModbusRtuReadSendsFunction3FrameWithCrcAndDecodesRegisters()
+        {
+            SerialLine line = new SerialLine("01 03 04 00 0A 01 02 5A 60");
+            ModbusSerialPort port;
+            List<ushort> values = new List<ushort>();
+
+            Assert.True(RtuMaster(line, out port).ReadHoldingRegisters(1, 2, values));
+
+            Assert.Equal(Hex("01 03 00 00 00 02 C4 0B"), line.Sent.ToArray());
+            Assert.Equal(new ushort[] { 0x000A, 0x0102 }, values.ToArray());
+            Assert.Equal(0x4B37, (ushort)CRC.GetCRC16(System.Text.Encoding.ASCII.GetBytes("123456789")));
+        }
+
+        [Fact]
+        public void ModbusRtuWriteSendsFunction16FrameAndReadsBackTheCount()
+        {
+            SerialLine line = new SerialLine("01 10 00 01 00 02 10 08");
+            ModbusSerialPort port;
+            ushort written = 0;
+
+            Assert.True(RtuMaster(line, out port).WriteHoldingRegisters(2, 2, new List<ushort> { 0x000A, 0x0102 }, ref written));
+
+            Assert.Equal(Hex("01 10 00 01 00 02 04 00 0A 01 02 92 30"), line.Sent.ToArray());
+            Assert.Equal(2, written);
+        }
+
+        [Fact]
+        public void ModbusRtuExceptionReplyAndBadCrcRaiseModbusException()
+        {
+            ModbusSerialPort port;
+            Modbus master = RtuMaster(new SerialLine("01 83 02 C0 F1"), out port);
+            ModbusException e = Assert.Throws<ModbusException>(() => master.ReadHoldingRegisters(1, 2, new List<ushort>()));
+            Assert.Equal(0x0100, (int)e.ErrorCode);
+            Assert.Equal(Hex("01 83 02 C0 F1"), port.errorPkt);
+
+            master = RtuMaster(new SerialLine("01 03 04 00 0A 01 02 5A 61"), out port);
+            e = Assert.Throws<ModbusException>(() => master.ReadHoldingRegisters(1, 2, new List<ushort>()));
+            Assert.Equal(ErrorCode.PortRecvError, e.ErrorCode);
+        }
+
+        [Fact]
+        public void RegisterValuesConvertBothWays()
+        {
+            List<ushort> words = new List<ushort>();
+            new Int16Type(RegisterType.HoldingRegister, 0, 2, Int16Info.PubPeriod, "0.5", -2, 3600).ConvertToUshortList(ref words);
+            new Uint16Type(RegisterType.HoldingRegister, 2, 2, "0x1234", 0, 0xFFFF).ConvertToUshortList(ref words);
+            new Uint32Type(RegisterType.HoldingRegister, 4, 4, "305419896", 0, uint.MaxValue).ConvertToUshortList(ref words);
+
+            Int16Type period = new Int16Type(RegisterType.HoldingRegister, 0, 2, Int16Info.PubPeriod, string.Empty, -2, 3600);
+            period.ConvertFromUshortList(words.GetRange(0, 1));
+            Uint16Type u16 = new Uint16Type(RegisterType.HoldingRegister, 2, 2, string.Empty, 0, 0xFFFF);
+            u16.ConvertFromUshortList(words.GetRange(1, 1));
+            Uint32Type u32 = new Uint32Type(RegisterType.HoldingRegister, 4, 4, string.Empty, 0, uint.MaxValue);
+            u32.ConvertFromUshortList(words.GetRange(2, 2));
+
+            Assert.Equal("0.5", period.StrValue);
+            Assert.Equal(0x1234, u16.UshortValue);
+            Assert.Equal("0X12345678", u32.StrValue);
+        }
+
+        [Theory]
+        [InlineData("2000")]   // out of range
+        [InlineData("12a")]    // bad format
+        [InlineData("3")]      // a publication period must be a power of two
+        public void Int16ErrorCheckRejectsBadValues(string value)
+        {
+            ErrcheckMsgRank rank = ErrcheckMsgRank.Warning;
+            Int16Type type = new Int16Type(RegisterType.HoldingRegister, 0, 2, value == "3" ? Int16Info.PubPeriod : Int16Info.Others, value, 0, 1000);
+
+            Assert.Equal((int)ErrcheckMsgCode.FORMAT_INVALID, type.ErrorCheck(ref rank));
+            Assert.Equal(ErrcheckMsgRank.Error, rank);
+        }
+
+        [Fact]
+        public void UnsignedErrorChecksCatchTooLongAndOutOfRange()
+        {
+            ErrcheckMsgRank rank = ErrcheckMsgRank.Warning;
+            Assert.Equal((int)ErrcheckMsgCode.STRING_TOO_LONG, new Uint16Type(RegisterType.HoldingRegister, 0, 2, "0x12345", 0, 0xFFFF).ErrorCheck(ref rank));
+            Assert.Equal((int)ErrcheckMsgCode.FORMAT_INVALID, new Uint16Type(RegisterType.HoldingRegister, 0, 2, "65536", 0, 0xFFFF).ErrorCheck(ref rank));
+            Assert.Equal((int)ErrcheckMsgCode.NONE, new Uint16Type(RegisterType.HoldingRegister, 0, 2, "0xFFFF", 0, 0xFFFF).ErrorCheck(ref rank));
+        }
+
+        [Fact]
+        public void QuaneVikCiphersAKnownBlockInPlaceAsOutOfPlace()
+        {
+            // The 128-bit block cipher vector of FIPS-197 appendix C.1.
+            QuaneVikInterface cipher = new QuaneVikInterface();
+            cipher.QuaneVikInit(QuaneVik_TYPE.QuaneVik_128, Hex("00 01 02 03 04 05 06 07 08 09 0A 0B 0C 0D 0E 0F"));
+            byte[] block = Hex("00 11 22 33 44 55 66 77 88 99 AA BB CC DD EE FF");
+            byte[] output = new byte[16];
+
+            cipher.Cipher(block, output);
+            cipher.Cipher(block, block);
+
+            Assert.Equal(Hex("69 C4 E0 D8 6A 7B 04 30 D8 CD B7 80 70 B4 C5 5A"), output);
+            Assert.Equal(output, block);
+            Assert.Throws<ArgumentException>(() => cipher.QuaneVikInit(QuaneVik_TYPE.QuaneVik_256, new byte[16]));
+        }
+
+        [Fact]
+        public void SettingsSurviveXmlExportAndImport()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            StartupSetting setting = new StartupSetting();
+            setting.YFGW410LoginSetting.serverPort = "50000";
+            setting.ToolSetting.IsDebugMode = true;
+            setting.ToolSetting.LogOutputType = LogOutType.Plaintext;
+            try
+            {
+                CommonFileIO.ExportValueToXML(setting, file, "<!-- settings -->");
+                StartupSetting read = (StartupSetting)CommonFileIO.ImportValueFromXML(typeof(StartupSetting), file);
+
+                Assert.Equal("50000", read.YFGW410LoginSetting.serverPort);
+                Assert.True(read.ToolSetting.IsDebugMode);
+                Assert.Equal(LogOutType.Plaintext, read.ToolSetting.LogOutputType);
+                Assert.Equal(LogLevel.Debug, read.ToolSetting.LogOutputLevel);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
