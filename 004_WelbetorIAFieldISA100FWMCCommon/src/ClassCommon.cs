@@ -170,7 +170,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// <summary>高度な設定マーク</summary>
         Advanced = 0x01,
         /// <summary>マーク表示しない</summary>
-        Disable = 0x02
+        Disable = 0x02,
+        // Spellings and values of the Configurator and the Monitor.
+        NO_ALERT = Default,
+        Disabled = Disable,
+        USER_DEFINED_ALERT = 0x03,
+        Peer = 0x04,
     }
 
     public enum BatteryAlertType : byte
@@ -180,7 +185,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// <summary>Display if the battery residual value is 25 % or less !!</summary>
         LessThan25Per = 0x01,
         /// <summary>No display !!</summary>
-        Disable = 0x02
+        Disable = 0x02,
+        // Spellings and values of the Configurator and the Monitor.
+        ApproachingDateFinalThreshold = XDaysOrLessThan25Per,
+        Threshold = LessThan25Per,
     }
 
     ///<summary>ＳＭ起動時に配置ファイルからCFGキャッシュに格納するフィールド機器コード。</summary>
@@ -192,7 +200,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// </summary>
         FieldDev = 0,                                   // 標準フィールド機器
         YFGW410,                                        // YFGW410
-        BBR                                             // BBR
+        BBR,                                            // BBR
+        // Spellings and values of the Configurator and the Monitor.
+        CDMT_DEV = FieldDev,
+        CDMT_YFGW = YFGW410,
+        CDMT_BBR = BBR,
     }
 
     ///<summary>置換エッジ情報の線種。</summary>
@@ -205,7 +217,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// <summary>点線</summary>
         Warning = 0x02,
         /// <summary>太線</summary>
-        Bad = 0x03
+        Bad = 0x03,
+        // Spellings and values of the Configurator and the Monitor.
+        OK = Normal,
+        Primary = Normal,
+        Disconnect = None,
+        Error = Bad,
+        MIX = 0x04,
     }
 
     // コンソールの種類
@@ -229,6 +247,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Listview = 0,
         /// <summary>ファイル IO 用</summary>
         FileIO = 1,
+        // Spellings and values of the Configurator and the Monitor.
+        FileList = FileIO,
+        ForParent = 2,
+        ForMainForm = 3,
+        ForDispStatusInformation = 4,
+        Log = 5,
+        Up50 = 6,
     }
 
     /// <summary>＜SM-3.1.0.0300新規追加＞チャート表示のDev、Eng表示idx切替用</summary>
@@ -238,6 +263,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Dev = 0,
         /// <summary>Eng表示用</summary>
         Eng = 1,
+        // Spellings and values of the Configurator and the Monitor.
+        Normal = Dev,
+        FieldDevMntSummary = Dev,
+        Engineer = Eng,
+        FieldDevEngTool = Eng,
+        CommInfo = 2,
+        StreamlineDevStatus = 3,
     }
     
     /// <summary>＜SM-3.1.0.0400新規追加＞無線機器のダウンロード方式を指定</summary>
@@ -259,7 +291,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     public enum CFGACLNodeTypes : byte
     {
         Host = 0x00,
-        Subnet = 0x01
+        Subnet = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        HOST = Host,
+        SUBNET = Subnet,
     }
 
     public enum CFGALCNodeListType : byte
@@ -267,7 +302,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         FWMC = 0x01,
         ApplicationIF = 0x02,
         ModbusClient = 0x03,
-        Profinet = 0x04
+        Profinet = 0x04,
+        // Spellings and values of the Configurator and the Monitor.
+        FW = FWMC,
+        APP = ApplicationIF,
+        CHILD = ModbusClient,
+        ProfinetController = Profinet,
     }
 
     public enum CFGAttrType : byte
@@ -281,7 +321,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     {
         ForSelectEasyMode = 0x00,
         ForDisableHoppingPattern = 0x01,
-        ForRestore = 0x02
+        ForRestore = 0x02,
+        // Spellings and values of the Configurator and the Monitor.
+        Restore = ForRestore,
     }
 
     public enum CFGDataSourceType : byte
@@ -290,7 +332,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Publish = 0x01,
         GwStatus = 0x02,
         BBRStatus = 0x03,
-        DeviceStatus = 0x04
+        DeviceStatus = 0x04,
+        // Spellings and values of the Configurator and the Monitor.
+        GW = GwStatus,
+        BBR = BBRStatus,
+        Field_Device = DeviceStatus,
     }
 
     /// <summary>
@@ -317,7 +363,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Error = 0x00,
         Warning = 0x01,
         NotHandle = 0x02,
-        UnKnown = 0x03
+        UnKnown = 0x03,
+        // Spellings and values of the Configurator and the Monitor.
+        None = NotHandle,
+        Info = 0x04,
+        Confirm = 0x05,
     }
 
     /// <summary>
@@ -340,36 +390,90 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         IO = 0x0001,
         Router = 0x0002,
         RouterIO = 0x0003,
-        IOAuto = 0x8002
+        IOAuto = 0x8002,
+        // Spellings and values of the Configurator and the Monitor.
+        ROLE_IO = IO,
+        CFGFDIOFirst = IO,
+        FIELD_DEV_ROLE_IO_ALLOWED = IO,
+        ENDDEVICE = IO,
+        FIELD = IO,
+        CFG_FIELDDEVROLE_MVENODE = IO,
+        RDHYSDeviceRole = IO,
+        ROLE_ROUTING = Router,
+        CFGFDRoutingFirst = Router,
+        FIELD_DEV_ROLE_ROUTER_ALLOWED = Router,
+        ROUTER = Router,
+        FIELD_STROUTER = Router,
+        ROLE_GW_ROUTING = RouterIO,
+        CFGFDGW410 = RouterIO,
+        FIELD_DEV_ROLE_IO_ROUTER_ALLOWED = RouterIO,
+        ISA100_GW = RouterIO,
+        GATEWAY = RouterIO,
+        FIELD_EXROUTER = RouterIO,
+        ROLE_IO_AUTO = IOAuto,
+        CFG_FD_AP = 0x0010,
+        CFGFDAccessPoint = CFG_FD_AP,
+        CFG_FD_BACKBONE = 0x0011,
+        CFG_FD_SecondaryAP = 0x0012,
+        CFG_FD_SM_ROUTER = 0x0013,
+        BalesAsst = 0x0014,
+        Source = 0x0015,
     }
 
     public enum CFGModbusMappingType : byte
     {
         NormalMapping = 0x00,
-        DataTypeMapping = 0x01
+        DataTypeMapping = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        Normal_Mapping = NormalMapping,
+        PureValue = NormalMapping,
+        Transparent = NormalMapping,
+        Data_Type_Mapping = DataTypeMapping,
+        StatusAndValue = DataTypeMapping,
+        Coil = 0x02,
     }
 
     public enum CFGModbusReadParamAssign : byte
     {
         InputRegisters = 0x00,
-        HoldingRegisters = 0x01
+        HoldingRegisters = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        Holding_register = HoldingRegisters,
+        OldestDevMapping = 0x02,
+        NewestDevMapping = 0x03,
     }
 
     public enum CFGModbusStartStatus : byte
     {
         StartFrom20000 = 0x00,
-        StartFrom5000 = 0x01
+        StartFrom5000 = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        Mult_10000_plus_1 = StartFrom20000,
+        OverTwenty = StartFrom20000,
+        Enabled = StartFrom20000,
+        Mult_1000_plus_1 = StartFrom5000,
+        Disabled = StartFrom5000,
     }
 
     public enum CFGModelTypes : byte
     {
-        YFGW510 = 0x00
+        YFGW510 = 0x00,
+        // Spellings and values of the Configurator and the Monitor.
+        EBBR = 0x01,
+        ISA100 = 0x02,
+        YFGW410 = 0x03,
     }
 
     public enum CFGPrimaryOrSecondaryType : byte
     {
         BBR = 0x00,
-        Router = 0x01
+        Router = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        CFG_PRIMARY = 0x02,
+        CFG_SECONDARY = 0x03,
+        PRIMARY_SECONDARY = 0x04,
+        Primary = CFG_PRIMARY,
+        Secondary = CFG_SECONDARY,
     }
 
     /// <summary>
@@ -406,27 +510,51 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// is 4 - 1 = 3 (0b11) and x8 is 8 - 1 = 7 (0b111).
         /// </summary>
         x4 = 0x03,
-        x8 = 0x07
+        x8 = 0x07,
+        // Spellings and values of the Configurator and the Monitor.
+        ONCE = x2,
+        THREE = x4,
+        SEVEN = x8,
+        None = 0x10,
+        OutOfSync = 0x11,
+        OnTimeOut = 0x12,
+        OnBoth = 0x13,
     }
 
     public enum CFGSamplingDataType : byte
     {
         UnKnown = 0x00,
         Read = 0x01,
-        Write = 0x02
+        Write = 0x02,
+        // Spellings and values of the Configurator and the Monitor.
+        READ = Read,
+        Readable = Read,
+        ReadSamplingData = Read,
+        CFG_T_SENS = Read,
+        WRITE = Write,
+        Writable = Write,
+        WriteSamplingDataSetting = Write,
+        CFG_T_ACT = Write,
+        NotAvailable = UnKnown,
+        CFG_T_OTHER = UnKnown,
     }
 
     public enum CFGSamplingDataUpdatePolicy : byte
     {
         Periodic = 0x00,
-        ChangeOfState = 0x01
+        ChangeOfState = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        NonPeriodic = ChangeOfState,
     }
 
     public enum CFGTimeSourceServerTypes : byte
     {
         NotUse = 0x00,
         SNTP = 0x01,
-        NTP = 0x02
+        NTP = 0x02,
+        // Spellings and values of the Configurator and the Monitor.
+        ExternalNTP = NTP,
+        NEED_TO_SET = NTP,
     }
 
     /// <summary>
@@ -450,7 +578,30 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         C = 0x02,
         S = 0x03,
         R = 0x04,
-        F = 0x05
+        F = 0x05,
+        // Spellings and values of the Configurator and the Monitor.
+        CFG_VERTYPE_HPD = 0x10,
+        CFG_VERTYPE_3000 = 0x11,
+        CFG_VERTYPE_MICRO410 = 0x12,
+        CFG_VERTYPE_410 = 0x13,
+        CFG_VERTYPE_255 = 0x14,
+        Engineering = 0x15,
+        Engineering_Pro = 0x16,
+        Safety = 0x17,
+        Safety_Pro = 0x18,
+        NW405 = 0x19,
+        NW403 = 0x1A,
+        R321 = 0x1B,
+        R321b = 0x1C,
+        R331 = 0x1D,
+        VERSION_3 = 0x1E,
+        VERSION_4 = 0x1F,
+        VERSION_INVALID = 0x20,
+        Ver2G = 0x21,
+        Ver2G2 = 0x22,
+        Ver3G = 0x23,
+        Ver3G2 = 0x24,
+        Ver210 = 0x25,
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -539,7 +690,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     {
         Primary = 0x00,
         Secondary = 0x01,
-        BBRTimeSynchro = 0x02
+        BBRTimeSynchro = 0x02,
+        // Spellings and values of the Configurator and the Monitor.
+        PrimaryRoute = Primary,
+        SecondaryRoute = Secondary,
+        Backup = Secondary,
+        BBR = BBRTimeSynchro,
     }
 
     /// <summary>

@@ -29,5 +29,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             public Int32 startRecID;
             public UInt32 recordNum;
         }
+
+        /// <summary>
+        /// Body of the Monitor's reserved command (command 22).
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct MNTExecCmdReservedStruct
+        {
+            public int reservedData;
+        }
     }
 }

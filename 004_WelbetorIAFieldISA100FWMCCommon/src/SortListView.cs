@@ -85,7 +85,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// SortingCol and IsAsc are not changed here; callers keep them in step with what they
         /// pass.
         /// </summary>
-        public void SortByColumn(int column, bool isAsc, bool sortByDigitValue, bool isShowIcon)
+        public void SortByColumn(int column, bool isAsc, bool isDigitCol, bool isShowIcon)
         {
             // Negative column indexes are ignored: nothing is sorted and the header arrows stay as
             // they were.
@@ -93,7 +93,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 this.Sorting = SortOrder.Ascending; //控件的排序方向为正序
                 int[] sortColumns = new int[] { column };
-                bool[] sortByDigitalValues = new bool[] { sortByDigitValue };
+                bool[] sortByDigitalValues = new bool[] { isDigitCol };
                 ListViewFunc.SortByColumn(sortColumns, isAsc, sortByDigitalValues, this);
                 if (isShowIcon)
                     SetSortIcon(this, column, isAsc);

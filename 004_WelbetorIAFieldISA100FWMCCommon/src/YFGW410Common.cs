@@ -49,6 +49,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         RegularUser = (1 << 2),
         SuperUser = (1 << 3),
         DebugUser = (1 << 4),
+        // Spellings and values of the Configurator and the Monitor.
+        Engineer = PowerUser,
+        MaintenanceUser = SuperUser,
+        Observer = RegularUser,
     };
 
     /// <summary>
@@ -225,12 +229,31 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Failedtoallow = 5,
         Unknown = 6,
         Waiting = 7,
+        // Spellings and values of the Configurator and the Monitor.
+        Operating = Allowed,
+        Stopped = Prohibited,
+        Separated = 8,
+        Reduced = 9,
+        OutOfService = 10,
+        Invalid = 11,
+        YFGW_RF_ALLOW = Operating,
+        YFGW_RF_PROHIBIT = Stopped,
+        YFGW_RF_RTS_SHALLOW = Reduced,
+        YFGW_RF_TRANING = Separated,
+        YFGW_RF_WAITING = Waiting,
     }
 
     public enum OperationModeTypes : byte
     {
         EasyMode = 0,
         ExpertMode = 1,
+        // Spellings and values of the Configurator and the Monitor.
+        Easy = EasyMode,
+        STANDALONE = EasyMode,
+        Expert = ExpertMode,
+        ADVANCED = ExpertMode,
+        Red = 2,
+        Duo = 3,
     }
     #endregion
 
@@ -251,7 +274,26 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Bps460800 = 0xFC,
         Bps230400 = 0xFD,
         Bps115200 = 0xFE,
-        Bps57600 = 0xFF
+        Bps57600 = 0xFF,
+        // Spellings and values of the Configurator and the Monitor.
+        BPS19200 = Bps19200,
+        BPS9600 = Bps9600,
+        BR9600 = Bps9600,
+        BPS4800 = Bps4800,
+        BPS2400 = Bps2400,
+        BPS1200 = Bps1200,
+        BPS600 = 0x06,
+        BPS300 = 0x07,
+        baud1200 = Bps1200,
+        baud2400 = Bps2400,
+        baud4800 = Bps4800,
+        baud9600 = Bps9600,
+        baud19200 = Bps19200,
+        baud38400 = Bps38400,
+        baud57600 = Bps57600,
+        baud115200 = Bps115200,
+        baud230400 = Bps230400,
+        baud460800 = Bps460800,
     };
     /// <summary>
     /// A zero byte means Even parity, so default(RTUParity) is Even, not None.
@@ -260,7 +302,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     {
         Even = 0x00,
         Odd = 0x01,
-        None = 0x02
+        None = 0x02,
+        // Spellings and values of the Configurator and the Monitor.
+        EVEN = Even,
+        ODD = Odd,
+        NONE = None,
     };
     /// <summary>
     /// A zeroed settings block reads as 8 data bits and 1 stop bit.
@@ -269,11 +315,20 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     {
         DataLen8bits = 0x00,
         DataLen7bits = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        Data8Bit = DataLen8bits,
+        Bit8 = DataLen8bits,
+        Data7Bit = DataLen7bits,
     };
     public enum RTUStopBit : byte
     {
         Stop1bit = 0x00,
         Stop2bits = 0x01,
+        // Spellings and values of the Configurator and the Monitor.
+        Stop1Bit = Stop1bit,
+        Bit1 = Stop1bit,
+        Stop2Bit = Stop2bits,
+        Bit2 = Stop2bits,
     };
     #endregion
 
@@ -306,6 +361,33 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         BBRStatus = 3,
         BatteryLife = 4,
         DevicePERRSSI = 5,
+        // Spellings and values of the Configurator and the Monitor.
+        Publish = InputData,
+        ReadSampling = InputData,
+        In = InputData,
+        INPUT = InputData,
+        DATA = InputData,
+        PubDO_Out = OutputData,
+        WriteSampling = OutputData,
+        Out = OutputData,
+        OUTPUT = OutputData,
+        WRITE = OutputData,
+        GW = GWStatus,
+        GateWay = GWStatus,
+        BBR = BBRStatus,
+        Field_Device = BatteryLife,
+        DevStatus = BatteryLife,
+        PER_RSSI = DevicePERRSSI,
+        DevPER = DevicePERRSSI,
+        CMD_STATUS = 6,
+        LATEST_TRENDS = 7,
+        SHORT_TREND = 8,
+        LONG_TREND = 9,
+        AssetInfo = 10,
+        ISA100 = 11,
+        ControlParamSnapshot = 12,
+        BackboneRouterDiagInfo = 13,
+        DeviceDiagInfo = 14,
     }
 
     /// <summary>
@@ -317,6 +399,16 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         F1 = 1,
         F2 = 2,
         F3 = 3,
+        // Spellings and values of the Configurator and the Monitor.
+        DISABLED = Disable,
+        NONE = Disable,
+        None = Disable,
+        FN2_ENABLE = F2,
+        FN3_ENABLE = F3,
+        IO = 4,
+        I = 5,
+        O = 6,
+        I_Fail_Safe = 7,
     }
     #endregion
 
@@ -333,6 +425,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         FileDownUpload = 0x06,
         /// <summary>The log read is a command (OperationCodeLogRead).</summary>
         LogRead = CommandExecToYFGW410,
+        // Spellings and values of the Configurator and the Monitor.
+        OT_READ = DataFromYFGW410,
+        OT_WRITE = DataToYFGW410,
+        OT_WRITE_NO_RESPONSE = CommandExecToYFGW410,
     }
 
     public enum OperationCodeUserAccountManage : byte
@@ -388,6 +484,16 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         LTReadTypeCode = 0x51,
         LTReadKeyCode = 0x52,
         LTReadReserved = 0x53,
+        // Spellings and values of the Configurator and the Monitor.
+        ROCR_CFG_ENTITY_SET_DATA = UlCfgCollectionEnts,
+        ROCR_INPUT_REG_DATA = UlCfgInputRegister,
+        ROCR_CONCENTRATOR_OBJECTS = UlCfgConcentratorObjects,
+        ROCR_DISPERSION_AND_CF_OBJECTS = UlCfgDispersionAndCFObjects,
+        ROCN_SHARE_ENTITY_DATA = UlCfgMonShareEntities,
+        ROCR_CFG_APPLY_STATUS = ReadAllApplyExecStage,
+        ROCR_READ_GENERAL_INFO = CFGReadRedundantAndIndex,
+        ROCR_READ_RD_LICENSE = CFGReadRDLicenseInfo,
+        ROCR_CFG_READ_RESERVED = CFGReadReserved,
     }
 
     /// <summary>
@@ -416,6 +522,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         WriteYFGW410SystemTime = 0x13,
         WriteMntProvData = 0x15,
         LTWriteLTReserved = 0x50,
+        // Spellings and values of the Configurator and the Monitor.
+        WOCW_CFG_ENTITY_SET_DATA = DlCfgSevenEntities,
+        WOCW_INPUT_REG_DATA = DlCfgInputRegister,
+        WOCN_CONCENTRATOR_OBJECTS = DlCfgConcentratorObjects,
+        WOCW_DISPERSION_AND_CF_OBJECTS = DlCfgDispersionAndCFObjects,
+        WOCN_SHARE_ENTITY_DATA = DlCfgMonShareEntities,
+        WOCN_YFGW410_UTC_TIME = WriteYFGW410SystemTime,
+        WOCW_CFG_WRITE_RESERVED = CFGWriteReserved,
     }
 
     /// <summary>
