@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Common
 {
@@ -34,15 +33,5 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     public enum OperationCodeLogRead : byte
     {
         LogReadData = 19,
-    }
-
-    /// <summary>
-    /// Data of the reply to a log in: the group of the user in the gateway's user table
-    /// (UserGroup).
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct Group
-    {
-        public byte usrGroupFromDB;
     }
 }

@@ -40,7 +40,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         private void OnTextBoxHeight_KeyPress(object sender, KeyPressEventArgs e)
         {
             warningIconTextBoxHeight.Clear();
-            if (!(InputCheckFunc.IsNumber(e.KeyChar) || InputCheckFunc.IsDot(e.KeyChar) || InputCheckFunc.IsBackspace(e.KeyChar)))
+            if (!(char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '\b'))
             {
                 e.Handled = true;
             }
