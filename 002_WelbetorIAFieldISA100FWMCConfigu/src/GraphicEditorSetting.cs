@@ -759,7 +759,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 {
                     BBRInfo.tagID = tagID++;
                     BBRInfo.networkID = net.SubnetInfor.SubnetID;
-                    BBRInfo.role = CFGDevType.BBR;
+                    BBRInfo.role = Welbetor.IA.Field.ISA100.AIOTCommon.CFGDevType.BBR;
                     // The checksum covers only tagID, networkID and role, not the tag name.
                     BBRInfo.checkSum = CRC.GetCRC16(CommonFileIO.GetByteBuf(BBRInfo.tagID, BBRInfo.networkID, BBRInfo.role));
                     BBRInfo.tagName = bbr.BBRTag;
@@ -769,7 +769,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 {
                     FieldDevInfo.tagID = tagID++;
                     FieldDevInfo.networkID = net.SubnetInfor.SubnetID;
-                    FieldDevInfo.role = field.DevRole;
+                    FieldDevInfo.role = (Welbetor.IA.Field.ISA100.AIOTCommon.CFGDevType)field.DevRole;
                     FieldDevInfo.checkSum = CRC.GetCRC16(CommonFileIO.GetByteBuf(FieldDevInfo.tagID, FieldDevInfo.networkID, FieldDevInfo.role));
                     FieldDevInfo.tagName = field.DevTag;
                     devInfoList.Add(FieldDevInfo);
@@ -804,7 +804,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             {
                 CommonFileIO.pSubNetInfo.BBR BBRInfo = new CommonFileIO.pSubNetInfo.BBR();
                 BBRInfo.BBRTag = bbr.BBRTag;
-                BBRInfo.ModelType = bbr.ModelType;
+                BBRInfo.ModelType = (Welbetor.IA.Field.ISA100.AIOTCommon.CFGModelTypes)bbr.ModelType;
                 pNet.BBRList.Add(BBRInfo);
             }
 
@@ -812,7 +812,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             {
                 CommonFileIO.pSubNetInfo.FieldDev FieldDevInfo = new CommonFileIO.pSubNetInfo.FieldDev();
                 FieldDevInfo.DevTag = field.DevTag;
-                FieldDevInfo.DevRole = field.DevRole;
+                FieldDevInfo.DevRole = (Welbetor.IA.Field.ISA100.AIOTCommon.CFGFieldDevRolesFor410)field.DevRole;
                 FieldDevInfo.IsBelongToSomeGroup = field.IsBelongToSomeGroup;
                 FieldDevInfo.PrimaryParentTag = field.PrimaryParentTag;
                 FieldDevInfo.SecondaryParentTag = field.SecondaryParentTag;

@@ -1650,7 +1650,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                     CommonFileIO.Subnet.BBR newBBR;
                     newBBR = new CommonFileIO.Subnet.BBR();
 
-                    newBBR.ModelType = bbr.ModelType;
+                    newBBR.ModelType = (Welbetor.IA.Field.ISA100.AIOTCommon.CFGModelTypes)bbr.ModelType;
                     newBBR.DuocastID = bbr.DuocastGroupIndex;
                     newBBR.tagID = tagCnt;
                     newSubnetConfig.BBRList.Add(newBBR);
@@ -1669,13 +1669,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
                 foreach (Subnet.FieldDev fieldDev in subnet.FieldDevList)
                 {
-                    Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.Subnet.FieldDev field;
-                    field = new Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.Subnet.FieldDev();
+                    CommonFileIO.Subnet.FieldDev field;
+                    field = new CommonFileIO.Subnet.FieldDev();
                     // All tags of this subnet are already listed. A parent is therefore found if
                     // it is the gateway, a BBR, or a device of this or an earlier subnet. An empty
                     // parent tag is written as 0xFFFF.
                     field.tagID = this.getTagID(routerData.TagList, fieldDev.DevTag);
-                    field.DevRole = fieldDev.DevRole;
+                    field.DevRole = (Welbetor.IA.Field.ISA100.AIOTCommon.CFGFieldDevRolesFor410)fieldDev.DevRole;
                     if (fieldDev.PrimaryParentTag != "")
                     {
                         field.ParentID1 = this.getTagID(routerData.TagList, fieldDev.PrimaryParentTag);
@@ -1736,7 +1736,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             dlg.FileName = "ConfigData.xml";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.ConfigData data = (CommonFileIO.ConfigData)CommonFileIO.ImportValueFromXML(typeof(Welbetor.IA.Field.ISA100.FWMC.CommonFileIO.ConfigData), dlg.FileName);
+                CommonFileIO.ConfigData data = (CommonFileIO.ConfigData)CommonFileIO.ImportValueFromXML(typeof(CommonFileIO.ConfigData), dlg.FileName);
 
                 checkRouterData(data);
                 string fpath = Path.GetFullPath(dlg.FileName);
