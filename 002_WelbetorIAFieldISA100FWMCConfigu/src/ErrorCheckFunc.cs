@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Management;
+using System.Net.NetworkInformation;
 using System.Linq;
 
 using Welbetor.IA.Field.ISA100.FWMC.Common;
@@ -1059,7 +1059,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         {
             bool checkResult = true;
             string msg = "";
-            // WMI is queried even when FWMC is off, but the result is then ignored.
+            // The adapters are read even when FWMC is off, but the result is then ignored.
             List<LocalAddrData> localList = GetLocalAddrList();
             // With FWMC off the check always passes. With it on, at least one FW whitelist entry
             // must cover an address of this PC. If no adapter is enabled, nothing can match and
@@ -1117,25 +1117,24 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         private static List<LocalAddrData> GetLocalAddrList()
         {
             List<LocalAddrData> localList = new List<LocalAddrData>();
-            // Reads this PC's adapters through WMI Win32_NetworkAdapterConfiguration. Only
-            // adapters with IPEnabled are kept, and only the first entry of IPAddress and of
-            // IPSubnet is used for each one.
-            ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection moc = mc.GetInstances();
-            foreach (ManagementObject mo in moc)
+            // Reads this PC's adapters (WMI has no provider under Mono, so through
+            // NetworkInterface). Only adapters that are up with an IPv4 address are kept, and only
+            // their first IPv4 address and its mask are used for each one.
+            foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (Convert.ToBoolean(mo["ipEnabled"]))
+                UnicastIPAddressInformation address = adapter.GetIPProperties().UnicastAddresses.FirstOrDefault(a => a.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork);
+                if (adapter.OperationalStatus == OperationalStatus.Up && address != null)
                 {
                     LocalAddrData localAddrData = new LocalAddrData();
-                    localAddrData.ipAddr = CommonAlgorithm.GetUintIPFromString((mo["IPAddress"] as string[])[0]);
-                    localAddrData.subnetAddr = CommonAlgorithm.GetUintIPFromString((mo["IPSubnet"] as string[])[0]);
+                    localAddrData.ipAddr = CommonAlgorithm.GetUintIPFromString(address.Address.ToString());
+                    localAddrData.subnetAddr = CommonAlgorithm.GetUintIPFromString(address.IPv4Mask.ToString());
                     localList.Add(localAddrData);
                 }
             }
             return localList;
         }
         /// <summary>
-        /// An adapter's first address and its subnet mask, as read from WMI.
+        /// An adapter's first IPv4 address and its subnet mask.
         /// </summary>
         private struct LocalAddrData
         {
