@@ -580,28 +580,28 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         R = 0x04,
         F = 0x05,
         // Spellings and values of the Configurator and the Monitor.
-        CFG_VERTYPE_HPD = 0x10,
-        CFG_VERTYPE_3000 = 0x11,
-        CFG_VERTYPE_MICRO410 = 0x12,
-        CFG_VERTYPE_410 = 0x13,
-        CFG_VERTYPE_255 = 0x14,
-        Engineering = 0x15,
-        Engineering_Pro = 0x16,
-        Safety = 0x17,
-        Safety_Pro = 0x18,
-        NW405 = 0x19,
-        NW403 = 0x1A,
-        R321 = 0x1B,
-        R321b = 0x1C,
-        R331 = 0x1D,
-        VERSION_3 = 0x1E,
-        VERSION_4 = 0x1F,
-        VERSION_INVALID = 0x20,
-        Ver2G = 0x21,
-        Ver2G2 = 0x22,
-        Ver3G = 0x23,
-        Ver3G2 = 0x24,
-        Ver210 = 0x25,
+        CFG_VERTYPE_HPD = B,
+        CFG_VERTYPE_3000 = C,
+        CFG_VERTYPE_MICRO410 = S,
+        CFG_VERTYPE_410 = R,
+        CFG_VERTYPE_255 = F,
+        Engineering = B,
+        Engineering_Pro = C,
+        Safety = R,
+        Safety_Pro = S,
+        NW405 = B,
+        NW403 = C,
+        R321 = S,
+        R321b = R,
+        R331 = F,
+        VERSION_3 = S,
+        VERSION_4 = R,
+        VERSION_INVALID = unknown,
+        Ver2G = B,
+        Ver2G2 = C,
+        Ver3G = S,
+        Ver3G2 = R,
+        Ver210 = F,
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -627,6 +627,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         public byte lqi;
     }
 
+    // The configuration sets CfgDownUpload* stand once, in 001 (its socket processor marshals
+    // them too); this repeat stays out of the build.
+#if false
     /// <summary>
     /// Nested entity structs are laid out inline in field order, so reordering fields changes the
     /// byte layout.
@@ -676,6 +679,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         public Entity_F_ENT_AREA_GROUPS_n areaGroup;
         public Entity_F_ENT_AREA_GROUPMEMBER_n areaGroupMember;
     }
+
+#endif
 
     /// <summary>
     /// A single byte.
