@@ -102,17 +102,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// <returns>ファイルパス</returns>
         public static string GetStartFilePath()
         {
-            // The path comes from the main module of the running executable, so the file is always
-            // looked up beside the executable, whatever the current working directory is. An
-            // executable in C:\Tools\FWMC gives C:\Tools\FWMC\FWMCConf.xml.
+            // The path comes from the folder of the running executable (the application base,
+            // which under Mono is not the folder of the main module, mono itself), so the file is
+            // always looked up beside the executable, whatever the current working directory is.
+            // An executable in C:\Tools\FWMC gives C:\Tools\FWMC\FWMCConf.xml.
             string filePath = string.Empty;
 
-            //アプリケーションのフルパスを取得する。
-            string app_path =
-                Process.GetCurrentProcess().MainModule.FileName;
             //アプリケーションの存在するディレクトリを取得する。
             string app_dir_path =
-                Path.GetDirectoryName(app_path);
+                System.AppDomain.CurrentDomain.BaseDirectory;
             //アプリケーションのあるディレクトリ配下のFWMCConf.xmlに置換
             filePath = Path.Combine(app_dir_path, "FWMCConf.xml");
 
