@@ -5,7 +5,17 @@ using System.Linq;
 namespace Welbetor.IA.Field.ISA100.FWMC.Common
 {
     public class CFFunc
-    {        
+    {
+        /// <summary>
+        /// Object type of a CF object record that stands for a standard concentrator or
+        /// dispersion object (the ISA100 object types in ObjType).
+        /// </summary>
+        public enum CF_OBJ_STRUC : byte
+        {
+            StandardConcentratorObj = ObjType.CO,
+            StandardDispersionObj = ObjType.DO,
+        }
+        
         /// <summary>
         /// Two cfFiles match only when vendor, model, device revision and cf revision are all
         /// equal; string comparison is ordinal and case-sensitive.

@@ -295,6 +295,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         // Spellings and values of the Configurator and the Monitor.
         HOST = Host,
         SUBNET = Subnet,
+        CFG_ACLNODETYPE_IP = Host,
+        CFG_ACLNODETYPE_NET = Subnet,
     }
 
     public enum CFGALCNodeListType : byte
@@ -469,11 +471,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         BBR = 0x00,
         Router = 0x01,
         // Spellings and values of the Configurator and the Monitor.
-        CFG_PRIMARY = 0x02,
-        CFG_SECONDARY = 0x03,
-        PRIMARY_SECONDARY = 0x04,
-        Primary = CFG_PRIMARY,
-        Secondary = CFG_SECONDARY,
+        CFG_PRIMARY = BBR,
+        CFG_SECONDARY = Router,
+        PRIMARY_SECONDARY = 0x02,
+        Primary = BBR,
+        Secondary = Router,
+        primary = BBR,
+        secondary = Router,
     }
 
     /// <summary>

@@ -52,7 +52,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             }
         }
 
-        private static void Putlog(string message)
+        public static void Putlog(string message)
         {
             // Uses the current culture, so the timestamp format depends on the machine's settings.
             string curDateTime = DateTime.Now.ToString();
