@@ -78,7 +78,17 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
             if (this.msgProcessor == null)
             {
-                this.msgProcessor = new MessageProcessor();
+                try
+                {
+                    this.msgProcessor = new MessageProcessor();
+                }
+                catch (Exception e)
+                {
+                    // The link's frame cipher takes its key from the native helper library; without
+                    // it no link can be made.
+                    Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod() + ": " + e.Message, LogLevel.Error);
+                    return ErrCode.ErrCodeCommuError907;
+                }
             }
 
             int errorCode = this.msgProcessor.ConnectToYFGW410Server(serverIP, serverPort);
