@@ -43,7 +43,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             this.comboBoxGroup = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.textBoxDescription = new System.Windows.Forms.TextBox();
-            this.buttonOK = new System.Windows.Forms.Button();
+            this.buttonAdd = new System.Windows.Forms.Button();
+            this.buttonDelete = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -179,35 +180,45 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             this.textBoxDescription.TabIndex = 6;
             this.textBoxDescription.MaxLength = 63;
             // 
-            // buttonOK
+            // buttonAdd
             // 
-            this.buttonOK.Location = new System.Drawing.Point(150, 400);
-            this.buttonOK.Name = "buttonOK";
-            this.buttonOK.Size = new System.Drawing.Size(100, 38);
-            this.buttonOK.TabIndex = 7;
-            this.buttonOK.Text = "OK";
-            this.buttonOK.UseVisualStyleBackColor = true;
-            this.buttonOK.Click += new System.EventHandler(this.ButtonOK_Click);
+            this.buttonAdd.Location = new System.Drawing.Point(90, 400);
+            this.buttonAdd.Name = "buttonAdd";
+            this.buttonAdd.Size = new System.Drawing.Size(100, 38);
+            this.buttonAdd.TabIndex = 7;
+            this.buttonAdd.Text = "Add";
+            this.buttonAdd.UseVisualStyleBackColor = true;
+            this.buttonAdd.Click += new System.EventHandler(this.ButtonAdd_Click);
+            // 
+            // buttonDelete
+            // 
+            this.buttonDelete.Location = new System.Drawing.Point(230, 400);
+            this.buttonDelete.Name = "buttonDelete";
+            this.buttonDelete.Size = new System.Drawing.Size(100, 38);
+            this.buttonDelete.TabIndex = 8;
+            this.buttonDelete.Text = "Delete";
+            this.buttonDelete.UseVisualStyleBackColor = true;
+            this.buttonDelete.Click += new System.EventHandler(this.ButtonDelete_Click);
             // 
             // buttonCancel
             // 
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Location = new System.Drawing.Point(310, 400);
+            this.buttonCancel.Location = new System.Drawing.Point(370, 400);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(100, 38);
-            this.buttonCancel.TabIndex = 8;
-            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.TabIndex = 9;
+            this.buttonCancel.Text = "Close";
             this.buttonCancel.UseVisualStyleBackColor = true;
             // 
             // UserAccountManager
             // 
-            this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(560, 455);
             this.Controls.Add(this.buttonCancel);
-            this.Controls.Add(this.buttonOK);
+            this.Controls.Add(this.buttonDelete);
+            this.Controls.Add(this.buttonAdd);
             this.Controls.Add(this.textBoxDescription);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.comboBoxGroup);
@@ -254,7 +265,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         private System.Windows.Forms.ComboBox comboBoxGroup;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox textBoxDescription;
-        private System.Windows.Forms.Button buttonOK;
+        private System.Windows.Forms.Button buttonAdd;
+        private System.Windows.Forms.Button buttonDelete;
         private System.Windows.Forms.Button buttonCancel;
     }
 }

@@ -13,24 +13,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     {
         private RmtAccessor accessor;
 
-        private Button buttonDelete;
-
         public UserAccountManager(RmtAccessor accessor)
         {
             InitializeComponent();
             this.accessor = accessor;
-
-            this.buttonOK.Text = "Add";
-            this.buttonCancel.Text = "Close";
-            this.buttonDelete = new Button();
-            this.buttonDelete.Location = new System.Drawing.Point(this.buttonCancel.Right + 20, this.buttonCancel.Top);
-            this.buttonDelete.Size = this.buttonCancel.Size;
-            this.buttonDelete.Name = "buttonDelete";
-            this.buttonDelete.Text = "Delete";
-            this.buttonDelete.UseVisualStyleBackColor = true;
-            this.buttonDelete.Click += new EventHandler(this.ButtonDelete_Click);
-            this.Controls.Add(this.buttonDelete);
-            this.AcceptButton = null;
         }
 
         private void UserAccountManager_Load(object sender, EventArgs e)
@@ -71,10 +57,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             }
         }
 
-        /// <summary>
-        /// Add.
-        /// </summary>
-        private void ButtonOK_Click(object sender, EventArgs e)
+        private void ButtonAdd_Click(object sender, EventArgs e)
         {
             warningIconTextBoxUserName.Clear();
             warningIconTextBoxPwd.Clear();
