@@ -501,7 +501,13 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// Codes from 80 upward form a separate LT group, apart from the main command range.
         /// </summary>
         LTDownloadLicense = 80,
-        LTExecReserved = 81
+        LTExecReserved = 81,
+
+        /// <summary>
+        /// Second spellings (Configurator).
+        /// </summary>
+        WOCC_CFG_APPLY_CMD = ExecAllApplyConfig,
+        WOCC_CFG_EXEC_CMD_RESERVED = CFGExecCmdReserved,
     }
 
     /// <summary>

@@ -788,7 +788,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             ret = this.communicatorModbus.ReadMonoblockOfRegister((byte)0x02, Welbetor.IA.Field.ISA100.AIOTCommon.RegisterType.HoldingRegister, addr, regNum, ref bytes, ref this.errCode);
             if (ret == 0)
             {
-                ret = CommonAlgorithm.GetStructureData("Welbetor.IA.Field.ISA100.AIOTCommon.GWM_MNTReadJoinAndPubStatus", ref tempDevStatus, bytes);
+                ret = CommonAlgorithm.GetStructureData("Welbetor.IA.Field.ISA100.AIOTCommon.GWModuleOpDataDefine+MNTReadJoinAndPubStatus", ref tempDevStatus, bytes);
             }
             if (ret == 0)
             {

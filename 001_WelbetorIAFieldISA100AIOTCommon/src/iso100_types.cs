@@ -35,7 +35,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
     /// of the gateway database records and commands (DeviceTag above is the 17-byte FN110 and
     /// gateway module tag).
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    [StructLayout(LayoutKind.Sequential, Pack = 1), System.Serializable]
     public struct DeviceTagFor410
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = ConstValueInYFGW410IF.maxLenOfDevTag)] public byte[] deviceTag;
