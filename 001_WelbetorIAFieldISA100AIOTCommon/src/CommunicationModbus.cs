@@ -291,7 +291,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             {
                 result = (int)ErrorCode.PortRecvError;
                 errCode = (int)(e.ErrorCode);
-                if (errCode == 0x0100)
+                // The raw error packet is kept by the serial (RTU) port only; a Modbus TCP link has none.
+                if (errCode == 0x0100 && serialPort != null)
                 {
                     // response has error
                     string tempMessage = string.Empty;
