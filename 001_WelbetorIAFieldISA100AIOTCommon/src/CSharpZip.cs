@@ -38,7 +38,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             {
                 // The folder is dropped and only the file name is kept, so files with the same
                 // name from different folders overwrite each other in the package.
-                string destFilename = @".\" + Path.GetFileName(fileToAdd);
+                string destFilename = Path.GetFileName(fileToAdd);
                 Uri uri = PackUriHelper.CreatePartUri(new Uri(destFilename, UriKind.Relative));
                 // CreatePart throws if the part already exists, so the old part has to be deleted
                 // before the new one is created.
@@ -66,7 +66,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             using (Package zip = System.IO.Packaging.Package.Open(zipFilename, FileMode.OpenOrCreate))
             {
-                string destFilename = @".\" + Path.GetFileName(fileToAdd);
+                string destFilename = Path.GetFileName(fileToAdd);
                 Uri uri = PackUriHelper.CreatePartUri(new Uri(destFilename, UriKind.Relative));
                 if (zip.PartExists(uri))
                 {
@@ -88,7 +88,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             using (Package zip = System.IO.Packaging.Package.Open(zipStream, FileMode.OpenOrCreate))
             {
-                string destFilename = @".\" + Path.GetFileName(fileToAdd);
+                string destFilename = Path.GetFileName(fileToAdd);
                 Uri uri = PackUriHelper.CreatePartUri(new Uri(destFilename, UriKind.Relative));
                 if (zip.PartExists(uri))
                 {

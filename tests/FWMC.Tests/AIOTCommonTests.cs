@@ -176,5 +176,33 @@ namespace FWMC.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void PlanningFileKeepsDevicesWhoseCrcMatchesAndRefusesOthers()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
+            CommonFileIO.DevFileInfo device = new CommonFileIO.DevFileInfo { tagID = 70000, networkID = 3, role = CFGDevType.IO, tagName = "FT-101" };
+            device.checkSum = CRC.GetCRC16(CommonFileIO.GetByteBuf(device.tagID, device.networkID, device.role));
+            CommonFileIO.pPathFileInfo path = new CommonFileIO.pPathFileInfo();
+            path.pSubNetList.Add(new CommonFileIO.pSubNetInfo());
+            try
+            {
+                Assert.Equal(0, CommonFileIO.WritePlanningFile(file, new List<CommonFileIO.DevFileInfo> { device }, path));
+                List<CommonFileIO.DevFileInfo> read = null;
+                CommonFileIO.pPathFileInfo readPath = new CommonFileIO.pPathFileInfo();
+                Assert.Equal(0, CommonFileIO.ReadPlanningFile(file, ref read, ref readPath));
+                Assert.Equal("FT-101", read[0].tagName);
+                Assert.Equal(device.checkSum, read[0].checkSum);
+
+                File.Delete(file);
+                device.checkSum++;
+                CommonFileIO.WritePlanningFile(file, new List<CommonFileIO.DevFileInfo> { device }, path);
+                Assert.Equal(801, CommonFileIO.ReadPlanningFile(file, ref read, ref readPath));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
