@@ -317,7 +317,7 @@ namespace Entity
             public byte cca_min;                    //!< CCA バックオフ 最小
             public byte cca_average;                //!< CCA バックオフ 平均
             public byte cca_max;                    //!< CCA バックオフ 最大
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)] public byte[] reserved;   //!< 予備 (42 + 50 = 92 bytes)
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 47)] public byte[] reserved;   //!< 予備 (45 + 47 = 92 bytes)
         }
     }
 
