@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Sysdatavisual = System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
-using Welbetor.IA.Field.ISA100.FWMC.ReplaceBattery;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 {

@@ -510,7 +510,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private System.Windows.Forms.DataGridViewTextBoxColumn MaxInteral;
         private System.Windows.Forms.DataGridViewTextBoxColumn Count;
         private System.Windows.Forms.DataGridViewTextBoxColumn LastUpdate;
-        private System.Windows.Forms.Button buttonResetCnt;
+        public System.Windows.Forms.Button buttonResetCnt;
         private System.Windows.Forms.ToolStripMenuItem readObjectAttributetoolStripMenuItem;
     }
 }

@@ -314,84 +314,84 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if ((dev.General.JoinStatus == MNTDevJoinStatus.Not_Joined) && ((string)row.Cells[DevListColNameDefine_EngTool.Col5_JoinStatus].Value != "-"))
             {
                 row.Cells[DevListColNameDefine_EngTool.Col5_JoinStatus].Style.ForeColor = Color.Red;
-                row.Cells[DevListColNameDefine_EngTool.Col5_JoinStatus].Style.Font = YKGWFontStyle.WarningFont;
+                row.Cells[DevListColNameDefine_EngTool.Col5_JoinStatus].Style.Font = DRANOTROFontStyle.WarningFont;
             }
             else
             {
                 row.Cells[DevListColNameDefine_EngTool.Col5_JoinStatus].Style.ForeColor = Color.Black;
-                row.Cells[DevListColNameDefine_EngTool.Col5_JoinStatus].Style.Font = YKGWFontStyle.NormalFont;
+                row.Cells[DevListColNameDefine_EngTool.Col5_JoinStatus].Style.Font = DRANOTROFontStyle.NormalFont;
             }
 
             // RSSI of Primary Router
             if ((dev.PrimaryStatus.RSSIAlertFlag == MNTAlertTypes.AlertState) && ((string)row.Cells[DevListColNameDefine_EngTool.Col12_PrimRSSI].Value != "-"))
             {
                 row.Cells[DevListColNameDefine_EngTool.Col12_PrimRSSI].Style.ForeColor = Color.Red;
-                row.Cells[DevListColNameDefine_EngTool.Col12_PrimRSSI].Style.Font = YKGWFontStyle.WarningFont;
+                row.Cells[DevListColNameDefine_EngTool.Col12_PrimRSSI].Style.Font = DRANOTROFontStyle.WarningFont;
             }
             else
             {
                 row.Cells[DevListColNameDefine_EngTool.Col12_PrimRSSI].Style.ForeColor = Color.Black;
-                row.Cells[DevListColNameDefine_EngTool.Col12_PrimRSSI].Style.Font = YKGWFontStyle.NormalFont;
+                row.Cells[DevListColNameDefine_EngTool.Col12_PrimRSSI].Style.Font = DRANOTROFontStyle.NormalFont;
             }
 
             // PER of Primary Router
             if ((dev.PrimaryStatus.PERAlertFlag == MNTAlertTypes.AlertState) && ((string)row.Cells[DevListColNameDefine_EngTool.Col13_PrimPER].Value != "-"))
             {
                 row.Cells[DevListColNameDefine_EngTool.Col13_PrimPER].Style.ForeColor = Color.Red;
-                row.Cells[DevListColNameDefine_EngTool.Col13_PrimPER].Style.Font = YKGWFontStyle.WarningFont;
+                row.Cells[DevListColNameDefine_EngTool.Col13_PrimPER].Style.Font = DRANOTROFontStyle.WarningFont;
             }
             else
             {
                 row.Cells[DevListColNameDefine_EngTool.Col13_PrimPER].Style.ForeColor = Color.Black;
-                row.Cells[DevListColNameDefine_EngTool.Col13_PrimPER].Style.Font = YKGWFontStyle.NormalFont;
+                row.Cells[DevListColNameDefine_EngTool.Col13_PrimPER].Style.Font = DRANOTROFontStyle.NormalFont;
             }
 
             // RSSI of Secondary Router
             if ((dev.SecondaryStatus.RSSIAlertFlag == MNTAlertTypes.AlertState) && ((string)row.Cells[DevListColNameDefine_EngTool.Col16_SecRSSI].Value != "-"))
             {
                 row.Cells[DevListColNameDefine_EngTool.Col16_SecRSSI].Style.ForeColor = Color.Red;
-                row.Cells[DevListColNameDefine_EngTool.Col16_SecRSSI].Style.Font = YKGWFontStyle.WarningFont;
+                row.Cells[DevListColNameDefine_EngTool.Col16_SecRSSI].Style.Font = DRANOTROFontStyle.WarningFont;
             }
             else
             {
                 row.Cells[DevListColNameDefine_EngTool.Col16_SecRSSI].Style.ForeColor = Color.Black;
-                row.Cells[DevListColNameDefine_EngTool.Col16_SecRSSI].Style.Font = YKGWFontStyle.NormalFont;
+                row.Cells[DevListColNameDefine_EngTool.Col16_SecRSSI].Style.Font = DRANOTROFontStyle.NormalFont;
             }
 
             // PER of Secondary Router
             if ((dev.SecondaryStatus.PERAlertFlag == MNTAlertTypes.AlertState) && ((string)row.Cells[DevListColNameDefine_EngTool.Col17_SecPER].Value != "-"))
             {
                 row.Cells[DevListColNameDefine_EngTool.Col17_SecPER].Style.ForeColor = Color.Red;
-                row.Cells[DevListColNameDefine_EngTool.Col17_SecPER].Style.Font = YKGWFontStyle.WarningFont;
+                row.Cells[DevListColNameDefine_EngTool.Col17_SecPER].Style.Font = DRANOTROFontStyle.WarningFont;
             }
             else
             {
                 row.Cells[DevListColNameDefine_EngTool.Col17_SecPER].Style.ForeColor = Color.Black;
-                row.Cells[DevListColNameDefine_EngTool.Col17_SecPER].Style.Font = YKGWFontStyle.NormalFont;
+                row.Cells[DevListColNameDefine_EngTool.Col17_SecPER].Style.Font = DRANOTROFontStyle.NormalFont;
             }
 
             // Battry Life
             if ((dev.General.BatteryLifeAlertFlag == MNTAlertTypes.AlertState) && ((string)row.Cells[DevListColNameDefine_EngTool.Col20_BatteryLife].Value != "-"))
             {
                 row.Cells[DevListColNameDefine_EngTool.Col20_BatteryLife].Style.ForeColor = Color.Red;
-                row.Cells[DevListColNameDefine_EngTool.Col20_BatteryLife].Style.Font = YKGWFontStyle.WarningFont;
+                row.Cells[DevListColNameDefine_EngTool.Col20_BatteryLife].Style.Font = DRANOTROFontStyle.WarningFont;
             }
             else
             {
                 row.Cells[DevListColNameDefine_EngTool.Col20_BatteryLife].Style.ForeColor = Color.Black;
-                row.Cells[DevListColNameDefine_EngTool.Col20_BatteryLife].Style.Font = YKGWFontStyle.NormalFont;
+                row.Cells[DevListColNameDefine_EngTool.Col20_BatteryLife].Style.Font = DRANOTROFontStyle.NormalFont;
             }
 
             // Power Supply Status
             if ((dev.General.PowerSupplyStatusAlertFlag == MNTAlertTypes.AlertState) && ((string)row.Cells[DevListColNameDefine_EngTool.Col21_PowerSupplySts].Value != "-"))
             {
                 row.Cells[DevListColNameDefine.Col17_PowerSupplySts].Style.ForeColor = Color.Red;
-                row.Cells[DevListColNameDefine.Col17_PowerSupplySts].Style.Font = YKGWFontStyle.WarningFont;
+                row.Cells[DevListColNameDefine.Col17_PowerSupplySts].Style.Font = DRANOTROFontStyle.WarningFont;
             }
             else
             {
                 row.Cells[DevListColNameDefine.Col17_PowerSupplySts].Style.ForeColor = Color.Black;
-                row.Cells[DevListColNameDefine.Col17_PowerSupplySts].Style.Font = YKGWFontStyle.NormalFont;
+                row.Cells[DevListColNameDefine.Col17_PowerSupplySts].Style.Font = DRANOTROFontStyle.NormalFont;
             }
         }
 

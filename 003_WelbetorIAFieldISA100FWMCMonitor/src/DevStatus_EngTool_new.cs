@@ -145,7 +145,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         }
        
         /// <summary>
-        /// The context menu of each subnet view is enabled only while the system is online.
+        /// The context menu and the counter reset button of each subnet view are enabled only while
+        /// the system is online.
         /// </summary>
         public void ChangeFieldDevMenuStatus()
         {
@@ -156,6 +157,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     if (ctrl is DevStatusForOneSubnet_EngTool)
                     {
                         ((DevStatusForOneSubnet_EngTool)ctrl).contextMenuStripDevSD.Enabled = GlobalSysData.isOnline;
+                        ((DevStatusForOneSubnet_EngTool)ctrl).buttonResetCnt.Enabled = GlobalSysData.isOnline;
                     }
                 }
             }

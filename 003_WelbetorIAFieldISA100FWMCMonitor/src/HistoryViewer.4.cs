@@ -4,14 +4,10 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
-using Welbetor.IA.Field.ISA100.FWMC.CommonControl;
 using Welbetor.IA.Field.ISA100.FWMC.Monitor;
 
-using Welbetor.IA.Field.ISA100.FWMC.Monitor.MNTServer;
-using Welbetor.IA.Field.ISA100.FWMC.Monitor.MNTGDI;
 using System.Drawing.Imaging;
 
-using Welbetor.IA.Field.ISA100.FWMC.Monitor.Utilities;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Monitor

@@ -482,7 +482,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // keep the waiting caller blocked.
                 YFGWLock.CommandSemaphore.Release();
 
-                MNTErrorHandler.handle(errorCode, popMsgBox);
+                MNTErrorHandler.handle(errorCode, popMsgBox, false);
             }
             catch (Exception ex)
             {
@@ -545,7 +545,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 }
                 YFGWLock.CommandSemaphore.Release();
 
-                MNTErrorHandler.handle(errorCode, true);
+                MNTErrorHandler.handle(errorCode, true, false);
             }
             catch (Exception ex)
             {

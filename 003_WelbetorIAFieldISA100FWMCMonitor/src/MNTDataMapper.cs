@@ -1928,12 +1928,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         }
 
         /// <summary>
-        /// map ent into <paramref name="fwData"/>.YkgwBbDevFwList & ISARadioFwList & SensorBoardFwList
+        /// map ent into <paramref name="fwData"/>.DranotroBbDevFwList & ISARadioFwList & SensorBoardFwList
         /// </summary>
         public static void GetDownloadDevList(Entity_ENT_YFGW410_STATUS entYFGW410Status, Entity_ENT_YFGW510_STATUS entYFGW510Status, Entity_ENT_DEVICE_JOIN_STATUS entDevJoinStatus, Entity_ENT_DEVICE_STATUS entDevStatus, Entity_ENT_DEVICE_UAP_STATUS devUapStatus, ref FwDownloadMgrData fwData)
         {
             //ENT for YKGW and BB
-            fwData.YkgwBbDevFwList.Clear();
+            fwData.DranotroBbDevFwList.Clear();
             fwData.ISARadioFwList.Clear();
             fwData.SensorBoardFwList.Clear();
             byte selfYfgwRole = (byte)MNTDevRoles.YFGW410;
@@ -1963,7 +1963,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         yfgw510Inf.JoinStatus = (MNTDevJoinStatus)entDevJoinStatus.joinDevices[mm].joinStatus;
                         yfgw510Inf.JoinCount = entDevJoinStatus.joinDevices[mm].joinCount;
 
-                        fwData.YkgwBbDevFwList.Add(yfgw510Inf);
+                        fwData.DranotroBbDevFwList.Add(yfgw510Inf);
                     }
                     else
                     {
@@ -1992,7 +1992,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 yfgw410Inf.DevVendor = "WELBETOR";
                 yfgw410Inf.DevRole = (MNTDevRoles)selfYfgwRole;
                 yfgw410Inf.JoinStatus = (MNTDevJoinStatus)selfYfgwJoinSts;
-                fwData.YkgwBbDevFwList.Add(yfgw410Inf);
+                fwData.DranotroBbDevFwList.Add(yfgw410Inf);
             }
 
             if (entYFGW410Status.secondYFGW410.yfgw410Status != 0)
@@ -2004,7 +2004,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 yfgw410Inf.DevVendor = "WELBETOR";
                 yfgw410Inf.DevRole = (MNTDevRoles)selfYfgwRole;
                 yfgw410Inf.JoinStatus = (MNTDevJoinStatus)selfYfgwJoinSts;
-                fwData.YkgwBbDevFwList.Add(yfgw410Inf);
+                fwData.DranotroBbDevFwList.Add(yfgw410Inf);
             }
         }
 
@@ -2083,11 +2083,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         public static void DBdataMapToDownloadMgr_Backbone(Entity_ENT_DEVICE_JOIN_STATUS entDevJoinStatus, Entity_ENT_DEVICE_STATUS entDevStatus, Entity_L_ENT_DELIVERY_SERVICE entDeliveryStatus, Entity_ENT_YFGW510_STATUS entYFGW510Status, ref FwDownloadMgrData fwData)
         {
-            for (int dataMapCnt = 0; dataMapCnt < fwData.YkgwBbDevFwList.Count; dataMapCnt++)
+            for (int dataMapCnt = 0; dataMapCnt < fwData.DranotroBbDevFwList.Count; dataMapCnt++)
             {
                 FwDownloadMgrData.FwDownloadMgrDevInforData dataTmp;
                 dataTmp = new FwDownloadMgrData.FwDownloadMgrDevInforData();
-                dataTmp = fwData.YkgwBbDevFwList[dataMapCnt];
+                dataTmp = fwData.DranotroBbDevFwList[dataMapCnt];
                 byte[] tmpTag = new byte[20];
                 YFGW410IFCommonlAlgorithm.StringToBytes(dataTmp.DevTag, ref tmpTag);
                 for (int jj = 0; jj < 50; jj++)
@@ -2113,7 +2113,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         break;
                     }
                 }
-                fwData.YkgwBbDevFwList[dataMapCnt] = dataTmp;
+                fwData.DranotroBbDevFwList[dataMapCnt] = dataTmp;
             }
         }
 
@@ -2160,14 +2160,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     YFGW410IFCommonlAlgorithm.BytesToString(entBBDevVersion.records[ii].deviceTag.deviceTag, ref devTag);
 
                     int listIndex;
-                    for (listIndex = 0; listIndex < fwData.YkgwBbDevFwList.Count; listIndex++)
+                    for (listIndex = 0; listIndex < fwData.DranotroBbDevFwList.Count; listIndex++)
                     {
                         FwDownloadMgrData.FwDownloadMgrDevInforData current;
-                        current = fwData.YkgwBbDevFwList[listIndex];
+                        current = fwData.DranotroBbDevFwList[listIndex];
                         if (string.Compare(current.DevTag, devTag, true) == 0)
                         {
                             YFGW410IFCommonlAlgorithm.BytesToString(entBBDevVersion.records[ii].revision, ref current.DevVersion);
-                            fwData.YkgwBbDevFwList[listIndex] = current;
+                            fwData.DranotroBbDevFwList[listIndex] = current;
                             break;
                         }
                     }

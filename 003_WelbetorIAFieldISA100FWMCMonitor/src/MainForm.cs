@@ -33,7 +33,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// </summary>
         private HistoryDetailData histDetailData = null;
 
-        private MNTMenuText menuText = null;
+        private MNTMenuText menuText;
 
         private AccessControlList ACL = null;
 
@@ -80,7 +80,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// <summary>
         /// Device Status Detail window instance
         /// </summary>
-        private DevStatus_EngTool_old cwDevDetailStatus;
+        private DevStatus_EngTool_new cwDevDetailStatus;
 
         /// <summary>
         /// Log Viewer instance
@@ -209,7 +209,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwTopology = new Topology();
             this.cwBbStatus = new BbDStatus();
             this.cwDevStatus = new DevStatus_old();
-            this.cwDevDetailStatus = new DevStatus_EngTool_old();
+            this.cwDevDetailStatus = new DevStatus_EngTool_new();
             this.cwLogViewer = new LogViewer();
             this.cwHistViewer = new HistoryViewer();
 
@@ -233,7 +233,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.timeronemin.Start();
 
             this.cwDevStatus.OnDetailShow += new DevStatus_old.IsShow(OnDetailShow);
-            this.cwDevDetailStatus.OnDetailShow += new DevStatus_EngTool_old.IsShow(OnDetailShow);
+            this.cwDevDetailStatus.OnDetailShow += new DevStatus_EngTool_new.IsShow(OnDetailShow);
 
             // The local data loader is only shown in debug mode.
             this.LoadLocalData.Visible = isDebugMode;
@@ -1061,7 +1061,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if (e.Button == MouseButtons.Left)
             {
                 //Login
-                LoginUI loginUi = new LoginUI(this.accessor, ConsoleType.Monitor, true, GlobalSysData.IsSuperUser);
+                LoginUI loginUi = new LoginUI(this.accessor, ConsoleType.MNT, true, GlobalSysData.IsSuperUser);
 
                 if (loginUi.ShowDialog() == DialogResult.OK && loginUi.LoginSuccess)
                 {
@@ -1363,7 +1363,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // shown from here.
                 if (this.cwDevStatus.detailViewcheckBox.Checked && GlobalSysData.IsSuperUser)
                 {
-                    this.cwDevDetailStatus.detailViewcheckBox.Checked = true;
+                    this.cwDevDetailStatus.isEngineer = true;
                     this.cwDevDetailStatus.Visible = true;
                     this.cwDevStatus.Visible = false;
                     this.cwDevDetailStatus.BringToFront();
@@ -1394,7 +1394,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // detail view, and any other sender shows the plain list.
                 if (this.cwDevStatus == (Form)sender)     //Open  Detail windows from !Detail Window
                 {
-                    this.cwDevDetailStatus.detailViewcheckBox.Checked = true;
+                    this.cwDevDetailStatus.isEngineer = true;
                     this.cwDevDetailStatus.Visible = IsShow;
                     this.cwDevDetailStatus.BringToFront();
                     this.cwDevDetailStatus.UpdateGUIFromData(this.UIData, this.accessor,
@@ -1907,8 +1907,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private void ChangeFieldDevMenuStatus(object o, EventArgs e)
         {
             this.cwDevStatus.contextMenuStripDevS.Enabled = GlobalSysData.isOnline;
-            this.cwDevDetailStatus.contextMenuStripDevSD.Enabled = GlobalSysData.isOnline;
-            this.cwDevDetailStatus.buttonresetCount.Enabled = GlobalSysData.isOnline;
+            this.cwDevDetailStatus.ChangeFieldDevMenuStatus();
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         public static string Comm_CandidateBBR = "candidateNeighborsBBRToolStripMenuItem";
 
         public static string EngTool_FieldDevInfo = "detailViewcheckBox";
-        public static string EngTool_CounterReset = "buttonresetCount";
+        public static string EngTool_CounterReset = "buttonResetCnt";
 
         public static string Log_Display = "logViewerButton";
         public static string Log_Delete = "buttonDel";
