@@ -9,7 +9,7 @@ using static Welbetor.IA.Field.ISA100.FWMC.Common.CommonDef;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 {
-    public class MNTAccessor : RmtAccessor
+    public partial class MNTAccessor : RmtAccessor
     {
         private object ulMonOneDevInfo = null;
         private object ulMonAllDevsInfo = null;

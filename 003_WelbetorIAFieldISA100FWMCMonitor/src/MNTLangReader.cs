@@ -39,14 +39,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             languageText = new LanguageTextData();
             String filePath;
             // A ClickOnce install looks for the override file at a fixed root path. Otherwise it
-            // uses a relative path, which depends on the current directory.
+            // is the file beside the executable.
             if (ApplicationDeployment.IsNetworkDeployed)
             {//click once installed, the config file is not in exe folder
                 filePath = Path.Combine("c:\\", "MNTLanguageText.xml");
             }
             else
             {
-                filePath = "MNTLanguageText.xml";
+                filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MNTLanguageText.xml");
             }
             if (File.Exists(filePath))
             {

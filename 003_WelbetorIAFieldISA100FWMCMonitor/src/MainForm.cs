@@ -130,7 +130,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         #region battery replacement
         FDDataForBattery batteryData = new FDDataForBattery();
-        ReplaceBatteryWindow batteryWindow;
+        // Held as object so that MainForm loads where WPF is absent; it is a ReplaceBatteryWindow.
+        object batteryWindow;
         bool isRefreshBatWin = false; // Indicate whether the battery Window need refresh 
         #endregion
 
@@ -685,12 +686,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                                         this.UpdateMainFormTitle();
                                     }
 
-                                    // Refresh battery window
-                                    if (isRefreshBatWin && ReplaceBatteryWindow.IsOpening)
+                                    // Refresh battery window (only once it was opened: the WPF window
+                                    // is named only in the battery methods)
+                                    if (isRefreshBatWin && batteryWindow != null)
                                     {
-                                        ConvertMNTDataToBattery(this.UIData, ref batteryData);
-                                        batteryWindow.Refresh(batteryData);
-                                        isRefreshBatWin = false;
+                                        RefreshBatteryWindow();
                                     }
                                 }
                                 catch (Exception ex)
@@ -1599,7 +1599,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
                 // SendMessage does not return until WndProc has run UpdateHistoryViewerButton on
                 // the UI thread. This lets the button be updated from a pool thread.
-                SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero); // Sync-ly
+                SendUpdateHistoryButton(); // Sync-ly
 
                 Logger.Putlog("Don't update trend data if trial mode disable and not super user...", LogLevel.Error);
 
@@ -1630,7 +1630,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 {
                     // The history button is refreshed only after a successful update. On failure
                     // it keeps its previous state.
-                    SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero); // Sync-ly
+                    SendUpdateHistoryButton(); // Sync-ly
                 }
             }
             catch (Exception ex)
@@ -1815,6 +1815,22 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
         }
 
+        /// <summary>
+        /// Has UpdateHistoryViewerButton run on the UI thread and waits for it: through user32's
+        /// SendMessage, or where user32 is absent (Mono on Linux) through Invoke.
+        /// </summary>
+        private void SendUpdateHistoryButton()
+        {
+            try
+            {
+                SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                this.Invoke(new MethodInvoker(UpdateHistoryViewerButton));
+            }
+        }
+
         protected override void WndProc(ref Message m)
         {
             // A history button message from a background thread is handled here on the UI thread
@@ -1857,7 +1873,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             
                         ClearTrendData();
 
-                        SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero); // Sync-ly
+                        SendUpdateHistoryButton(); // Sync-ly
 
                         GlobalSysData.isTrendDataNeedClear = false;
                     }
@@ -2036,12 +2052,23 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
             ConvertMNTDataToBattery(this.UIData, ref batteryData);
 
-            batteryWindow = new ReplaceBatteryWindow(serverIP, batteryData);
-            batteryWindow.SetWarmRestartFunc(WarmRestart);
-            batteryWindow.SetIsConnectedFunc(IsConnected);
-            batteryWindow.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
-            batteryWindow.ShowDialog();
+            ReplaceBatteryWindow replaceBatteryWindow = new ReplaceBatteryWindow(serverIP, batteryData);
+            batteryWindow = replaceBatteryWindow;
+            replaceBatteryWindow.SetWarmRestartFunc(WarmRestart);
+            replaceBatteryWindow.SetIsConnectedFunc(IsConnected);
+            replaceBatteryWindow.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+            replaceBatteryWindow.ShowDialog();
 
+        }
+
+        private void RefreshBatteryWindow()
+        {
+            if (ReplaceBatteryWindow.IsOpening)
+            {
+                ConvertMNTDataToBattery(this.UIData, ref batteryData);
+                ((ReplaceBatteryWindow)batteryWindow).Refresh(batteryData);
+                isRefreshBatWin = false;
+            }
         }
 
         private bool IsConnected()
