@@ -47,6 +47,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
 
             textBoxValue.Text = "";
+            this.readResult = -1;
             ReadObjAttribute_Invoke(tsapID, objectID, attributeID);
             if (this.readResult == 0)
             {
