@@ -56,6 +56,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                             break;
                     }
                     break;
+                case 4: // data to the gateway
+                    switch (opCode)
+                    {
+                        case 5: // DlCfgMonShareEntities
+                            ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.ulShareEntities);
+                            break;
+                    }
+                    break;
                 case 5: // command to the gateway
                     switch (opCode)
                     {
@@ -72,7 +80,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smonMaintenancePara);
                             break;
                         case 6: // ExecReadGwObject
-                            ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.gwReadObjectPara);
+                            ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, this.gwReadObjectPara, ref this.readObjAttr);
                             break;
                         case 8: // ExecDownloadGwFirmware
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.gwDownloadPara);
@@ -106,6 +114,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                             break;
                         case 19: // ExecGetLogInfo
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.logReadStart);
+                            break;
+                        case 24: // ExecOTACmd
+                            ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smOtaPorvPara);
                             break;
                         case 25: // ExecEnableProv
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smOtaEnablePara);
@@ -358,6 +369,82 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         MNTDataMapper.DBdataMapToDownloadMgr_Backbone(allDevs.devJoinStatus, allDevs.devStatus, delivery, allDevs.yfgw510Status, ref fwData);
                     }
                     break;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Reads one attribute of an object of a field device into objAttr.
+        /// </summary>
+        public int ReadObjAttribute(string devTag, ushort tsapID, ushort objectID, ushort attributeID, ref byte[] objAttr)
+        {
+            Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
+            this.gwReadObjectPara.deviceUniq = MNTDataMapper.GetDevUniqByDevTag(((MonUploadAllDevsInfo)this.ulMonAllDevsInfo).devJoinStatus, devTag);
+            this.gwReadObjectPara.tsapID = tsapID;
+            this.gwReadObjectPara.objectID = objectID;
+            this.gwReadObjectPara.attribute = attributeID;
+            int ret = SendRecvDataToYFGW410(5, 6);
+            if (ret == 0)
+            {
+                objAttr = ((ReadObjectAttrData)this.readObjAttr).objAttr;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Reads the OTA provisioning state and maps it, with the configured devices and the join
+        /// state of the last refresh, into data.
+        /// </summary>
+        public int ReadProvData(ushort networkID, ref ProvsioningData data)
+        {
+            Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
+            int ret = MNTReadOTAInfo();
+            if (ret == 0)
+            {
+                CfgDownUploadMonShareEntities shared = (CfgDownUploadMonShareEntities)this.ulShareEntities;
+                data.NetworkID = networkID;
+                MNTDataMapper.DBdataMapToProvData((Entity_ENT_PROVISIONING_NETWORK)this.dlOTAInfo, shared.device,
+                    ((MonUploadAllDevsInfo)this.ulMonAllDevsInfo).devJoinStatus, shared.isaNetworks, ref data);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Adds the checked devices of data to the configured devices, writes them to the gateway
+        /// and starts their OTA provisioning. A refusal of the mapping (a tag already used) is
+        /// returned without anything being sent.
+        /// </summary>
+        public int ApplyProvData(ref ProvsioningData data)
+        {
+            Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
+            CfgDownUploadMonShareEntities shared = (CfgDownUploadMonShareEntities)this.ulShareEntities;
+            List<ProvsioningData.ProvNetwork> applyList = new List<ProvsioningData.ProvNetwork>();
+            int ret = MNTDataMapper.PorvApplyDataMapToDBData(ref data, shared.device, ref applyList);
+            if (ret == 0)
+            {
+                ret = SendRecvDataToYFGW410(4, 5);
+            }
+            if (ret == 0)
+            {
+                FillParameterForProv(data.NetworkID, applyList);
+                ret = SendRecvDataToYFGW410(5, 24);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Clears the join keys of the checked devices of data in the configured devices and
+        /// writes them to the gateway.
+        /// </summary>
+        public int ResetProvData(ref ProvsioningData data)
+        {
+            Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
+            CfgDownUploadMonShareEntities shared = (CfgDownUploadMonShareEntities)this.ulShareEntities;
+            MonUploadAllDevsInfo allDevs = (MonUploadAllDevsInfo)this.ulMonAllDevsInfo;
+            int ret = MNTDataMapper.PorvResetDataMapToDBData(ref data, allDevs.devJoinStatus, allDevs.devStatus, shared.device);
+            if (ret == 0)
+            {
+                ret = SendRecvDataToYFGW410(4, 5);
             }
             return ret;
         }
