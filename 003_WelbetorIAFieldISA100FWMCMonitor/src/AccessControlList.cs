@@ -101,14 +101,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         {
             switch (group)
             {
-                case UserGroup.Observer:
-                    Allow(watchItems);
-                    break;
-                case UserGroup.RegularUser:
+                case UserGroup.RegularUser: // also the offline Observer
                     Allow(watchItems);
                     Allow(accountItems);
                     break;
-                case UserGroup.MaintenanceUser:
                 case UserGroup.PowerUser:
                     Allow(watchItems);
                     Allow(accountItems);
@@ -120,7 +116,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     Allow(commandItems);
                     Allow(adminItems);
                     break;
-                case UserGroup.SuperUser:
+                case UserGroup.SuperUser: // also the MaintenanceUser
                     Allow(watchItems);
                     Allow(accountItems);
                     Allow(commandItems);

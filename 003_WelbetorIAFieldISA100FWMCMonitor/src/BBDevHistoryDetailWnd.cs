@@ -42,7 +42,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             // after opening.
             timer1min.Enabled = true;
             timer1min.Start();
-            Logger.Putlog(string.Format("Backbone Device History Detail Window for {0} Open...", tagName));
+            Logger.Putlog(string.Format("Backbone Device History Detail Window for {0} Open...", tagName), LogLevel.Info);
         }
 
         /// <summary>
@@ -96,9 +96,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
             catch (Exception ex)
             {
-                Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod());
-                Logger.Putlog(ex.Message);
-                Logger.Putlog(ex.StackTrace);
+                Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod(), LogLevel.Error);
+                Logger.Putlog(ex.Message, LogLevel.Error);
+                Logger.Putlog(ex.StackTrace, LogLevel.Error);
             }
         }
 
@@ -532,7 +532,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     }
                     if (GlobalSysData.isTrendDataUpdateDone)
                     {
-                        Logger.Putlog("Backbone Device History Detail Window Update...");
+                        Logger.Putlog("Backbone Device History Detail Window Update...", LogLevel.Info);
 
                         // The previous cursor is saved so the cross cursor over the chart is
                         // restored after the refresh.

@@ -346,7 +346,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
 
             // The cell turns red when either the BBR status or the heartbeat status is not OK.
-            if (((dev.General.BBRStatus != (MNTDevAlertTypes)MNTDevStatusKind.DEV_STATUS_OK) || (dev.General.BBRHeartBeatStatus != (MNTDevAlertTypes)MNTDevStatusKind.DEV_STATUS_OK))
+            if (((dev.General.BBRStatus != (Byte)MNTDevStatusKind.DEV_STATUS_OK) || (dev.General.BBRHeartBeatStatus != (Byte)MNTDevStatusKind.DEV_STATUS_OK))
                 && (lvi.SubItems[(int)BBRCol.DevStatus].Text != PubTerms.DRANOTRODevNullTxt))
             {
                 lvi.SubItems[(int)BBRCol.DevStatus].ForeColor = Color.Red;

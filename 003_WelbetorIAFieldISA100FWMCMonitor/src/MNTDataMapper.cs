@@ -1949,7 +1949,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         || (entDevJoinStatus.joinDevices[mm].role == (byte)MNTDevRoles.YFGW410)
                         || (entDevJoinStatus.joinDevices[mm].role == (byte)MNTDevRoles.YFGW609))
                     {
-                        selfYfgwRole = entDevJoinStatus.joinDevices[mm].role;
+                        selfYfgwRole = (byte)entDevJoinStatus.joinDevices[mm].role;
                         selfYfgwJoinSts = entDevJoinStatus.joinDevices[mm].joinStatus;
                     }
                     else if (entDevJoinStatus.joinDevices[mm].role == (byte)MNTDevRoles.BBR)

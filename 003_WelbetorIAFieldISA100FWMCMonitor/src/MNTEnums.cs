@@ -44,15 +44,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
     }
 
     /// <summary>
-    /// Device status alert of a backbone router.
-    /// </summary>
-    public enum MNTDevAlertTypes : byte
-    {
-        Normal = 0,
-        Alert = 1,
-    }
-
-    /// <summary>
     /// Device status code of a backbone router.
     /// </summary>
     public enum MNTDevStatusKind : byte

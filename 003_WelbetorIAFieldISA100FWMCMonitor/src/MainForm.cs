@@ -212,7 +212,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus = new DevStatus_old();
             this.cwDevDetailStatus = new DevStatus_EngTool_new();
             this.cwLogViewer = new LogViewer();
-            this.cwHistViewer = new HistoryViewer();
+            this.cwHistViewer = CreateHistoryViewer();
 
             this.cwGraphic.MdiParent = this;
             this.cwTopology.MdiParent = this;
@@ -220,7 +220,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus.MdiParent = this;
             this.cwDevDetailStatus.MdiParent = this;
             this.cwLogViewer.MdiParent = this;
-            this.cwHistViewer.MdiParent = this;
+            if (this.cwHistViewer != null)
+            {
+                this.cwHistViewer.MdiParent = this;
+            }
 
             //// Update Tool infor
             UpdateToolbarInfo();
@@ -246,6 +249,24 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             wndHandle = this.Handle; // Get the window handle
         }
 
+
+        /// <summary>
+        /// The history viewer, or null where its charts cannot be built: Mono's charting library
+        /// is a stand-in whose Chart.BeginInit throws NotImplementedException. The Monitor then
+        /// runs without the history viewer.
+        /// </summary>
+        private HistoryViewer CreateHistoryViewer()
+        {
+            try
+            {
+                return new HistoryViewer();
+            }
+            catch (NotImplementedException ex)
+            {
+                Logger.Putlog("History viewer not available: " + ex.Message, LogLevel.Error);
+                return null;
+            }
+        }
 
         private void CreateACL()
         {
@@ -575,7 +596,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     this.cwDevStatus.UpdateGUIFromData(this.UIData, this.accessor, currentUserGr, ACL);
                 }
 
-                if (this.cwHistViewer.Visible == true)
+                if (this.cwHistViewer != null && this.cwHistViewer.Visible == true)
                 {
                     debugType = this.cwHistViewer.GetType();
                     this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
@@ -1293,7 +1314,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus.Visible = false;
             this.cwDevDetailStatus.Visible = false;
             this.cwLogViewer.Visible = false;
-            this.cwHistViewer.Visible = false;
+            if (this.cwHistViewer != null)
+            {
+                this.cwHistViewer.Visible = false;
+            }
         }
 
         /// <summary>
@@ -1441,10 +1465,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             YFGWLock.UIDataSemaphore.WaitOne();
             try
             {
-                this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
-                                                          currentUserGr, ACL);
-                this.cwHistViewer.Visible = true;
-                this.cwHistViewer.BringToFront();
+                if (this.cwHistViewer != null)
+                {
+                    this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
+                                                              currentUserGr, ACL);
+                    this.cwHistViewer.Visible = true;
+                    this.cwHistViewer.BringToFront();
+                }
             }
             finally
             {
@@ -2108,12 +2135,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // Only the Notjoined status counts as not joined. Partial join states count as
                 // joined.
                 fddata.IsNotJoined = (fd.General.JoinStatus == MNTDevJoinStatus.Notjoined) ? true : false;
-                fddata.JoinStatus = fd.General.JoinStatus;
+                fddata.JoinStatus = (DevJoinStatus)fd.General.JoinStatus;
                 fddata.JoinCount = fd.General.JoinCount;
-                fddata.OpStatus = fd.General.OpStatus;
+                fddata.OpStatus = (OpStatus)fd.General.OpStatus;
                 fddata.BatteryLife = fd.General.BatteryLife;
-                fddata.BatteryLifeAlertFlag = fd.General.BatteryLifeAlertFlag;
-                fddata.PowerSupplyStatus = fd.General.PowerSupplyStatus;
+                fddata.BatteryLifeAlertFlag = (AlertTypes)fd.General.BatteryLifeAlertFlag;
+                fddata.PowerSupplyStatus = (PowerSupplyStatus)fd.General.PowerSupplyStatus;
                 dst.FieldDevList.Add(fddata);
             }
         }

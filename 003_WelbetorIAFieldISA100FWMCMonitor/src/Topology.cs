@@ -768,6 +768,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         private void Topology_SizeChanged(object sender, EventArgs e)
         {
+            // The map view is made after InitializeComponent; a resize inside it (font scaling
+            // where the system font differs) has nothing to lay out yet.
+            if (this.GraphMapView == null)
+            {
+                return;
+            }
             // Uses the same sizing rule as InitializeGraphMapView, so that a resize and a rebuild
             // give the same view size.
             int adaptWidth = Math.Max(Math.Max(this.ClientSize.Width - maxNumForOneLine, this.comboBoxSelectNetwork.Right - this.GraphMapView.Left), 0);// system require 1027 * 556
