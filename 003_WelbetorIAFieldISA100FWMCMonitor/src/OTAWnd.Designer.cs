@@ -120,7 +120,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             // columnHeaderProvEUI64
             // 
             this.columnHeaderProvEUI64.Text = "EUI-64";
-            this.columnHeaderProvEUI64.Width = 150;
+            this.columnHeaderProvEUI64.Width = 130;
             // 
             // columnHeaderCurTag
             // 
@@ -145,7 +145,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             // columnHeaderFoundCount
             // 
             this.columnHeaderFoundCount.Text = "Found Count";
-            this.columnHeaderFoundCount.Width = 60;
+            this.columnHeaderFoundCount.Width = 80;
             // 
             // labelTargetTag
             // 
