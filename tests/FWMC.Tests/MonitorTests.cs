@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using Entity;
+using Welbetor.IA.Field.ISA100.AIOTCommon;
+using Welbetor.IA.Field.ISA100.FWMC.Monitor;
+using Xunit;
+using Common = Welbetor.IA.Field.ISA100.FWMC.Common;
+
+namespace FWMC.Tests
+{
+    /// <summary>
+    /// The Monitor's jobs below its windows: gateway records to LocalData and to history, the
+    /// status judgement, the access rights, the exports, the display texts and the firmware
+    /// manager's device lists.
+    /// </summary>
+    public class MonitorTests
+    {
+        #region Gateway records built in the test
+        /// <summary>
+        /// A gateway record with every fixed-size array allocated (all zero), as a read would give.
+        /// </summary>
+        private static T NewEntity<T>()
+        {
+            return (T)Allocate(typeof(T));
+        }
+
+        private static object Allocate(Type type)
+        {
+            object obj = Activator.CreateInstance(type);
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                MarshalAsAttribute marshal = field.GetCustomAttribute<MarshalAsAttribute>();
+                if (field.FieldType.IsArray && marshal != null)
+                {
+                    Type elementType = field.FieldType.GetElementType();
+                    Array array = Array.CreateInstance(elementType, marshal.SizeConst);
+                    for (int i = 0; IsRecord(elementType) && i < array.Length; i++)
+                    {
+                        array.SetValue(Allocate(elementType), i);
+                    }
+                    field.SetValue(obj, array);
+                }
+                else if (IsRecord(field.FieldType))
+                {
+                    field.SetValue(obj, Allocate(field.FieldType));
+                }
+            }
+            return obj;
+        }
+
+        private static bool IsRecord(Type type)
+        {
+            return type.IsValueType && !type.IsPrimitive && !type.IsEnum;
+        }
+
+        private static void Tag(byte[] destination, string tag)
+        {
+            Encoding.ASCII.GetBytes(tag).CopyTo(destination, 0);
+        }
+
+        private static void Join(Entity_ENT_DEVICE_JOIN_STATUS join, int index, ushort unique, string tag, MNTDevRoles role, MNTDevJoinStatus status, ushort networkID)
+        {
+            join.joinDevices[index].deviceUnique = unique;
+            Tag(join.joinDevices[index].deviceTag.deviceTag, tag);
+            join.joinDevices[index].role = (ushort)role;
+            join.joinDevices[index].joinStatus = (byte)status;
+            join.joinDevices[index].networkID = networkID;
+        }
+
+        /// <summary>
+        /// The gateway GW1 (active), the backbone router BBR1 in subnet 1, FD1 (subnet 1), FD2
+        /// (router, subnet 2) and FD3 (subnet 2, not joined).
+        /// </summary>
+        private static Entity_ENT_DEVICE_JOIN_STATUS TwoSubnets()
+        {
+            Entity_ENT_DEVICE_JOIN_STATUS join = NewEntity<Entity_ENT_DEVICE_JOIN_STATUS>();
+            Join(join, 0, 1, "GW1", MNTDevRoles.YFGW410, MNTDevJoinStatus.FULL, 0);
+            Join(join, 1, 2, "BBR1", MNTDevRoles.BBR, MNTDevJoinStatus.FULL, 1);
+            Join(join, 2, 3, "FD1", MNTDevRoles.NormalPE, MNTDevJoinStatus.FULL, 1);
+            Join(join, 3, 4, "FD2", MNTDevRoles.FieldRouter, MNTDevJoinStatus.FULL, 2);
+            Join(join, 4, 5, "FD3", MNTDevRoles.NormalPE, MNTDevJoinStatus.NotJoined, 2);
+            return join;
+        }
+
+        private static Entity_ENT_YFGW410_STATUS ActiveGateway()
+        {
+            Entity_ENT_YFGW410_STATUS yfgw410 = NewEntity<Entity_ENT_YFGW410_STATUS>();
+            yfgw410.firstYFGW410.yfgw410Status = 2;
+            yfgw410.firstYFGW410.yfgw410OperationMode = (byte)MNTYFGWWorkingModes.Active;
+            Tag(yfgw410.firstYFGW410.deviceTag.deviceTag, "GW1");
+            return yfgw410;
+        }
+
+        private static LocalData MapTwoSubnets()
+        {
+            Entity_ENT_YFGW510_STATUS yfgw510 = NewEntity<Entity_ENT_YFGW510_STATUS>();
+            yfgw510.yfgw510s[0].deviceUnique = 2;
+            Entity_F_ENT_ISA_NETWORKS_n networks = NewEntity<Entity_F_ENT_ISA_NETWORKS_n>();
+            networks.isaNetworkInfo[0].networkID = 1;
+            networks.isaNetworkInfo[1].networkID = 2;
+
+            LocalData data = new LocalData();
+            MNTDataMapper.DBdataMapToLocalData(ActiveGateway(), TwoSubnets(), NewEntity<Entity_ENT_DEVICE_STATUS>(), NewEntity<Entity_F_ENT_CONFIG_n>(),
+                networks, NewEntity<Entity_F_ENT_AREA_n>(), NewEntity<Entity_F_ENT_AREA_BBR_OBJECTS_n>(), NewEntity<Entity_F_ENT_BBR_n>(),
+                NewEntity<Entity_F_ENT_AREA_OBJECTS_n>(), NewEntity<Entity_F_ENT_DEVICE_n>(), NewEntity<Entity_F_ENT_AREA_GROUPS_n>(), NewEntity<Entity_F_ENT_AREA_GROUPMEMBER_n>(),
+                NewEntity<Entity_F_ENT_AREA_COMMENTS_n>(), yfgw510, NewEntity<Entity_ENT_CANDIDATES>(), NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(),
+                NewEntity<Entity_ENT_ESTABLISHED_TOPOLOGY>(), NewEntity<Entity_ENT_NEIGHBOR_STATUS>(), NewEntity<Entity_ENT_GW_DISPERSION_STATUS>(), NewEntity<Entity_L_CTRL_SYSTEM_MODE>(),
+                NewEntity<Entity_ENT_DAILY_REPORT>(), NewEntity<Entity_ENT_GUI_STATUS>(), NewEntity<Entity_F_ENT_CONCENTRATOR_OBJECTS_n>(), false, ref data);
+            return data;
+        }
+
+        private static byte[] Bytes(object record)
+        {
+            byte[] bytes = new byte[Marshal.SizeOf(record)];
+            Common.YFGW410IFCommonlAlgorithm.StructToBytes(record, ref bytes);
+            return bytes;
+        }
+
+        private static byte[] TrendEntry(uint seq, params object[] deviceRecords)
+        {
+            Common.TrendRecordHeader head = new Common.TrendRecordHeader();
+            head.seq = seq;
+            head.utc = 1700000000;
+            head.deviceRecordNum = (ushort)deviceRecords.Length;
+            head.reserved1 = new byte[6];
+            return Bytes(head).Concat(deviceRecords.SelectMany(Bytes)).ToArray();
+        }
+
+        private static MinutelyDeviceRecord Minutely(ushort trendDeviceID, ushort status, byte primaryPER)
+        {
+            MinutelyDeviceRecord record = new MinutelyDeviceRecord();
+            record.trendDeviceID = trendDeviceID;
+            record.status = status;
+            record.pri_PER = primaryPER;
+            record.reserved1 = new byte[2];
+            return record;
+        }
+        #endregion
+
+        [Fact]
+        public void StatusRecordsOfTwoSubnetsMapToTheDeviceLists()
+        {
+            LocalData data = MapTwoSubnets();
+
+            Assert.Equal("GW1", Assert.Single(data.YFGWList).General.YFGWTag);
+            Assert.Equal(MNTYFGWWorkingModes.Active, data.YFGWList[0].General.YFGWWorkingMode);
+            BBRData bbr = Assert.Single(data.BBRList);
+            Assert.Equal("BBR1", bbr.General.BBRTag);
+            Assert.Equal(1, bbr.General.NetworkID);
+            Assert.Equal(new[] { "FD1", "FD2", "FD3" }, data.FieldDevList.Select(d => d.General.DevTag));
+            Assert.Equal(new ushort[] { 1, 2, 2 }, data.FieldDevList.Select(d => d.General.NetworkID));
+            Assert.Equal(new ushort[] { 1, 2 }, data.NetworkList.Select(n => n.NetworkID));
+        }
+
+        [Fact]
+        public void JoinStatusJudgesJoinedAndUnjoinedDevices()
+        {
+            LocalData data = MapTwoSubnets();
+            FieldDevData joined = data.FieldDevList[0];
+            FieldDevData unjoined = data.FieldDevList[2];
+
+            Assert.Equal("Full join", StatusJudge.JoinStatusJudge(joined.General.JoinStatus));
+            Assert.Equal("Disconnected", StatusJudge.JoinStatusJudge(unjoined.General.JoinStatus));
+            Assert.Equal(NodeStatus.Normal, StatusJudge.DevJudge(joined, StatusJudge.DevWarningStatusJudge(joined)));
+            Assert.Equal(NodeStatus.OffLine, StatusJudge.DevJudge(unjoined, StatusJudge.DevWarningStatusJudge(unjoined)));
+        }
+
+        [Fact]
+        public void AlertFlagMakesAJoinedDeviceAWarningAndItsLineAWarning()
+        {
+            FieldDevData dev = MapTwoSubnets().FieldDevList[0];
+            dev.PrimaryStatus.RouterTag = "BBR1";
+            dev.PrimaryStatus.PERAlertFlag = MNTAlertTypes.Alert;
+
+            Assert.True(StatusJudge.DevWarningStatusJudge(dev));
+            Assert.Equal(NodeStatus.Warning, StatusJudge.DevJudge(dev, true));
+            Assert.Equal(Common.ConnectionLineStatus.Warning, StatusJudge.DevConnectionStatusJudge(dev, true));
+            Assert.Equal(Common.ConnectionLineStatus.Disconnect, StatusJudge.DevConnectionStatusJudge(dev, false));
+        }
+
+        [Fact]
+        public void MinutelyTrendRecordsInTheRangeMapToTheDeviceHistory()
+        {
+            Entity_F_ENT_TRENDTAG trendTag = NewEntity<Entity_F_ENT_TRENDTAG>();
+            trendTag.trendTagRecList[0].trend_dev_id = 7;
+            trendTag.trendTagRecList[0].device_type = (byte)MNTDevRoles.NormalPE;
+            Tag(trendTag.trendTagRecList[0].tag_name.deviceTag, "FD1");
+            byte[] records = TrendEntry(100, Minutely(7, 0xC000, 5)).Concat(TrendEntry(300, Minutely(7, 0x8000, 9))).ToArray();
+            HistoryDetailData history = new HistoryDetailData();
+
+            MNTDataMapper.DBDataMapToMinutelyHistDetailData(ActiveGateway(), trendTag, records, 890, 16,
+                new List<uint> { 100 }, new List<uint> { 200 }, ref history);
+
+            HistDetail_Dev_Minutely minute = Assert.Single(history.FindDevHistData("FD1").DevMinuHistDetailList);
+            Assert.Equal(100u, minute.SequenceNo);
+            Assert.Equal(HistoryJoinStatus.Joined, minute.JoinStatus);
+            Assert.Equal(5, minute.PrimaryPER);
+        }
+
+        [Fact]
+        public void HourlyTrendRecordsAddTheCCABackOffToTheMinutelyEntry()
+        {
+            Entity_F_ENT_TRENDTAG trendTag = NewEntity<Entity_F_ENT_TRENDTAG>();
+            trendTag.trendTagRecList[0].trend_dev_id = 7;
+            trendTag.trendTagRecList[0].device_type = (byte)MNTDevRoles.NormalPE;
+            Tag(trendTag.trendTagRecList[0].tag_name.deviceTag, "FD1");
+            HistoryDetailData history = new HistoryDetailData();
+            MNTDataMapper.DBDataMapToMinutelyHistDetailData(ActiveGateway(), trendTag, TrendEntry(100, Minutely(7, 0xC000, 5)), 890, 16,
+                new List<uint> { 100 }, new List<uint> { 100 }, ref history);
+            HourlyDeviceRecord hour = new HourlyDeviceRecord { trendDeviceID = 7, cca_err_max_ch = 15, cca_err_max_rate = -12 };
+
+            MNTDataMapper.DBDataMapToHourlyHistDetailData(trendTag, TrendEntry(100, hour), 891, 16, ref history);
+
+            HistDetail_Dev_Minutely minute = history.FindDevMinutelyData("FD1", 100);
+            Assert.Equal(12, minute.CCABackoff);
+            Assert.Equal(15, minute.WorstChNo);
+        }
+
+        [Fact]
+        public void ObserverMayWatchButNotCommandAdministratorMayManageAccounts()
+        {
+            AccessControlList observer = new AccessControlList(Common.UserGroup.Observer);
+            AccessControlList administrator = new AccessControlList(Common.UserGroup.Administrator);
+
+            Assert.True(observer.ACLJudge(OperatingItemsDefine.Watch_Graphic));
+            Assert.True(observer.ACLJudge(OperatingItemsDefine.Export_DevListExport));
+            Assert.False(observer.ACLJudge(OperatingItemsDefine.Cmd_DevReset));
+            Assert.False(observer.ACLJudge(OperatingItemsDefine.UserMgr_UserMgr));
+            Assert.False(observer.ACLJudge(OperatingItemsDefine.Watch_LocalData));
+            Assert.True(administrator.ACLJudge(OperatingItemsDefine.Cmd_DevReset));
+            Assert.True(administrator.ACLJudge(OperatingItemsDefine.UserMgr_UserMgr));
+            Assert.False(administrator.ACLJudge(OperatingItemsDefine.EngTool_CounterReset));
+            Assert.True(administrator.ACLJudge("mainTopPanel"));
+        }
+
+        [Fact]
+        public void DeviceListExportWritesEveryDeviceOfTheLocalData()
+        {
+            LocalData data = MapTwoSubnets();
+            string file = Path.Combine(Path.GetTempPath(), "MonitorTests.DeviceList.csv");
+
+            Assert.Equal(0, FileIOMgr.ExportDeviceList(file, Common.UserGroup.Observer, data));
+
+            string[] lines = File.ReadAllLines(file);
+            foreach (string tag in new[] { "GW1", "BBR1", "FD1", "FD2", "FD3" })
+            {
+                Assert.Contains(lines, line => line.Split(',').Contains(tag));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void LogExportWritesTheNewestRecordFirstWithItsPriority()
+        {
+            List<LogMsgData> logs = new List<LogMsgData>
+            {
+                new LogMsgData { MessageID = 11, MessageText = "first", UpdateTime = new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc), status = MNTLogMessageStatus.Info },
+                new LogMsgData { MessageID = 12, MessageText = "second", UpdateTime = new DateTime(2024, 1, 2, 0, 0, 0, DateTimeKind.Utc), status = MNTLogMessageStatus.Error },
+            };
+            bool isWriteTitle = true;
+
+            using (StreamWriter sw = new StreamWriter(new MemoryStream()))
+            {
+                MemoryStream stream = (MemoryStream)sw.BaseStream;
+                FileIOMgr.ExportLog(sw, logs, ref isWriteTitle);
+                string[] lines = Encoding.UTF8.GetString(stream.ToArray()).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+
+                Assert.Equal(3, lines.Length);
+                Assert.Contains(",Error,12,second,", lines[1]);
+                Assert.Contains(",Information,11,first,", lines[2]);
+            }
+            Assert.False(isWriteTitle);
+        }
+
+        [Fact]
+        public void DisplayTextsShowUnreportedValuesAsADash()
+        {
+            YFGWStr.isLocalTime = false;
+            YFGWStr.guiTimeOffset = 3600;
+
+            Assert.Equal("2024/01/01 01:00:00", new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc).ToMNTStr(StrType.SysTime));
+            Assert.Equal(PubTerms.DRANOTRODevNullTxt, new DateTime(1970, 1, 1).ToMNTStr(StrType.SysTime));
+            Assert.Equal(PubTerms.DRANOTRODevNullTxt, YFGWStr.ToMNTStr("/", StrType.VendorModel));
+            Assert.Equal(PubTerms.DRANOTRODevNullTxt, ((short)-1).ToMNTStr(StrType.BatteryLife));
+            Assert.Equal("0.25", ((short)-4).ToMNTStr(StrType.PublicationPeriod));
+            Assert.Equal(PubTerms.DRANOTRODevNullTxt, YFGWStr.ToMNTStrForTotalPER(0, 0, 0));
+        }
+
+        [Fact]
+        public void FieldDeviceRowShowsTheDeviceAndItsRole()
+        {
+            FieldDevData dev = MapTwoSubnets().FieldDevList[1];
+
+            string[] row = DataConversionForDisplayFunc.buildLviDev(dev, Common.DataToStringType.Listview, Common.DevDisplayType.Normal);
+
+            Assert.Contains("FD2", row);
+            Assert.Contains(MNTStringFunc.GetStringByDevRole(MNTDevRoles.FieldRouter), row);
+        }
+
+        [Fact]
+        public void FirmwareManagerListsEachDeviceForItsFirmwareType()
+        {
+            FwDownloadMgrData fwData = new FwDownloadMgrData();
+            fwData.ISARadioFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
+            fwData.SensorBoardFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
+            fwData.DranotroBbDevFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
+
+            MNTDataMapper.GetDownloadDevList(ActiveGateway(), NewEntity<Entity_ENT_YFGW510_STATUS>(), TwoSubnets(), NewEntity<Entity_ENT_DEVICE_STATUS>(),
+                NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(), ref fwData);
+
+            Assert.Equal(new[] { "FD1", "FD2", "FD3" }, fwData.ISARadioFwList.Select(d => d.DevTag));
+            Assert.Equal(new[] { "FD1", "FD2", "FD3" }, fwData.SensorBoardFwList.Select(d => d.DevTag));
+            Assert.Equal(new[] { "BBR1", "GW1" }, fwData.DranotroBbDevFwList.Select(d => d.DevTag));
+            Assert.Equal(MNTDevRoles.YFGW410, fwData.DranotroBbDevFwList[1].DevRole);
+        }
+    }
+}
