@@ -33,7 +33,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// </summary>
         private HistoryDetailData histDetailData = null;
 
-        private MNTMenuText menuText = null;
+        private MNTMenuText menuText;
 
         private AccessControlList ACL = null;
 
@@ -80,7 +80,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// <summary>
         /// Device Status Detail window instance
         /// </summary>
-        private DevStatus_EngTool_old cwDevDetailStatus;
+        private DevStatus_EngTool_new cwDevDetailStatus;
 
         /// <summary>
         /// Log Viewer instance
@@ -130,7 +130,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         #region battery replacement
         FDDataForBattery batteryData = new FDDataForBattery();
-        ReplaceBatteryWindow batteryWindow;
+        // Held as object so that MainForm loads where WPF is absent; it is a ReplaceBatteryWindow.
+        object batteryWindow;
         bool isRefreshBatWin = false; // Indicate whether the battery Window need refresh 
         #endregion
 
@@ -209,9 +210,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwTopology = new Topology();
             this.cwBbStatus = new BbDStatus();
             this.cwDevStatus = new DevStatus_old();
-            this.cwDevDetailStatus = new DevStatus_EngTool_old();
+            this.cwDevDetailStatus = new DevStatus_EngTool_new();
             this.cwLogViewer = new LogViewer();
-            this.cwHistViewer = new HistoryViewer();
+            this.cwHistViewer = CreateHistoryViewer();
 
             this.cwGraphic.MdiParent = this;
             this.cwTopology.MdiParent = this;
@@ -219,7 +220,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus.MdiParent = this;
             this.cwDevDetailStatus.MdiParent = this;
             this.cwLogViewer.MdiParent = this;
-            this.cwHistViewer.MdiParent = this;
+            if (this.cwHistViewer != null)
+            {
+                this.cwHistViewer.MdiParent = this;
+            }
 
             //// Update Tool infor
             UpdateToolbarInfo();
@@ -233,7 +237,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.timeronemin.Start();
 
             this.cwDevStatus.OnDetailShow += new DevStatus_old.IsShow(OnDetailShow);
-            this.cwDevDetailStatus.OnDetailShow += new DevStatus_EngTool_old.IsShow(OnDetailShow);
+            this.cwDevDetailStatus.OnDetailShow += new DevStatus_EngTool_new.IsShow(OnDetailShow);
 
             // The local data loader is only shown in debug mode.
             this.LoadLocalData.Visible = isDebugMode;
@@ -245,6 +249,24 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             wndHandle = this.Handle; // Get the window handle
         }
 
+
+        /// <summary>
+        /// The history viewer, or null where its charts cannot be built: Mono's charting library
+        /// is a stand-in whose Chart.BeginInit throws NotImplementedException. The Monitor then
+        /// runs without the history viewer.
+        /// </summary>
+        private HistoryViewer CreateHistoryViewer()
+        {
+            try
+            {
+                return new HistoryViewer();
+            }
+            catch (NotImplementedException ex)
+            {
+                Logger.Putlog("History viewer not available: " + ex.Message, LogLevel.Error);
+                return null;
+            }
+        }
 
         private void CreateACL()
         {
@@ -574,7 +596,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     this.cwDevStatus.UpdateGUIFromData(this.UIData, this.accessor, currentUserGr, ACL);
                 }
 
-                if (this.cwHistViewer.Visible == true)
+                if (this.cwHistViewer != null && this.cwHistViewer.Visible == true)
                 {
                     debugType = this.cwHistViewer.GetType();
                     this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
@@ -685,12 +707,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                                         this.UpdateMainFormTitle();
                                     }
 
-                                    // Refresh battery window
-                                    if (isRefreshBatWin && ReplaceBatteryWindow.IsOpening)
+                                    // Refresh battery window (only once it was opened: the WPF window
+                                    // is named only in the battery methods)
+                                    if (isRefreshBatWin && batteryWindow != null)
                                     {
-                                        ConvertMNTDataToBattery(this.UIData, ref batteryData);
-                                        batteryWindow.Refresh(batteryData);
-                                        isRefreshBatWin = false;
+                                        RefreshBatteryWindow();
                                     }
                                 }
                                 catch (Exception ex)
@@ -1061,7 +1082,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if (e.Button == MouseButtons.Left)
             {
                 //Login
-                LoginUI loginUi = new LoginUI(this.accessor, ConsoleType.Monitor, true, GlobalSysData.IsSuperUser);
+                LoginUI loginUi = new LoginUI(this.accessor, ConsoleType.MNT, true, GlobalSysData.IsSuperUser);
 
                 if (loginUi.ShowDialog() == DialogResult.OK && loginUi.LoginSuccess)
                 {
@@ -1293,7 +1314,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus.Visible = false;
             this.cwDevDetailStatus.Visible = false;
             this.cwLogViewer.Visible = false;
-            this.cwHistViewer.Visible = false;
+            if (this.cwHistViewer != null)
+            {
+                this.cwHistViewer.Visible = false;
+            }
         }
 
         /// <summary>
@@ -1363,7 +1387,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // shown from here.
                 if (this.cwDevStatus.detailViewcheckBox.Checked && GlobalSysData.IsSuperUser)
                 {
-                    this.cwDevDetailStatus.detailViewcheckBox.Checked = true;
+                    this.cwDevDetailStatus.isEngineer = true;
                     this.cwDevDetailStatus.Visible = true;
                     this.cwDevStatus.Visible = false;
                     this.cwDevDetailStatus.BringToFront();
@@ -1394,7 +1418,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // detail view, and any other sender shows the plain list.
                 if (this.cwDevStatus == (Form)sender)     //Open  Detail windows from !Detail Window
                 {
-                    this.cwDevDetailStatus.detailViewcheckBox.Checked = true;
+                    this.cwDevDetailStatus.isEngineer = true;
                     this.cwDevDetailStatus.Visible = IsShow;
                     this.cwDevDetailStatus.BringToFront();
                     this.cwDevDetailStatus.UpdateGUIFromData(this.UIData, this.accessor,
@@ -1441,10 +1465,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             YFGWLock.UIDataSemaphore.WaitOne();
             try
             {
-                this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
-                                                          currentUserGr, ACL);
-                this.cwHistViewer.Visible = true;
-                this.cwHistViewer.BringToFront();
+                if (this.cwHistViewer != null)
+                {
+                    this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
+                                                              currentUserGr, ACL);
+                    this.cwHistViewer.Visible = true;
+                    this.cwHistViewer.BringToFront();
+                }
             }
             finally
             {
@@ -1599,7 +1626,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
                 // SendMessage does not return until WndProc has run UpdateHistoryViewerButton on
                 // the UI thread. This lets the button be updated from a pool thread.
-                SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero); // Sync-ly
+                SendUpdateHistoryButton(); // Sync-ly
 
                 Logger.Putlog("Don't update trend data if trial mode disable and not super user...", LogLevel.Error);
 
@@ -1630,7 +1657,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 {
                     // The history button is refreshed only after a successful update. On failure
                     // it keeps its previous state.
-                    SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero); // Sync-ly
+                    SendUpdateHistoryButton(); // Sync-ly
                 }
             }
             catch (Exception ex)
@@ -1815,6 +1842,22 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
         }
 
+        /// <summary>
+        /// Has UpdateHistoryViewerButton run on the UI thread and waits for it: through user32's
+        /// SendMessage, or where user32 is absent (Mono on Linux) through Invoke.
+        /// </summary>
+        private void SendUpdateHistoryButton()
+        {
+            try
+            {
+                SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                this.Invoke(new MethodInvoker(UpdateHistoryViewerButton));
+            }
+        }
+
         protected override void WndProc(ref Message m)
         {
             // A history button message from a background thread is handled here on the UI thread
@@ -1857,7 +1900,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             
                         ClearTrendData();
 
-                        SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero); // Sync-ly
+                        SendUpdateHistoryButton(); // Sync-ly
 
                         GlobalSysData.isTrendDataNeedClear = false;
                     }
@@ -1907,8 +1950,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private void ChangeFieldDevMenuStatus(object o, EventArgs e)
         {
             this.cwDevStatus.contextMenuStripDevS.Enabled = GlobalSysData.isOnline;
-            this.cwDevDetailStatus.contextMenuStripDevSD.Enabled = GlobalSysData.isOnline;
-            this.cwDevDetailStatus.buttonresetCount.Enabled = GlobalSysData.isOnline;
+            this.cwDevDetailStatus.ChangeFieldDevMenuStatus();
         }
 
         /// <summary>
@@ -2037,12 +2079,23 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
             ConvertMNTDataToBattery(this.UIData, ref batteryData);
 
-            batteryWindow = new ReplaceBatteryWindow(serverIP, batteryData);
-            batteryWindow.SetWarmRestartFunc(WarmRestart);
-            batteryWindow.SetIsConnectedFunc(IsConnected);
-            batteryWindow.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
-            batteryWindow.ShowDialog();
+            ReplaceBatteryWindow replaceBatteryWindow = new ReplaceBatteryWindow(serverIP, batteryData);
+            batteryWindow = replaceBatteryWindow;
+            replaceBatteryWindow.SetWarmRestartFunc(WarmRestart);
+            replaceBatteryWindow.SetIsConnectedFunc(IsConnected);
+            replaceBatteryWindow.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterScreen;
+            replaceBatteryWindow.ShowDialog();
 
+        }
+
+        private void RefreshBatteryWindow()
+        {
+            if (ReplaceBatteryWindow.IsOpening)
+            {
+                ConvertMNTDataToBattery(this.UIData, ref batteryData);
+                ((ReplaceBatteryWindow)batteryWindow).Refresh(batteryData);
+                isRefreshBatWin = false;
+            }
         }
 
         private bool IsConnected()
@@ -2082,12 +2135,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // Only the Notjoined status counts as not joined. Partial join states count as
                 // joined.
                 fddata.IsNotJoined = (fd.General.JoinStatus == MNTDevJoinStatus.Notjoined) ? true : false;
-                fddata.JoinStatus = fd.General.JoinStatus;
+                fddata.JoinStatus = (DevJoinStatus)fd.General.JoinStatus;
                 fddata.JoinCount = fd.General.JoinCount;
-                fddata.OpStatus = fd.General.OpStatus;
+                fddata.OpStatus = (OpStatus)fd.General.OpStatus;
                 fddata.BatteryLife = fd.General.BatteryLife;
-                fddata.BatteryLifeAlertFlag = fd.General.BatteryLifeAlertFlag;
-                fddata.PowerSupplyStatus = fd.General.PowerSupplyStatus;
+                fddata.BatteryLifeAlertFlag = (AlertTypes)fd.General.BatteryLifeAlertFlag;
+                fddata.PowerSupplyStatus = (PowerSupplyStatus)fd.General.PowerSupplyStatus;
                 dst.FieldDevList.Add(fddata);
             }
         }
