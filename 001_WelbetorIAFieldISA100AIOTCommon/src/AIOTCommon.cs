@@ -391,6 +391,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         CommErr = Joining,
         PowerErr = Warning,
         BothErr = Bad,
+        NullStatus = None,
+        NotSelected = None,
     }
 
     /// <summary>
@@ -426,6 +428,15 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         BackBoneRouter = BBR,
         DeviceGroup = GroupDev,
         Group = GroupDev,
+        YFGW410 = GW,
+        BackBoneRounting = BBR,
+        RoutingDevice = RT,
+        IODevice = IO,
+        GROUP = GroupDev,
+        FIELD = IO,
+        ROUTER = RT,
+        UNDEFINE = None,
+        FIELD_DEVICE = IO,
     }
 
     /// <summary>
