@@ -1,4 +1,5 @@
 using System;
+using Welbetor.IA.Field.ISA100.FWMC.Common;
 
 namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 {
@@ -240,17 +241,17 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
     }
 
     /// <summary>
-    /// ISA100 object types of the UAP (CO: concentrator object).
+    /// ISA100 object types of the UAP (CO: concentrator object), as ObjType numbers them.
     /// </summary>
     public enum ISA100DevObjType
     {
-        CO = 2
+        CO = ObjType.CO
     }
 
     public enum SAMPLING_OBJECTTYPE
     {
-        CONCENTRATOR = 2,
-        DISPERSION = 3
+        CONCENTRATOR = ObjType.CO,
+        DISPERSION = ObjType.DO
     }
 
     /// <summary>
@@ -259,8 +260,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
     public enum ObjectTypeM
     {
         MO_OT_NONE = 0,
-        MO_OT_DISPERSION_RO = 3,
-        MO_OT_DISPERSION_WO = 4,
+        MO_OT_DISPERSION_RO = ObjType.DO,
+        MO_OT_DISPERSION_WO = ObjType.DO + 1,
         MO_OI_DISPERSION_DATA = 1
     }
 
