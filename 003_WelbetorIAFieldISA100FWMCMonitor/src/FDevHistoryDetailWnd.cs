@@ -48,7 +48,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             UpdateWnd(data, histData, tagName, itemType, accessor);
             timer1min.Enabled = true;
             timer1min.Start();
-            Logger.Putlog(string.Format("Field Device History Detail Window for {0} Open...", tagName));
+            Logger.Putlog(string.Format("Field Device History Detail Window for {0} Open...", tagName), LogLevel.Info);
         }
 
         public void UpdateWnd(LocalData data, HistoryDetailData histData, string tagName, HistoryItemType itemType, MNTAccessor accessor)
@@ -78,9 +78,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
             catch (Exception ex)
             {
-                Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod());
-                Logger.Putlog(ex.Message);
-                Logger.Putlog(ex.StackTrace);
+                Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod(), LogLevel.Error);
+                Logger.Putlog(ex.Message, LogLevel.Error);
+                Logger.Putlog(ex.StackTrace, LogLevel.Error);
             }
         }
 
@@ -444,7 +444,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     {
                         Thread.Sleep(200);
                     }
-                    Logger.Putlog("Field Device History Detail Window Update...");
+                    Logger.Putlog("Field Device History Detail Window Update...", LogLevel.Info);
                     Cursor cs = Cursor;
                     Cursor = Cursors.WaitCursor;
                     UpdateGUIFromData();
