@@ -1,0 +1,150 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Welbetor.IA.Field.ISA100.FWMC.Common;
+using Welbetor.IA.Field.ISA100.FWMC.Monitor;
+using Xunit;
+using MNTInterfaceStatus = Welbetor.IA.Field.ISA100.AIOTCommon.MNTInterfaceStatus;
+using NodeStatus = Welbetor.IA.Field.ISA100.AIOTCommon.NodeStatus;
+using NodeType = Welbetor.IA.Field.ISA100.AIOTCommon.NodeType;
+
+namespace FWMC.Tests
+{
+    public class MonitorDialogTests
+    {
+        static string Text(Control form, string name) => form.Controls.Find(name, true)[0].Text;
+
+        [Fact]
+        public void GatewayPropertiesShowTheGatewayAndDashADisconnectedOne()
+        {
+            var gw = new YFGWData();
+            gw.General.YFGWTag = "GW1";
+            gw.General.YFGWStatus = 0x10;
+            gw.General.SystemManager.JoinStatus = MNTDevJoinStatus.FULL;
+            gw.IFStatus.SyncInterface.S2Status = (MNTInterfaceStatus)1;
+            using (var wnd = new YFGW_Detail(gw))
+            {
+                Assert.Equal("GW1", Text(wnd, "textBoxDeviceTag"));
+                Assert.Equal("Warning", Text(wnd, "textBoxDeviceStatus"));
+                Assert.Equal("Full join(0)", Text(wnd, "textBoxSMJoinStatus"));
+                Assert.Equal(((MNTInterfaceStatus)1).ToString(), Text(wnd, "textBoxS2Status"));
+            }
+
+            gw.General.SystemManager.JoinStatus = MNTDevJoinStatus.DISABLED;
+            using (var wnd = new YFGW_Detail(gw))
+            {
+                Assert.Equal("-", Text(wnd, "textBoxEUI64"));
+                Assert.Equal("-", Text(wnd, "textBoxS2Status"));
+            }
+        }
+
+        [Fact]
+        public void BBRPropertiesShowSyncValuesAndTheOperationMode()
+        {
+            var bbr = new BBRData();
+            bbr.General.BBRTag = "BBR1";
+            bbr.General.NetworkID = 2;
+            bbr.General.JoinStatus = MNTDevJoinStatus.FULL;
+            bbr.General.IFType = MNTBackboneIFType.Ethernet;
+            bbr.General.SyncMasterTag = "BBR0";
+            bbr.General.SyncRSSI = -192;
+            bbr.General.SyncPER = 5;
+            using (var wnd = new BBR_Detail(bbr, OperationModeTypes.ExpertMode))
+            {
+                Assert.Equal("BBR1", Text(wnd, "textBoxDeviceTag"));
+                Assert.Equal("2", Text(wnd, "textBoxNetworkID"));
+                Assert.Equal("-", Text(wnd, "textBoxWiFi1RSSI"));
+                Assert.Equal("BBR0", Text(wnd, "textBoxSyncMasterTag"));
+                Assert.Equal("-", Text(wnd, "textBoxSyncRSSI"));
+                Assert.Equal(YFGWStr.ToMNTStr((byte)5, StrType.PER), Text(wnd, "textBoxSyncPER"));
+                Assert.Equal("ExpertMode", Text(wnd, "textBoxOperationMode"));
+            }
+        }
+
+        [Fact]
+        public void RouteLinePropertiesShowTheDeviceRouteToThatRouter()
+        {
+            var dev = new FieldDevData();
+            dev.General.DevTag = "FD1";
+            dev.General.JoinStatus = MNTDevJoinStatus.FULL;
+            dev.PrimaryStatus.RouterTag = "RT0";
+            dev.SecondaryStatus.RouterTag = "RT1";
+            dev.SecondaryStatus.RSSI = -60;
+            dev.SecondaryStatus.PER = 255;
+            dev.SecondaryStatus.RSQI = 7;
+            var data = new LocalData();
+            data.FieldDevList.Add(dev);
+            var start = new ISA100GraphNode("FD1", NodeType.FieldDev, NodeStatus.Normal, new PointF(0, 0));
+            var end = new ISA100GraphNode("RT1", NodeType.FieldRouter, NodeStatus.Normal, new PointF(50, 50));
+            var line = new ISA100ConnectionLine(start, end, ConnectionLineType.Secondary, ConnectionLineStatus.Normal);
+            using (var wnd = new Router_Detail(line, data))
+            {
+                Assert.Equal("RT1", Text(wnd, "textBoxRouterTag"));
+                ListViewItem row = ((ListView)wnd.Controls.Find("listViewRoute", true)[0]).Items[0];
+                Assert.Equal("FD1", row.SubItems[0].Text);
+                Assert.Equal(YFGWStr.ToMNTStr((short)-60, StrType.RSSI), row.SubItems[1].Text);
+                Assert.Equal("-", row.SubItems[2].Text);
+                Assert.Equal("7", row.SubItems[3].Text);
+            }
+        }
+
+        static byte BuildResetRequest(RestartDev wnd, bool isBackboneDev, List<string> fieldDevList, List<string> backboneDevList)
+        {
+            MethodInfo build = typeof(RestartDev).GetMethod("BuildResetRequest", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (byte)build.Invoke(wnd, new object[] { isBackboneDev, fieldDevList, backboneDevList });
+        }
+
+        [Fact]
+        public void RestartRequestPutsAFieldDeviceAndAGatewayInTheirLists()
+        {
+            var fieldDevList = new List<string>();
+            var backboneDevList = new List<string>();
+            using (var wnd = new RestartDev("FD1", null, 3, false))
+            {
+                Assert.Equal(0, BuildResetRequest(wnd, false, fieldDevList, backboneDevList));
+                Assert.Equal(new[] { "FD1" }, fieldDevList);
+                Assert.Empty(backboneDevList);
+            }
+
+            fieldDevList.Clear();
+            using (var wnd = new RestartDev("GW1", null, 0, true))
+            {
+                Assert.Equal(1, BuildResetRequest(wnd, true, fieldDevList, backboneDevList));
+                Assert.Empty(fieldDevList);
+                Assert.Equal(new[] { "GW1" }, backboneDevList);
+            }
+        }
+
+        [Fact]
+        public void SensorFirmwareWindowRejectsAMissingFileAndKeepsTheFieldsOfAGoodOne()
+        {
+            MethodInfo check = typeof(UpdateSensorFirmwareWnd).GetMethod("CheckInput", BindingFlags.NonPublic | BindingFlags.Instance);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[10]);
+            try
+            {
+                using (var wnd = new UpdateSensorFirmwareWnd())
+                {
+                    wnd.Controls.Find("textBoxTSAPID", true)[0].Text = "1";
+                    wnd.Controls.Find("textBoxObjectID", true)[0].Text = "2";
+                    wnd.Controls.Find("textBoxFilePath", true)[0].Text = file + ".missing";
+                    Assert.NotNull(check.Invoke(wnd, null));
+                    Assert.Equal("", wnd.filePath);
+
+                    wnd.Controls.Find("textBoxFilePath", true)[0].Text = file;
+                    Assert.Null(check.Invoke(wnd, null));
+                    Assert.Equal(file, wnd.filePath);
+                    Assert.Equal(10, wnd.fileLength);
+                    Assert.Equal(1, wnd.tsapID);
+                    Assert.Equal(2, wnd.objectID);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
