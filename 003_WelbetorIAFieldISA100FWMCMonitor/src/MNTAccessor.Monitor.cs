@@ -20,9 +20,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// <summary>
         /// Sends the request of this operation type and code with the request buffer the
         /// operation uses, and for reads stores the reply in the field kept for it. A pair not
-        /// listed sends nothing and returns 0.
+        /// listed goes to the base accessor.
         /// </summary>
-        private int SendRecvDataToYFGW410(byte opType, byte opCode)
+        protected override int SendRecvDataToYFGW410(byte opType, byte opCode)
         {
             int ret = 0;
             switch (opType)
@@ -54,6 +54,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         case 21: // MNTReadRadioStatus
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulMntReadRadioStatus);
                             break;
+                        default:
+                            ret = base.SendRecvDataToYFGW410(opType, opCode);
+                            break;
                     }
                     break;
                 case 4: // data to the gateway
@@ -61,6 +64,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     {
                         case 5: // DlCfgMonShareEntities
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.ulShareEntities);
+                            break;
+                        default:
+                            ret = base.SendRecvDataToYFGW410(opType, opCode);
                             break;
                     }
                     break;
@@ -121,7 +127,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         case 25: // ExecEnableProv
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smOtaEnablePara);
                             break;
+                        default:
+                            ret = base.SendRecvDataToYFGW410(opType, opCode);
+                            break;
                     }
+                    break;
+                default:
+                    ret = base.SendRecvDataToYFGW410(opType, opCode);
                     break;
             }
             return ret;

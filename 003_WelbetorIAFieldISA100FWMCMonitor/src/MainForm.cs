@@ -212,7 +212,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus = new DevStatus_old();
             this.cwDevDetailStatus = new DevStatus_EngTool_new();
             this.cwLogViewer = new LogViewer();
-            this.cwHistViewer = CreateHistoryViewer();
+            this.cwHistViewer = new HistoryViewer();
 
             this.cwGraphic.MdiParent = this;
             this.cwTopology.MdiParent = this;
@@ -220,10 +220,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus.MdiParent = this;
             this.cwDevDetailStatus.MdiParent = this;
             this.cwLogViewer.MdiParent = this;
-            if (this.cwHistViewer != null)
-            {
-                this.cwHistViewer.MdiParent = this;
-            }
+            this.cwHistViewer.MdiParent = this;
 
             //// Update Tool infor
             UpdateToolbarInfo();
@@ -249,24 +246,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             wndHandle = this.Handle; // Get the window handle
         }
 
-
-        /// <summary>
-        /// The history viewer, or null where its charts cannot be built: Mono's charting library
-        /// is a stand-in whose Chart.BeginInit throws NotImplementedException. The Monitor then
-        /// runs without the history viewer.
-        /// </summary>
-        private HistoryViewer CreateHistoryViewer()
-        {
-            try
-            {
-                return new HistoryViewer();
-            }
-            catch (NotImplementedException ex)
-            {
-                Logger.Putlog("History viewer not available: " + ex.Message, LogLevel.Error);
-                return null;
-            }
-        }
 
         private void CreateACL()
         {
@@ -596,7 +575,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     this.cwDevStatus.UpdateGUIFromData(this.UIData, this.accessor, currentUserGr, ACL);
                 }
 
-                if (this.cwHistViewer != null && this.cwHistViewer.Visible == true)
+                if (this.cwHistViewer.Visible == true)
                 {
                     debugType = this.cwHistViewer.GetType();
                     this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
@@ -1314,10 +1293,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.cwDevStatus.Visible = false;
             this.cwDevDetailStatus.Visible = false;
             this.cwLogViewer.Visible = false;
-            if (this.cwHistViewer != null)
-            {
-                this.cwHistViewer.Visible = false;
-            }
+            this.cwHistViewer.Visible = false;
         }
 
         /// <summary>
@@ -1465,13 +1441,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             YFGWLock.UIDataSemaphore.WaitOne();
             try
             {
-                if (this.cwHistViewer != null)
-                {
-                    this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
-                                                              currentUserGr, ACL);
-                    this.cwHistViewer.Visible = true;
-                    this.cwHistViewer.BringToFront();
-                }
+                this.cwHistViewer.UpdateGUIFromData(this.UIData, this.histDetailData, this.accessor,
+                                                          currentUserGr, ACL);
+                this.cwHistViewer.Visible = true;
+                this.cwHistViewer.BringToFront();
             }
             finally
             {
