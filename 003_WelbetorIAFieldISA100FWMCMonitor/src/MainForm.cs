@@ -804,6 +804,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             {
                 MessageBox.Show("Can't find debug files!");
             }
+
+            // The toolbar and the open windows follow the loaded data as they do after a refresh.
+            this.UpdateTrialModeInfo();
+            this.UpdateHistoryViewerButton();
+            this.UpdateChildWnd();
         }
 
         /// <summary>
