@@ -1822,15 +1822,16 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         /// <summary>
         /// Has UpdateHistoryViewerButton run on the UI thread and waits for it: through user32's
-        /// SendMessage, or where user32 is absent (Mono on Linux) through Invoke.
+        /// SendMessage, or under Mono, whose user32 SendMessage is a stub that never reaches
+        /// WndProc, through Invoke.
         /// </summary>
         private void SendUpdateHistoryButton()
         {
-            try
+            if (Type.GetType("Mono.Runtime") == null)
             {
                 SendMessage(wndHandle, WM_UPDATEHISTBTN, IntPtr.Zero, IntPtr.Zero);
             }
-            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            else
             {
                 this.Invoke(new MethodInvoker(UpdateHistoryViewerButton));
             }
