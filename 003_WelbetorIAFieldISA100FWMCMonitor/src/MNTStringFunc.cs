@@ -24,6 +24,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         public static string GetStringFromCommAlertType(CommunicationAlertType alertType)
         {
+            if (alertType == CommunicationAlertType.Default) return "Default";
+            if (alertType == CommunicationAlertType.Advanced) return "Advanced";
+            if (alertType == CommunicationAlertType.Disable) return "Disable";
+            if (alertType == CommunicationAlertType.USER_DEFINED_ALERT) return "User defined";
+            if (alertType == CommunicationAlertType.Peer) return "Peer";
             return alertType.ToString();
         }
 
@@ -36,6 +41,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if (status == RFStatus.Failedtoallow) return "Failed to allow";
             if (status == RFStatus.Failedtoprohibit) return "Failed to prohibit";
             if (status == RFStatus.Waiting) return "Waiting";
+            if (status == RFStatus.Separated) return "Separated";
+            if (status == RFStatus.Reduced) return "Reduced";
+            if (status == RFStatus.OutOfService) return "Out of service";
+            if (status == RFStatus.Invalid) return "Invalid";
             return status.ToString();
         }
 
