@@ -109,39 +109,44 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
     }
 
     /// <summary>
-    /// Results of the Monitor's own operations; the values are message ids of the language file.
-    /// NoData (65535) marks that no result is waiting for the UI.
+    /// Results of the Monitor's own operations; the values are message ids of the language file
+    /// (the ids of 001's ErrCode where it names them). NoData (65535, ErrCode.Ret_NoUpdate) marks
+    /// that no result is waiting for the UI. GetYFGW410StatusError is the gateway version error
+    /// 901, which MNTErrorHandler passes straight to the UI and which closes the Monitor.
     /// </summary>
     public enum MNTResult
     {
         OK = 0,
-        GetYFGW410StatusError = 101,
-        InvalidTimeoffsetInfo = 102,
-        ConfirmClose = 103,
-        LogDownloadFailed = 104,
+        GetYFGW410StatusError = 901,
+        ConfirmClose = 1002,
+        InvalidTimeoffsetInfo = 1021,
+        LogDownloadFailed = 1023,
         NoData = 65535,
     }
 
     /// <summary>
-    /// Warning and error message ids of the firmware download manager (language file ids).
+    /// Warning and error message ids of the firmware download manager (language file ids; the
+    /// ids of 001's ErrCode where it names them: 1013 War_MsgWhenDownloadFirmware, 1204
+    /// ErrCodeDataSizeOver, 1205 ErrCodeNotSupportedValue).
     /// </summary>
     public enum YFGW_ERR_CODE
     {
-        YFGW_ERR_WMSG_WRITE_FIRMWARE_DANGEROUS = 1101,
-        YFGW_ERR_WMSG_TOGGLE_GW_MODE = 1102,
-        YFGW_ERR_WMSG_APPLY_FIRMWARE_410_420_STANDBY = 1103,
-        YFGW_ERR_WMSG_DIFFERENT_VENDOR_MODEL = 1104,
-        YFGW_ERR_FIRM_TYPE_IS_DIFFERENT = 1105,
-        YFGW_ERR_FIRM_SIZE_IS_NOT_CORRECT = 1106,
+        YFGW_ERR_WMSG_WRITE_FIRMWARE_DANGEROUS = 1013,
+        YFGW_ERR_WMSG_TOGGLE_GW_MODE = 1014,
+        YFGW_ERR_WMSG_APPLY_FIRMWARE_410_420_STANDBY = 1017,
+        YFGW_ERR_WMSG_DIFFERENT_VENDOR_MODEL = 1018,
+        YFGW_ERR_FIRM_TYPE_IS_DIFFERENT = 1205,
+        YFGW_ERR_FIRM_SIZE_IS_NOT_CORRECT = 1204,
     }
 
     /// <summary>
-    /// Result of applying provisioning data (language file ids).
+    /// Result of applying provisioning data (language file ids; 422 is 001's
+    /// ErrCodeDuplicateDeviceTag).
     /// </summary>
     public enum MNTProvApplyResult
     {
         OK = 0,
-        DeviceTagUsed = 1201,
+        DeviceTagUsed = 422,
     }
 
     /// <summary>
