@@ -318,5 +318,33 @@ namespace FWMC.Tests
             Assert.Equal(new[] { "BBR1", "GW1" }, fwData.DranotroBbDevFwList.Select(d => d.DevTag));
             Assert.Equal(MNTDevRoles.YFGW410, fwData.DranotroBbDevFwList[1].DevRole);
         }
+
+        [Fact]
+        public void FirmwareDownloadStateReachesOnlyTheDevicesOfItsType()
+        {
+            Entity_ENT_DEVICE_JOIN_STATUS join = TwoSubnets();
+            FwDownloadMgrData fwData = new FwDownloadMgrData();
+            fwData.ISARadioFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
+            fwData.SensorBoardFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
+            fwData.DranotroBbDevFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
+            MNTDataMapper.GetDownloadDevList(ActiveGateway(), NewEntity<Entity_ENT_YFGW510_STATUS>(), join, NewEntity<Entity_ENT_DEVICE_STATUS>(),
+                NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(), ref fwData);
+            Entity_L_ENT_DEVICE_DOWNLOAD_STATUS radio = NewEntity<Entity_L_ENT_DEVICE_DOWNLOAD_STATUS>();
+            radio.deviceDownloadStatus[0].devUniq = 4;
+            radio.deviceDownloadStatus[0].downStatus = (byte)MNTFirmwareStatus.ON_GOING;
+            radio.deviceDownloadStatus[0].downProgress = 40;
+            Entity_L_ENT_DELIVERY_SERVICE backbone = NewEntity<Entity_L_ENT_DELIVERY_SERVICE>();
+            backbone.records[0].enable = 1;
+            Tag(backbone.records[0].deviceTag.deviceTag, "BBR1");
+            backbone.records[0].downStatus = (byte)MNTFirmwareStatus.COMPLETE;
+
+            MNTDataMapper.DBdataMapToDownloadMgr_Radio(join, NewEntity<Entity_ENT_DEVICE_STATUS>(), radio, ref fwData);
+            MNTDataMapper.DBdataMapToDownloadMgr_Backbone(join, NewEntity<Entity_ENT_DEVICE_STATUS>(), backbone, NewEntity<Entity_ENT_YFGW510_STATUS>(), ref fwData);
+
+            Assert.Equal(new[] { MNTFirmwareStatus.INIT, MNTFirmwareStatus.ON_GOING, MNTFirmwareStatus.INIT }, fwData.ISARadioFwList.Select(d => d.FirmStatus).ToArray());
+            Assert.Equal(40, fwData.ISARadioFwList[1].FwDLProgress);
+            Assert.All(fwData.SensorBoardFwList, d => Assert.Equal(MNTFirmwareStatus.INIT, d.FirmStatus));
+            Assert.Equal(new[] { MNTFirmwareStatus.COMPLETE, MNTFirmwareStatus.INIT }, fwData.DranotroBbDevFwList.Select(d => d.FirmStatus).ToArray());
+        }
     }
 }
