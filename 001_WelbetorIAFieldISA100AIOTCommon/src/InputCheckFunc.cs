@@ -44,33 +44,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         }
 
         /// <summary>
-        /// This is a key handler for a device tag box. Letters, digits, '-' and '_' are allowed,
-        /// along with editing and navigation keys. Every other key is swallowed.
-        /// </summary>
-        public static void DevTagCheck(object sender, KeyEventArgs e)
-        {
-            if (IsNumber(e)
-                || IsLetter(e)
-                || IsMinusOrDash(e)
-                || IsUnderscore(e)
-                || e.Key == Key.Back
-                || e.Key == Key.Delete
-                || e.Key == Key.Enter
-                || e.Key == Key.Tab
-                || e.Key == Key.Home
-                || e.Key == Key.End
-                || e.Key == Key.Left
-                || e.Key == Key.Right)
-            {
-                e.Handled = false;
-            }
-            else
-            {
-                e.Handled = true;
-            }
-        }
-
-        /// <summary>
         /// A string check that matches the key handler: null or empty returns false.
         /// </summary>
         public static bool DevTagCheck(string text)
@@ -129,18 +102,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             else
                 return false;
         }
-        /// <summary>
-        /// Accepts printable keys regardless of Shift, so a shifted digit key such as '!' is
-        /// allowed.
-        /// </summary>
-        public static bool PwdCheck(object sender, KeyEventArgs e)
-        {
-            if(IsVisibleCharacter(e))
-                return true;
-            else
-                return false;
-        }
-
 
         public static bool PwdCheck(string text)
         {
@@ -148,22 +109,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 return true;
             else
                 return false;
-        }
-
-        public static bool IsNumber(KeyEventArgs e)
-        {
-            // A D0 to D9 key with Shift is a symbol, not a digit. Only Shift alone is excluded, so
-            // Ctrl+Shift with a digit still counts.
-            if (((int)e.Key >= (int)Key.NumPad0 && (int)e.Key <= (int)Key.NumPad9)
-                || ((int)e.Key >= (int)Key.D0 && (int)e.Key <= (int)Key.D9 && e.KeyboardDevice.Modifiers != ModifierKeys.Shift)
-               )
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
         }
 
         public static bool IsNumber(string text)
@@ -186,19 +131,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public static bool IsNumber(char c)
         {
             if (c >= '0' && c <= '9')
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
-        public static bool IsLetter(KeyEventArgs e)
-        {
-            // A to Z keys count as letters with any modifiers held.
-            if (((int)e.Key >= (int)Key.A && (int)e.Key <= (int)Key.Z))
             {
                 return true;
             }
@@ -237,21 +169,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
         }
 
-        public static bool IsDot(KeyEventArgs e)
-        {
-            // With Shift, OemPeriod gives '>', so it is excluded.
-            if (e.Key == Key.Decimal
-                || (e.Key == Key.OemPeriod && e.KeyboardDevice.Modifiers != ModifierKeys.Shift)
-               )
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
         public static bool IsDot(string text)
         {
             if (!String.IsNullOrEmpty(text))
@@ -272,21 +189,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public static bool IsDot(char c)
         {
             if (c == '.')
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
-        public static bool IsMinusOrDash(KeyEventArgs e)
-        {
-            // With Shift, OemMinus gives '_', which IsUnderscore handles instead.
-            if (e.Key == Key.Subtract
-                || (e.Key == Key.OemMinus && e.KeyboardDevice.Modifiers != ModifierKeys.Shift)
-               )
             {
                 return true;
             }
@@ -324,20 +226,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 return false;
             }
         }
-        public static bool IsUnderscore(KeyEventArgs e)
-        {
-            // Modifiers must be exactly Shift.
-            if (e.Key == Key.OemMinus
-                && e.KeyboardDevice.Modifiers == ModifierKeys.Shift)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
         public static bool IsUnderscore(string text)
         {
             if (!String.IsNullOrEmpty(text))
@@ -367,29 +255,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
         }
         
-        /// <summary>
-        /// This list matches keys on the main key block and the numpad, not the characters they
-        /// produce, and it does not include Space.
-        /// </summary>
-        public static bool IsVisibleCharacter(KeyEventArgs e)
-        {
-            // Numpad
-            if (((int)e.Key >= (int)Key.NumPad0 && (int)e.Key <= (int)Key.NumPad9)
-                || (e.Key == Key.Divide || e.Key == Key.Multiply || e.Key == Key.Subtract || e.Key == Key.Add || e.Key == Key.Decimal)
-                || ((int)e.Key >= (int)Key.D0 && (int)e.Key <= (int)Key.D9) 
-                || ((int)e.Key >= (int)Key.A && (int)e.Key <= (int)Key.Z)
-                || (e.Key == Key.Oem3 || e.Key == Key.OemMinus || e.Key == Key.OemPlus || e.Key == Key.Oem4 || e.Key == Key.Oem6 || e.Key == Key.Oem5 || e.Key == Key.Oem1 || e.Key == Key.Oem7
-                    || e.Key == Key.OemComma || e.Key == Key.OemPeriod || e.Key == Key.Oem2)
-               )
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
         public static bool IsVisibleCharacter(string text)
         {
             if (!String.IsNullOrEmpty(text))
@@ -411,18 +276,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             // Printable ASCII only, from space (0x20) to '~' (0x7E). Non-ASCII characters fail.
             if (c >= ' ' && c <= '~')
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
-        public static bool IsBackspace(KeyEventArgs e)
-        {
-            if (e.Key == Key.Back)
             {
                 return true;
             }
@@ -538,4 +391,159 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         #endregion
     }
 
+    /// <summary>
+    /// The WPF key handlers and key tests (System.Windows.Input.KeyEventArgs). They stand apart
+    /// from InputCheckFunc so that the Windows Forms programs can call its string, char and
+    /// KeyPressEventArgs checks without loading WPF (Mono binds a call against every overload of
+    /// the name, and has no PresentationCore).
+    /// </summary>
+    public class InputCheckFuncForWPF
+    {
+        /// <summary>
+        /// This is a key handler for a device tag box. Letters, digits, '-' and '_' are allowed,
+        /// along with editing and navigation keys. Every other key is swallowed.
+        /// </summary>
+        public static void DevTagCheck(object sender, KeyEventArgs e)
+        {
+            if (IsNumber(e)
+                || IsLetter(e)
+                || IsMinusOrDash(e)
+                || IsUnderscore(e)
+                || e.Key == Key.Back
+                || e.Key == Key.Delete
+                || e.Key == Key.Enter
+                || e.Key == Key.Tab
+                || e.Key == Key.Home
+                || e.Key == Key.End
+                || e.Key == Key.Left
+                || e.Key == Key.Right)
+            {
+                e.Handled = false;
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Accepts printable keys regardless of Shift, so a shifted digit key such as '!' is
+        /// allowed.
+        /// </summary>
+        public static bool PwdCheck(object sender, KeyEventArgs e)
+        {
+            if(IsVisibleCharacter(e))
+                return true;
+            else
+                return false;
+        }
+
+        public static bool IsNumber(KeyEventArgs e)
+        {
+            // A D0 to D9 key with Shift is a symbol, not a digit. Only Shift alone is excluded, so
+            // Ctrl+Shift with a digit still counts.
+            if (((int)e.Key >= (int)Key.NumPad0 && (int)e.Key <= (int)Key.NumPad9)
+                || ((int)e.Key >= (int)Key.D0 && (int)e.Key <= (int)Key.D9 && e.KeyboardDevice.Modifiers != ModifierKeys.Shift)
+               )
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public static bool IsLetter(KeyEventArgs e)
+        {
+            // A to Z keys count as letters with any modifiers held.
+            if (((int)e.Key >= (int)Key.A && (int)e.Key <= (int)Key.Z))
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public static bool IsDot(KeyEventArgs e)
+        {
+            // With Shift, OemPeriod gives '>', so it is excluded.
+            if (e.Key == Key.Decimal
+                || (e.Key == Key.OemPeriod && e.KeyboardDevice.Modifiers != ModifierKeys.Shift)
+               )
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public static bool IsMinusOrDash(KeyEventArgs e)
+        {
+            // With Shift, OemMinus gives '_', which IsUnderscore handles instead.
+            if (e.Key == Key.Subtract
+                || (e.Key == Key.OemMinus && e.KeyboardDevice.Modifiers != ModifierKeys.Shift)
+               )
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public static bool IsUnderscore(KeyEventArgs e)
+        {
+            // Modifiers must be exactly Shift.
+            if (e.Key == Key.OemMinus
+                && e.KeyboardDevice.Modifiers == ModifierKeys.Shift)
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// This list matches keys on the main key block and the numpad, not the characters they
+        /// produce, and it does not include Space.
+        /// </summary>
+        public static bool IsVisibleCharacter(KeyEventArgs e)
+        {
+            // Numpad
+            if (((int)e.Key >= (int)Key.NumPad0 && (int)e.Key <= (int)Key.NumPad9)
+                || (e.Key == Key.Divide || e.Key == Key.Multiply || e.Key == Key.Subtract || e.Key == Key.Add || e.Key == Key.Decimal)
+                || ((int)e.Key >= (int)Key.D0 && (int)e.Key <= (int)Key.D9) 
+                || ((int)e.Key >= (int)Key.A && (int)e.Key <= (int)Key.Z)
+                || (e.Key == Key.Oem3 || e.Key == Key.OemMinus || e.Key == Key.OemPlus || e.Key == Key.Oem4 || e.Key == Key.Oem6 || e.Key == Key.Oem5 || e.Key == Key.Oem1 || e.Key == Key.Oem7
+                    || e.Key == Key.OemComma || e.Key == Key.OemPeriod || e.Key == Key.Oem2)
+               )
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public static bool IsBackspace(KeyEventArgs e)
+        {
+            if (e.Key == Key.Back)
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+    }
 }

@@ -156,7 +156,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
             if (!e.Key.Equals(Key.Tab))
             {
-                if (!(InputCheckFunc.IsNumber(e) || InputCheckFunc.IsDot(e)))
+                if (!(InputCheckFuncForWPF.IsNumber(e) || InputCheckFuncForWPF.IsDot(e)))
                 {
                     e.Handled = true;
                 }

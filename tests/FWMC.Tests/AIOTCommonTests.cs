@@ -204,5 +204,15 @@ namespace FWMC.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void InputChecksOfTheWindowsFormsProgramsRunWithoutWpf()
+        {
+            Assert.True(InputCheckFunc.DevTagCheck("FT_101-a"));
+            Assert.False(InputCheckFunc.DevTagCheck("FT 101"));
+            Assert.True(InputCheckFunc.DevTagCheck(null, new System.Windows.Forms.KeyPressEventArgs('\b')));
+            Assert.False(InputCheckFunc.NumberCheck(null, new System.Windows.Forms.KeyPressEventArgs('x')));
+            Assert.True(InputCheckFunc.AlertRSSICheck(null, new System.Windows.Forms.KeyPressEventArgs('-')));
+        }
     }
 }
