@@ -461,9 +461,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
     {
         YFGW510 = 0x00,
         // Spellings and values of the Configurator and the Monitor.
-        EBBR = 0x01,
-        ISA100 = 0x02,
-        YFGW410 = 0x03,
+        YFGW410 = 0x01,
+        EBBR = YFGW410,
+        ISA100 = YFGW410,
     }
 
     public enum CFGPrimaryOrSecondaryType : byte
