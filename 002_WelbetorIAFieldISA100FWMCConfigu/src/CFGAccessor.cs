@@ -408,8 +408,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// <summary>
         /// Maps data into the download records, records which entities differ from the uploaded
         /// ones (in the entity series the gateway does not run now), writes all records and sends
-        /// the apply command for the given subnets and devices. On success the written records
-        /// become the uploaded ones the next download is compared with.
+        /// the apply command for the given subnets and devices.
         /// </summary>
         public int DownloadConfig(ref LocalData data, List<ushort> downloadSubnetList, List<string> downloadDevList,
                                   List<string> deletedBBRList, List<string> deletedDevList, List<ushort> changedSubentList)
@@ -447,16 +446,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                     return ret;
                 }
             }
-            ret = CMDApplyCofig(downloadSubnetList, downloadDevList, deletedBBRList, deletedDevList, changedSubentList, data);
-            if (ret == 0)
-            {
-                ulCfgEntitySet = CommonFileIO.ObjDeepCopy(dlCfgEntitySet);
-                ulInputReg = CommonFileIO.ObjDeepCopy(dlInputRegister);
-                ulConcenObj = CommonFileIO.ObjDeepCopy(dlConcenObj);
-                ulDisAndCFObj = CommonFileIO.ObjDeepCopy(dlDisAndCFObj);
-                ulShareEntities = CommonFileIO.ObjDeepCopy(dlShareEntities);
-            }
-            return ret;
+            return CMDApplyCofig(downloadSubnetList, downloadDevList, deletedBBRList, deletedDevList, changedSubentList, data);
         }
 
         /// <summary>

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests drive the Configurator's internal checks (ToolAndSysNumCheckFunc, IPAndMaskFunc).
+[assembly: InternalsVisibleTo("FWMC.Tests")]

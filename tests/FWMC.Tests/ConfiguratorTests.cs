@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Welbetor.IA.Field.ISA100.FWMC.Common;
+using Welbetor.IA.Field.ISA100.FWMC.Configurator;
+using Xunit;
+using CommonAlgorithm = Welbetor.IA.Field.ISA100.AIOTCommon.CommonAlgorithm;
+using CfgDownUploadEntitySet = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadEntitySet;
+using CfgDownUploadInputReg = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadInputReg;
+using CfgDownUploadConcentratorObjects = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadConcentratorObjects;
+using CfgDownUploadDispersionAndCFObjects = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadDispersionAndCFObjects;
+using CfgDownUploadMonShareEntities = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadMonShareEntities;
+
+namespace FWMC.Tests
+{
+    public class ConfiguratorTests
+    {
+        static uint IP(string text) => CommonAlgorithm.GetUintIPFromString(text);
+
+        static Subnet NewSubnet(ushort id, string bbrTag, params string[] devTags)
+        {
+            Subnet subnet = new Subnet();
+            subnet.SubnetInfor.SubnetID = id;
+            subnet.BBRList.Add(new Subnet.BBR { BBRTag = bbrTag, ModelType = CFGModelTypes.ISA100, IPAddr = IP("192.168.200.111") });
+            foreach (string tag in devTags)
+            {
+                subnet.FieldDevList.Add(new Subnet.FieldDev { DevTag = tag, PrimaryParentTag = bbrTag });
+            }
+            return subnet;
+        }
+
+        static LocalData NewData()
+        {
+            LocalData data = new LocalData();
+            data.YFGW410Settings.DeviceTag = "GW01";
+            data.Interface.BackboneIF.IPAddr.X = IP("192.168.200.101");
+            data.Interface.BackboneIF.SubnetMask = IP("255.255.255.0");
+            data.Interface.ControlIF1.IPAddr.X = IP("192.168.0.101");
+            data.Interface.ControlIF1.SubnetMask = IP("255.255.255.0");
+            return data;
+        }
+
+        [Fact]
+        public void ErrorCheckFindsTheDuplicateDeviceTagOnly()
+        {
+            LocalData data = NewData();
+            data.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01", "FT01", "FT02"));
+            var messages = new List<string>();
+            Assert.True(ErrorCheckFunc.CheckDevTag(messages, data, 701));
+            Assert.Empty(messages);
+
+            data.ISANetwork.SubnetList[0].FieldDevList[1].DevTag = "BBR01";
+            Assert.False(ErrorCheckFunc.CheckDevTag(messages, data, 701));
+            Assert.All(messages, m => Assert.Contains("BBR01", m));
+        }
+
+        [Fact]
+        public void ErrorCheckRejectsNetworkIdBelowTwo()
+        {
+            LocalData data = NewData();
+            data.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01"));
+            var messages = new List<string>();
+            Assert.True(ErrorCheckFunc.CheckNetworkID(messages, data));
+            data.ISANetwork.SubnetList.Add(NewSubnet(1, "BBR02"));
+            Assert.False(ErrorCheckFunc.CheckNetworkID(messages, data));
+            Assert.Single(messages);
+        }
+
+        [Fact]
+        public void ErrorCheckFindsABBRAddressThatClashesWithTheBackbone()
+        {
+            LocalData data = NewData();
+            data.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01"));
+            var messages = new List<string>();
+            Assert.True(ErrorCheckFunc.CheckIPIsNotMultiForBBRAndInterface(messages, data, 205));
+            data.ISANetwork.SubnetList[0].BBRList[0].IPAddr = data.Interface.BackboneIF.IPAddr.X;
+            Assert.False(ErrorCheckFunc.CheckIPIsNotMultiForBBRAndInterface(messages, data, 205));
+            Assert.Equal(2, messages.Count);
+        }
+
+        [Fact]
+        public void ToolLimitsAcceptUpToTheLimitAndReportTheirCodeBeyond()
+        {
+            Assert.Equal(0, ToolAndSysNumCheckFunc.CheckUAPMOToolNumInSingleCF(13, 1));
+            Assert.Equal(368, ToolAndSysNumCheckFunc.CheckUAPMOToolNumInSingleCF(14, 1));
+            Assert.Equal(0, ToolAndSysNumCheckFunc.CheckHPSysNum(4, 2));
+            Assert.Equal(319, ToolAndSysNumCheckFunc.CheckHPSysNum(4, 3));
+        }
+
+        [Fact]
+        public void BBRAddressSkipsTheBackboneAndAddressesInUse()
+        {
+            LocalData data = NewData();
+            Assert.Equal(IP("192.168.200.111"), IPAndMaskFunc.GetIpAddrForBBR(data));
+            data.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01"));
+            data.Interface.BackboneIF.IPAddr.X = IP("192.168.200.112");
+            Assert.Equal(IP("192.168.200.113"), IPAndMaskFunc.GetIpAddrForBBR(data));
+        }
+
+        [Fact]
+        public void ModbusMapExportedAsCsvImportsBack()
+        {
+            LocalData data = NewData();
+            var parameters = new List<ModbusParameter>
+            {
+                new ModbusParameter { TagID = "GW01", Paratype = "GW_STATUS" },
+                new ModbusParameter { TagID = "FT01", UapID = "UAP1.AI_01", ParaName = "PV", Paratype = "PUBLISH" },
+            };
+            data.ModebusConfiguration.InputRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = "GW01.GW_STATUS", startAddr = 0 });
+            data.ModebusConfiguration.HoldingRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = "FT01.UAP1.AI_01.PV", startAddr = 10 });
+            string file = Path.GetTempFileName();
+            Assert.Equal(0, FileIOMgr.ExportMBCSVFile(file, parameters, data));
+
+            LocalData imported = NewData();
+            Assert.Equal(0, FileIOMgr.ImportMBCSVFile(file, parameters, ref imported));
+            Assert.Equal("GW01.GW_STATUS", imported.ModebusConfiguration.InputRegisterList.Single().parameter);
+            Assert.Equal(10, imported.ModebusConfiguration.HoldingRegisterList.Single().startAddr);
+
+            Assert.Equal(FileIOMgr.ERR_MODBUS_PARAMETER_NOT_FOUND, FileIOMgr.ImportMBCSVFile(file, parameters.Take(1).ToList(), ref imported));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ProfinetMappingExportedImportsBackAndUnlistedParametersBecomeUnmapped()
+        {
+            LocalData data = NewData();
+            data.ProfinetSetting.ParameterList.Add(new ProfinetSettingData.ProfinetParamData { ParameterName = "FT01.UAP1.AI_01.PV", ParameterType = ProfinetParamType.DATA, Mapped = true, SlotNo = 3, SubSlotNo = 1 });
+            data.ProfinetSetting.ParameterList.Add(new ProfinetSettingData.ProfinetParamData { ParameterName = "GW01", ParameterType = ProfinetParamType.CMD_STATUS });
+            string file = Path.GetTempFileName();
+            Assert.Equal(0, FileIOMgr.ExportProfinetMappingFile(file, data));
+
+            data.ProfinetSetting.ParameterList[0].SlotNo = 9;
+            data.ProfinetSetting.ParameterList[1].Mapped = true;
+            Assert.Equal(0, FileIOMgr.ImportProfinetMappingFile(file, ref data));
+            Assert.Equal(3, data.ProfinetSetting.ParameterList[0].SlotNo);
+            Assert.False(data.ProfinetSetting.ParameterList[1].Mapped);
+
+            data.ProfinetSetting.ParameterList.RemoveAt(0);
+            Assert.Equal(FileIOMgr.ERR_PROFINET_PARAMETER_NOT_FOUND, FileIOMgr.ImportProfinetMappingFile(file, ref data));
+            File.Delete(file);
+        }
+
+        [Theory]
+        [InlineData(OperationModeTypes.EasyMode)]
+        [InlineData(OperationModeTypes.ExpertMode)]
+        public void HoppingPatternsAreCalculatedFromTheEnabledChannels(OperationModeTypes mode)
+        {
+            LocalData data = NewData();
+            data.OperationMode.ModeTypeFlag = mode;
+            data.HoppingPattern.HoppingPatternDepth = 1;
+            var band = data.HoppingPattern.BandList[0];
+            band.Enabled = true;
+            for (int i = 0; i < 16; i++) band.ChannelList[i] = true;
+            data.HoppingPattern.BandList[0] = band;
+
+            Assert.True(HoppingPatternSetting.CalculateHoppingPatterns(ref data));
+            List<byte> pattern = data.HoppingPattern.BandList[0].hoppPatternList;
+            Assert.Equal(11, pattern.Count);
+            Assert.All(pattern, ch => Assert.InRange(ch, (byte)11, (byte)26));
+            Assert.Equal(pattern.Count, pattern.Distinct().Count());
+        }
+
+        [Fact]
+        public void MapperTurnsASubnetWithABBRTwoDevicesAndAnAreaIntoRecordsAndBack()
+        {
+            // The download buffers as the accessor allocates them after log in; a second
+            // accessor's empty buffers stand for the records read from the gateway.
+            CFGAccessor accessor = new CFGAccessor(), gateway = new CFGAccessor();
+            accessor.ReInitAfterLogin();
+            gateway.ReInitAfterLogin();
+            T Buffer<T>(CFGAccessor owner, string name) => (T)typeof(CFGAccessor).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            var entitySet = Buffer<CfgDownUploadEntitySet>(accessor, "dlCfgEntitySet");
+            var inputReg = Buffer<CfgDownUploadInputReg>(accessor, "dlInputRegister");
+            var concentrator = Buffer<CfgDownUploadConcentratorObjects>(accessor, "dlConcenObj");
+            var dispersion = Buffer<CfgDownUploadDispersionAndCFObjects>(accessor, "dlDisAndCFObj");
+            var share = Buffer<CfgDownUploadMonShareEntities>(accessor, "dlShareEntities");
+
+            LocalData data = NewData();
+            Subnet subnet = NewSubnet(5, "BBR01", "FT01", "FT02");
+            subnet.FieldDevList[1].PrimaryParentTag = "FT01";
+            data.ISANetwork.SubnetList.Add(subnet);
+            Area area = new Area();
+            area.AreaInfor.AreaName = "AREA1";
+            area.AreaInfor.SubnetID = 5;
+            area.FieldDevList.Add(new Area.IconInfor { DevTag = "FT01", LocationX = 10, LocationY = 20 });
+            data.GraphicEditor.AreaList.Add(area);
+
+            CFGDataMapper.LocalDataMapToDBData(ref data, Buffer<CfgDownUploadEntitySet>(gateway, "dlCfgEntitySet"), ref entitySet,
+                Buffer<CfgDownUploadInputReg>(gateway, "dlInputRegister"), ref inputReg,
+                Buffer<CfgDownUploadConcentratorObjects>(gateway, "dlConcenObj"), ref concentrator,
+                Buffer<CfgDownUploadDispersionAndCFObjects>(gateway, "dlDisAndCFObj"), ref dispersion,
+                Buffer<CfgDownUploadMonShareEntities>(gateway, "dlShareEntities"), ref share);
+            LocalData back = new LocalData();
+            CFGDataMapper.DBdataToLocalData(entitySet, inputReg, concentrator, dispersion, share, ref back);
+
+            Subnet backSubnet = back.ISANetwork.SubnetList.Single();
+            Assert.Equal(5, backSubnet.SubnetInfor.SubnetID);
+            Assert.Equal("BBR01", backSubnet.BBRList.Single().BBRTag);
+            Assert.Equal(new[] { "FT01", "FT02" }, backSubnet.FieldDevList.Select(d => d.DevTag).OrderBy(t => t));
+            Assert.Equal("FT01", backSubnet.FieldDevList.Single(d => d.DevTag == "FT02").PrimaryParentTag);
+            Area backArea = back.GraphicEditor.AreaList.Single();
+            Assert.Equal("AREA1", backArea.AreaInfor.AreaName);
+            Assert.Equal("FT01", backArea.FieldDevList.Single().DevTag);
+            Assert.Equal("GW01", back.YFGW410Settings.DeviceTag);
+        }
+    }
+}
