@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 
@@ -100,7 +101,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 warningIconAreaName.Set(102);
                 return false;
             }
-            if (!InputCheckFunc.DevTagCheck(name) || name.Length > areaNameMaxLength)
+            // The rule of InputCheckFunc.DevTagCheck(string), whose overload set also takes WPF key
+            // events, which Mono can't load.
+            if (!Regex.IsMatch(name, "^[-_A-Za-z0-9]+$") || name.Length > areaNameMaxLength)
             {
                 warningIconAreaName.Set(202);
                 return false;

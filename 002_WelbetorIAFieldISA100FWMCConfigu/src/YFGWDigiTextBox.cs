@@ -57,11 +57,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         #endregion
 
         /// <summary>
-        /// Only digits and backspace reach the box.
+        /// Only digits and backspace reach the box (the rule of InputCheckFunc.IsNumber and
+        /// IsBackspace, whose overload sets also take WPF key events, which Mono can't load).
         /// </summary>
         private void OnTextBoxDigit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!InputCheckFunc.IsNumber(e.KeyChar) && !InputCheckFunc.IsBackspace(e.KeyChar))
+            if (!(e.KeyChar >= '0' && e.KeyChar <= '9') && e.KeyChar != 0x08)
             {
                 e.Handled = true;
             }

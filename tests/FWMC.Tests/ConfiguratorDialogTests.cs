@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Welbetor.IA.Field.ISA100.FWMC.Configurator;
 using Xunit;
+using NodeType = Welbetor.IA.Field.ISA100.AIOTCommon.NodeType;
 
 namespace FWMC.Tests
 {
@@ -35,11 +36,70 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void FieldDeviceWithBadOrTakenTagIsRejected()
+        {
+            var data = Project(out var subnet);
+            var dev = new Subnet.FieldDev { DevTag = "DEV003" };
+            var wnd = new FieldDevSettingWnd(dev, data, subnet, true, false);
+            var tag = Field<TextBox>(wnd, "textBoxDevTag");
+
+            tag.Text = "DEV#3";
+            Press(wnd, "OnButtonOK_Click");
+            Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
+            tag.Text = "BBR1";
+            Press(wnd, "OnButtonOK_Click");
+            Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
+            Assert.Equal("DEV003", dev.DevTag);
+
+            tag.Text = "DEV3";
+            Press(wnd, "OnButtonOK_Click");
+            Assert.Equal(DialogResult.OK, wnd.DialogResult);
+            Assert.Equal("DEV3", dev.DevTag);
+        }
+
+        [Fact]
+        public void AreaIsCreatedAndRenamedButNotToATakenName()
+        {
+            var data = Project(out _);
+            var area = new Area();
+            area.AreaInfor.AreaName = "Area001";
+            var add = new AreaSettingWnd(new List<string> { "Area002" }, area, new List<ushort> { 100 }, data, true);
+            Press(add, "OnButtonOK_Click");
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+            Assert.Equal(100, area.AreaInfor.SubnetID);
+
+            var edit = new AreaSettingWnd(new List<string> { "Area002" }, area, new List<ushort> { 100 }, data, false);
+            var name = Field<TextBox>(edit, "textBoxAreaName");
+            name.Text = "Area002";
+            Press(edit, "OnButtonOK_Click");
+            Assert.NotEqual(DialogResult.OK, edit.DialogResult);
+            name.Text = "TANK1";
+            Press(edit, "OnButtonOK_Click");
+            Assert.Equal(DialogResult.OK, edit.DialogResult);
+            Assert.Equal("TANK1", area.AreaInfor.AreaName);
+        }
+
+        [Fact]
+        public void PathBetweenTwoDevicesSetsTheParent()
+        {
+            var data = Project(out var subnet);
+            var dev = subnet.FieldDevList[1];
+            var wnd = new AreaPathSettingWnd(dev, subnet, "DEV1", "BBR1", ConnectionLineType.PrimaryRoute, NodeType.IODevice, data);
+            Field<ComboBox>(wnd, "comboBoxEnd").SelectedItem = "RT1";
+            Press(wnd, "OnButtonOK_Click");
+            Assert.Equal(DialogResult.OK, wnd.DialogResult);
+            Assert.Equal("RT1", dev.PrimaryParentTag);
+            Assert.Contains((ushort)100, data.ParameterFor410Commond.ChangedSubnetIDList);
+        }
+
+        [Fact]
         public void GroupGetsTwoMembersThatFollowItsParent()
         {
             var data = Project(out var subnet);
-            var group = new Subnet.GroupDev { GroupID = 1 };
-            subnet.GroupDevList.Add(group);
+            var select = new SelectDevForGraphMapView(100, data, NodeType.GROUP, new List<string>());
+            Press(select, "OnButtonOK_Click");
+            Assert.Equal("GROUP001", select.SelectTag);
+            var group = subnet.GroupDevList[0];
 
             var wnd = new AreaGroupDevSettingWnd(group, subnet, data);
             var members = Field<CheckedListBox>(wnd, "checkedListBoxMember");
@@ -53,6 +113,29 @@ namespace FWMC.Tests
             Assert.Equal("RT1", group.PrimaryParentTag);
             Assert.All(subnet.FieldDevList.FindAll(d => d.DevRole == CFGFieldDevRoles.IO),
                 d => { Assert.True(d.IsBelongToSomeGroup); Assert.Equal("RT1", d.PrimaryParentTag); });
+        }
+
+        [Fact]
+        public void SamplingObjectsAreWrittenForTheChosenDevice()
+        {
+            var data = Project(out _);
+            data.SamplingConfiguration.CFFileInforList.Add(new cfFiles { vendor = "V", model = "M", nDevRev = 1, nCfRev = 1, deviceName = "", softwareRev = "" });
+            data.SamplingConfiguration.CFFileObjectList.Add(new cfObjsForDB { CF_Vendor = "V", CF_Model = "M", nDevRev = 1, nCfRev = 1, nTSAPID = 1, nObjID = 10, nObjtype = 4, objName = "CO1", Attrname = "REVISION", nAttrID = 1 });
+            data.SamplingConfiguration.CFFileObjectList.Add(new cfObjsForDB { CF_Vendor = "V", CF_Model = "M", nDevRev = 1, nCfRev = 1, nTSAPID = 1, nObjID = 20, nObjtype = 2, objName = "AI1", Attrname = "PV", nAttrID = 3 });
+
+            var wnd = new SamplingDataSettingWnd(data, new List<SamplingConfigurationSettingData.SettingObjectData>(), true, "V", "M", 1, 1);
+            Press(wnd, "OnButtonOK_Click");
+            Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
+
+            Field<List<string>>(wnd, "devTagList").Add("DEV1");
+            Press(wnd, "OnButtonOK_Click");
+            Assert.Equal(DialogResult.OK, wnd.DialogResult);
+            var obj = Assert.Single(data.SamplingConfiguration.SettingObjectList);
+            Assert.Equal("DEV1", obj.DevTag);
+            Assert.Equal(10, obj.ObjectID);
+            var param = Assert.Single(obj.ParameterList);
+            Assert.Equal(20, param.ObjectID);
+            Assert.Equal(3, param.nAttrID);
         }
 
         [Fact]
