@@ -205,5 +205,17 @@ namespace FWMC.Tests
             Assert.Equal("FT01", backArea.FieldDevList.Single().DevTag);
             Assert.Equal("GW01", back.YFGW410Settings.DeviceTag);
         }
+
+        [Fact]
+        public void RestoreRefusesAFileThatIsNotABackup()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "Register,StartAddress,Parameter");
+            bool encrypted = false;
+            Assert.Equal(FileIOMgr.ERR_BACKUP_HEADER_NG, FileIOMgr.validHeader(file, ref encrypted));
+            LocalData data = NewData();
+            Assert.Equal(FileIOMgr.ERR_BACKUP_HEADER_NG, FileIOMgr.RestoreFile("pw", file, ref data));
+            File.Delete(file);
+        }
     }
 }
