@@ -739,7 +739,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// <param name="e"></param>
         private void LoadLanguageTextData_Click(object sender, EventArgs e)
         {
-            LanguageText = (LanguageTextData)CommonFileIO.ImportValueFromXML(typeof(LanguageTextData), "CFGLanguageText.xml");
+            LanguageText = (LanguageTextData)CommonFileIO.ImportValueFromXML(typeof(LanguageTextData), Path.Combine(Application.StartupPath, "CFGLanguageText.xml"));
         }
 
         /// <summary>

@@ -217,5 +217,16 @@ namespace FWMC.Tests
             Assert.Equal(FileIOMgr.ERR_BACKUP_HEADER_NG, FileIOMgr.RestoreFile("pw", file, ref data));
             File.Delete(file);
         }
+
+        [Fact]
+        public void NewProjectDefaultConfigurationLoadsWithItsEightBands()
+        {
+            var stream = new MemoryStream(System.Text.Encoding.Default.GetBytes(Welbetor.IA.Field.ISA100.FWMC.Configurator.Properties.Resources.CFGData));
+            LocalData data = (LocalData)Welbetor.IA.Field.ISA100.AIOTCommon.CommonFileIO.ImportValueFromStream(typeof(LocalData), stream);
+            Assert.NotNull(data);
+            Assert.False(string.IsNullOrEmpty(data.YFGW410Settings.DeviceTag));
+            Assert.Equal(8, data.HoppingPattern.BandList.Count);
+            Assert.Empty(data.ISANetwork.SubnetList);
+        }
     }
 }
