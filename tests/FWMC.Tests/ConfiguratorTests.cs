@@ -23,7 +23,7 @@ namespace FWMC.Tests
         {
             Subnet subnet = new Subnet();
             subnet.SubnetInfor.SubnetID = id;
-            subnet.BBRList.Add(new Subnet.BBR { BBRTag = bbrTag, ModelType = CFGModelTypes.ISA100, IPAddr = IP("192.168.200.111") });
+            subnet.BBRList.Add(new Subnet.BBR { BBRTag = bbrTag, ModelType = CFGModelTypes.EBBR, IPAddr = IP("192.168.200.111") });
             foreach (string tag in devTags)
             {
                 subnet.FieldDevList.Add(new Subnet.FieldDev { DevTag = tag, PrimaryParentTag = bbrTag });
