@@ -278,6 +278,23 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void LanguageFileBesideTheExeHasTheMenuAndEveryMessageTheMonitorShows()
+        {
+            // Read as MNTLangReader reads it, without handing the list to the shared handlers.
+            LanguageTextData text = (LanguageTextData)CommonFileIO.ImportValueFromXML(typeof(LanguageTextData),
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MNTLanguageText.xml"));
+            int[] shownIds = Enum.GetValues(typeof(MNTResult)).Cast<int>().Where(id => id != (int)MNTResult.NoData)
+                .Concat(Enum.GetValues(typeof(YFGW_ERR_CODE)).Cast<int>())
+                .Concat(new[] { (int)MNTProvApplyResult.DeviceTagUsed, 907, 1012, 1015, 1016, 1020, 1022 }).ToArray();
+
+            Assert.Equal("Export Device List...", text.menu.File.ExportDeviceList);
+            foreach (int id in shownIds)
+            {
+                Assert.DoesNotContain("FWMC Error", Common.YFGWErrorHandler.GetErrorStringFromCode(text.msgList, id));
+            }
+        }
+
+        [Fact]
         public void DisplayTextsShowUnreportedValuesAsADash()
         {
             YFGWStr.isLocalTime = false;
