@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Welbetor.IA.Field.ISA100.FWMC.Monitor;
 using Xunit;
@@ -87,6 +88,34 @@ namespace FWMC.Tests
                 Assert.Equal(YFGWStr.ToMNTStr((short)-60, StrType.RSSI), row.SubItems[1].Text);
                 Assert.Equal("-", row.SubItems[2].Text);
                 Assert.Equal("7", row.SubItems[3].Text);
+            }
+        }
+
+        [Fact]
+        public void FieldDeviceHistoryShowsTheDeviceAndChartsTheChosenItem()
+        {
+            var dev = new FieldDevData();
+            dev.General.DevTag = "FD1";
+            dev.General.DevModelID = "M1";
+            var data = new LocalData();
+            data.FieldDevList.Add(dev);
+            var devHist = new DevHistDetailData();
+            devHist.DevTag = "FD1";
+            for (uint i = 1; i <= 3; i++)
+            {
+                devHist.DevMinuHistDetailList.Add(new HistDetail_Dev_Minutely { SequenceNo = i, PrimaryPER = (byte)i, SecondaryPER = (byte)(i + 1) });
+            }
+            var hist = new HistoryDetailData();
+            hist.DevHistDetailList.Add(devHist);
+            using (var wnd = new FDevHistoryDetailWnd(data, hist, "FD1", HistoryItemType.SecondaryPER, null))
+            {
+                Assert.Equal("FD1", Text(wnd, "labelDevTag"));
+                Assert.Equal("M1", Text(wnd, "labelModel"));
+                Assert.True(((RadioButton)wnd.Controls.Find("radioBtnPER", true)[0]).Checked);
+                Chart chart = (Chart)wnd.Controls.Find("chartDetail", true)[0];
+                Assert.Equal(2, chart.Series.Count);
+                Assert.Equal("Secondary", chart.Series[1].Name);
+                Assert.Equal(3, chart.Series[1].Points.Count);
             }
         }
 
