@@ -99,9 +99,17 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         public AccessControlList(UserGroup group)
         {
+            // The offline observer (MainForm without a gateway account) only views. While
+            // Observer shares RegularUser's value it is served as a regular user.
+            if (group == UserGroup.Observer && UserGroup.Observer != UserGroup.RegularUser)
+            {
+                Allow(watchItems);
+                return;
+            }
+
             switch (group)
             {
-                case UserGroup.RegularUser: // also the offline Observer
+                case UserGroup.RegularUser:
                     Allow(watchItems);
                     Allow(accountItems);
                     break;
