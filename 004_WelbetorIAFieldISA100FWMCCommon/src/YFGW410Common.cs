@@ -52,7 +52,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         // Spellings and values of the Configurator and the Monitor.
         Engineer = PowerUser,
         MaintenanceUser = SuperUser,
-        Observer = RegularUser,
+        /// <summary>The offline Monitor user: viewing only, no gateway account has it.</summary>
+        Observer = (1 << 5),
     };
 
     /// <summary>
