@@ -59,6 +59,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             this.textBoxAreaName.Size = new System.Drawing.Size(220, 23);
             this.textBoxAreaName.MaxLength = 16;
             this.textBoxAreaName.TextChanged += new System.EventHandler(this.OnTextBoxAreaName_TextChanged);
+            this.textBoxAreaName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxAreaName_KeyPress);
             // 
             // warningIconAreaName
             // 
@@ -102,6 +103,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             this.textBoxDescription.Location = new System.Drawing.Point(150, 104);
             this.textBoxDescription.Size = new System.Drawing.Size(220, 23);
             this.textBoxDescription.MaxLength = 200;
+            this.textBoxDescription.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxDescription_KeyPress);
             // 
             // label4
             // 

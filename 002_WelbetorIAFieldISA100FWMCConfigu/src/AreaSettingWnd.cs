@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 
@@ -101,9 +100,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 warningIconAreaName.Set(102);
                 return false;
             }
-            // The rule of InputCheckFunc.DevTagCheck(string), whose overload set also takes WPF key
-            // events, which Mono can't load.
-            if (!Regex.IsMatch(name, "^[-_A-Za-z0-9]+$") || name.Length > areaNameMaxLength)
+            if (!InputCheckFunc.DevTagCheck(name) || name.Length > areaNameMaxLength)
             {
                 warningIconAreaName.Set(202);
                 return false;
@@ -119,6 +116,22 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         private void OnTextBoxAreaName_TextChanged(object sender, EventArgs e)
         {
             warningIconAreaName.Clear();
+        }
+
+        private void OnTextBoxAreaName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!InputCheckFunc.DevTagCheck(sender, e))
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void OnTextBoxDescription_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!InputCheckFunc.DescriptionCheck(sender, e))
+            {
+                e.Handled = true;
+            }
         }
 
         /// <summary>

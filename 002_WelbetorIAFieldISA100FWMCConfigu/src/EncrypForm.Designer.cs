@@ -53,6 +53,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             this.textBoxPw.Size = new System.Drawing.Size(180, 23);
             this.textBoxPw.TabIndex = 1;
             this.textBoxPw.TextChanged += new System.EventHandler(this.OnTextBoxPw_TextChanged);
+            this.textBoxPw.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxPw_KeyPress);
             // 
             // warningIconPw
             // 

@@ -38,6 +38,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             warningIconPw.Clear();
         }
 
+        private void OnTextBoxPw_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!InputCheckFunc.PassWordCheck(sender, e))
+            {
+                e.Handled = true;
+            }
+        }
+
         /// <summary>
         /// Returns the password accepted by OK, or null.
         /// </summary>

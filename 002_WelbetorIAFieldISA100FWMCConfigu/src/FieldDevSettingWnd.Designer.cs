@@ -83,6 +83,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             this.textBoxDevTag.MaxLength = 16;
             this.textBoxDevTag.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textBoxDevTag.TextChanged += new System.EventHandler(this.OnTextBoxDevTag_TextChanged);
+            this.textBoxDevTag.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTextBoxDevTag_KeyPress);
             // 
             // warningIconDevTag
             // 

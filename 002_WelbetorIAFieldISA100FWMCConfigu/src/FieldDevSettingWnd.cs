@@ -271,6 +271,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             warningIconDevTag.Clear();
         }
 
+        private void OnTextBoxDevTag_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!textBoxDevTag.ReadOnly && !InputCheckFunc.DevTagCheck(sender, e))
+            {
+                e.Handled = true;
+            }
+        }
+
         private void OnTextBoxEUI64_TextChanged(object sender, EventArgs e)
         {
             warningIconEUI64.Clear();

@@ -57,12 +57,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         #endregion
 
         /// <summary>
-        /// Only digits and backspace reach the box (the rule of InputCheckFunc.IsNumber and
-        /// IsBackspace, whose overload sets also take WPF key events, which Mono can't load).
+        /// Only digits and backspace reach the box.
         /// </summary>
         private void OnTextBoxDigit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(e.KeyChar >= '0' && e.KeyChar <= '9') && e.KeyChar != 0x08)
+            if (!InputCheckFunc.IsNumber(e.KeyChar) && !InputCheckFunc.IsBackspace(e.KeyChar))
             {
                 e.Handled = true;
             }
