@@ -254,24 +254,60 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             // The objects of the chosen devices are replaced by the ones set here.
             List<SamplingConfigurationSettingData.SettingObjectData> settingList = currentData.SamplingConfiguration.SettingObjectList;
             settingList.RemoveAll(obj => devTagList.Contains(obj.DevTag));
+            List<string> keptParameters = GetParameterNames(readList);
+            keptParameters.AddRange(GetParameterNames(writeList));
             foreach (string devTag in devTagList)
             {
                 AddSettingObjects(devTag, readList);
                 AddSettingObjects(devTag, writeList);
-                foreach (string parameter in deletedReadParameters)
-                {
-                    SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + parameter, currentData.ModebusConfiguration.InputRegisterList);
-                    SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + parameter, currentData.ModebusConfiguration.HoldingRegisterList);
-                    SamplingDataFunc.DeleteProfinetSettingInfoByParameter(devTag + "." + parameter, CFGSamplingDataType.Readable, currentData.ProfinetSetting.ParameterList);
-                }
-                foreach (string parameter in deletedWriteParameters)
-                {
-                    SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + parameter, currentData.ModebusConfiguration.InputRegisterList);
-                    SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + parameter, currentData.ModebusConfiguration.HoldingRegisterList);
-                    SamplingDataFunc.DeleteProfinetSettingInfoByParameter(devTag + "." + parameter, CFGSamplingDataType.Writable, currentData.ProfinetSetting.ParameterList);
-                }
+                // A parameter taken out is also taken out of the Modbus registers and the
+                // PROFINET list, unless it is still set on the page.
+                RemoveMappings(devTag, deletedReadParameters, keptParameters, CFGSamplingDataType.Readable);
+                RemoveMappings(devTag, deletedWriteParameters, keptParameters, CFGSamplingDataType.Writable);
             }
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// Names "UAPnn.object.attribute" of the parameters of the objects, as the Sampling Data
+        /// page builds them after the device tag.
+        /// </summary>
+        private List<string> GetParameterNames(List<SamplingConfigurationSettingData.SettingObjectData> objList)
+        {
+            List<string> names = new List<string>();
+            foreach (SamplingConfigurationSettingData.SettingObjectData obj in objList)
+            {
+                foreach (SamplingConfigurationSettingData.ParameterData param in obj.ParameterList)
+                {
+                    cfObjsForDB objInfo = SamplingDataFunc.GetObjectInfoFormPara(obj, param, currentData);
+                    names.Add(CommonAlgorithm.GetStringFromTSAPID(objInfo.nTSAPID) + "." + objInfo.objName + "." + objInfo.Attrname);
+                }
+            }
+            return names;
+        }
+
+        /// <summary>
+        /// deletedParameters are the view's texts "UAPnn.object.attribute(size)"; the size of a
+        /// custom attribute is not part of the mapped name.
+        /// </summary>
+        private void RemoveMappings(string devTag, List<string> deletedParameters, List<string> keptParameters, CFGSamplingDataType rwType)
+        {
+            foreach (string deleted in deletedParameters)
+            {
+                string[] parts = deleted.Split(new char[] { '.' }, 3);
+                if (parts.Length < 3)
+                {
+                    continue;
+                }
+                string name = parts[0] + "." + parts[1] + "." + SamplingDataFunc.GetAttrNameFromString(parts[2]);
+                if (keptParameters.Contains(name))
+                {
+                    continue;
+                }
+                SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + name, currentData.ModebusConfiguration.InputRegisterList);
+                SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + name, currentData.ModebusConfiguration.HoldingRegisterList);
+                SamplingDataFunc.DeleteProfinetSettingInfoByParameter(devTag + "." + name, rwType, currentData.ProfinetSetting.ParameterList);
+            }
         }
 
         /// <summary>

@@ -136,6 +136,15 @@ namespace FWMC.Tests
             var param = Assert.Single(obj.ParameterList);
             Assert.Equal(20, param.ObjectID);
             Assert.Equal(3, param.nAttrID);
+
+            // Taking the parameter out again also takes it out of the Modbus registers.
+            data.ModebusConfiguration.InputRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = "DEV1.UAP01.AI1.PV" });
+            var edit = new SamplingDataSettingWnd(data, new List<SamplingConfigurationSettingData.SettingObjectData> { obj }, false, "V", "M", 1, 1);
+            var view = Field<SamplingDataView>(edit, "samplingDataViewRead");
+            view.GetType().GetMethod("OnButtonAllRemove_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, System.EventArgs.Empty });
+            Press(edit, "OnButtonOK_Click");
+            Assert.Empty(data.SamplingConfiguration.SettingObjectList);
+            Assert.Empty(data.ModebusConfiguration.InputRegisterList);
         }
 
         [Fact]
