@@ -2,9 +2,13 @@ using System.Runtime.InteropServices;
 
 namespace Welbetor.IA.Field.ISA100.AIOTCommon
 {
-    // Configuration upload/download sets: the entity tables one configuration read or write
-    // (GUIIF DataFromYFGW / DataToYFGW) carries together, marshalled in field order.
+    // Moved from 004 ClassCommon.cs: the configuration sets stand once, here, since 001's socket
+    // processor marshals them too.
 
+    /// <summary>
+    /// Nested entity structs are laid out inline in field order, so reordering fields changes the
+    /// byte layout.
+    /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct CfgDownUploadConcentratorObjects
     {
