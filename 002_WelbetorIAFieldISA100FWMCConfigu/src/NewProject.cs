@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 
@@ -28,18 +30,26 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             private set;
         }
 
+        /// <summary>
+        /// Versions in the order of the combo box.
+        /// </summary>
+        private List<CFGVersionType> versionList = new List<CFGVersionType>();
+
         /// <param name="licenseMode">license of the activation file; the PROFINET option is a
         /// custom-order option and is offered only with a custom license</param>
         public NewProject(YFGW410LicenseMode licenseMode)
         {
             InitializeComponent();
 
-            // Every version the enum knows except 0 (unknown); a value named twice is listed once.
-            foreach (CFGVersionType ver in Enum.GetValues(typeof(CFGVersionType)))
+            // Every version the enum knows except 0 (unknown), once each, shown by the first name
+            // the enum gives it (its other names are spellings of other files).
+            foreach (FieldInfo field in typeof(CFGVersionType).GetFields(BindingFlags.Public | BindingFlags.Static))
             {
-                if (ver != 0 && !comboBoxVersion.Items.Contains(ver))
+                CFGVersionType ver = (CFGVersionType)field.GetValue(null);
+                if (ver != 0 && !versionList.Contains(ver))
                 {
-                    comboBoxVersion.Items.Add(ver);
+                    versionList.Add(ver);
+                    comboBoxVersion.Items.Add(field.Name);
                 }
             }
             if (comboBoxVersion.Items.Count > 0)
@@ -52,11 +62,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void OnButtonOK_Click(object sender, EventArgs e)
         {
-            if (comboBoxVersion.SelectedItem == null)
+            if (comboBoxVersion.SelectedIndex < 0)
             {
                 return;
             }
-            VersionType = (CFGVersionType)comboBoxVersion.SelectedItem;
+            VersionType = versionList[comboBoxVersion.SelectedIndex];
             ProfinetOption = checkBoxProfinet.Enabled && checkBoxProfinet.Checked;
             DialogResult = DialogResult.OK;
         }
