@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Windows.Forms;
 using Entity;
 using Welbetor.IA.Field.ISA100.AIOTCommon;
 using Welbetor.IA.Field.ISA100.FWMC.Monitor;
@@ -103,14 +104,35 @@ namespace FWMC.Tests
             Entity_F_ENT_ISA_NETWORKS_n networks = NewEntity<Entity_F_ENT_ISA_NETWORKS_n>();
             networks.isaNetworkInfo[0].networkID = 1;
             networks.isaNetworkInfo[1].networkID = 2;
+            // One area "Plant" on subnet 1 with the icons of BBR1 and FD1.
+            Entity_F_ENT_AREA_n area = NewEntity<Entity_F_ENT_AREA_n>();
+            area.areaInfos[0].areaEnable = 1;
+            Tag(area.areaInfos[0].areaName, "Plant");
+            Entity_F_ENT_BBR_n bbrConfig = NewEntity<Entity_F_ENT_BBR_n>();
+            Tag(bbrConfig.BBRConfigInfos[0].deviceTag.deviceTag, "BBR1");
+            Entity_F_ENT_AREA_BBR_OBJECTS_n bbrIcons = NewEntity<Entity_F_ENT_AREA_BBR_OBJECTS_n>();
+            bbrIcons.BBRObjects[0].bbrObjectEnable = 1;
+            Entity_F_ENT_DEVICE_n devConfig = NewEntity<Entity_F_ENT_DEVICE_n>();
+            Tag(devConfig.configDeviceInfos[0].deviceTag.deviceTag, "FD1");
+            Entity_F_ENT_AREA_OBJECTS_n devIcons = NewEntity<Entity_F_ENT_AREA_OBJECTS_n>();
+            devIcons.objectsInfo[0].objectEnable = 1;
+            // FD1 hears FD2 as a candidate neighbour; the daily report covers BBR1, FD1 and FD2.
+            Entity_ENT_CANDIDATES candidates = NewEntity<Entity_ENT_CANDIDATES>();
+            candidates.devices[0].deviceUnique = 3;
+            candidates.devices[0].candidates[0].candidateDeviceUnique = 4;
+            Entity_ENT_DAILY_REPORT report = NewEntity<Entity_ENT_DAILY_REPORT>();
+            for (int i = 0; i < 3; i++)
+            {
+                report.reportList[i].deviceUnique = (ushort)(2 + i);
+            }
 
             LocalData data = new LocalData();
             MNTDataMapper.DBdataMapToLocalData(ActiveGateway(), TwoSubnets(), NewEntity<Entity_ENT_DEVICE_STATUS>(), NewEntity<Entity_F_ENT_CONFIG_n>(),
-                networks, NewEntity<Entity_F_ENT_AREA_n>(), NewEntity<Entity_F_ENT_AREA_BBR_OBJECTS_n>(), NewEntity<Entity_F_ENT_BBR_n>(),
-                NewEntity<Entity_F_ENT_AREA_OBJECTS_n>(), NewEntity<Entity_F_ENT_DEVICE_n>(), NewEntity<Entity_F_ENT_AREA_GROUPS_n>(), NewEntity<Entity_F_ENT_AREA_GROUPMEMBER_n>(),
-                NewEntity<Entity_F_ENT_AREA_COMMENTS_n>(), yfgw510, NewEntity<Entity_ENT_CANDIDATES>(), NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(),
+                networks, area, bbrIcons, bbrConfig,
+                devIcons, devConfig, NewEntity<Entity_F_ENT_AREA_GROUPS_n>(), NewEntity<Entity_F_ENT_AREA_GROUPMEMBER_n>(),
+                NewEntity<Entity_F_ENT_AREA_COMMENTS_n>(), yfgw510, candidates, NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(),
                 NewEntity<Entity_ENT_ESTABLISHED_TOPOLOGY>(), NewEntity<Entity_ENT_NEIGHBOR_STATUS>(), NewEntity<Entity_ENT_GW_DISPERSION_STATUS>(), NewEntity<Entity_L_CTRL_SYSTEM_MODE>(),
-                NewEntity<Entity_ENT_DAILY_REPORT>(), NewEntity<Entity_ENT_GUI_STATUS>(), NewEntity<Entity_F_ENT_CONCENTRATOR_OBJECTS_n>(), false, ref data);
+                report, NewEntity<Entity_ENT_GUI_STATUS>(), NewEntity<Entity_F_ENT_CONCENTRATOR_OBJECTS_n>(), false, ref data);
             return data;
         }
 
@@ -139,6 +161,53 @@ namespace FWMC.Tests
             record.pri_PER = primaryPER;
             record.reserved1 = new byte[2];
             return record;
+        }
+        #endregion
+
+        #region The offline main window with its debug data loaded
+        private static object Field(object obj, string name)
+        {
+            return obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obj);
+        }
+
+        private static void Call(object obj, string handler, params object[] args)
+        {
+            obj.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        /// <summary>
+        /// The offline MainForm in debug mode (as Program starts it) after its local-data button
+        /// loaded MNTData.xml and MNTHistDetailData.xml written from the mapped two subnets, a
+        /// group and one log record. The files are put in the second folder the load looks in.
+        /// </summary>
+        private static MainForm LoadedMainForm()
+        {
+            LanguageTextData text = (LanguageTextData)CommonFileIO.ImportValueFromXML(typeof(LanguageTextData),
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MNTLanguageText.xml"));
+            LocalData data = MapTwoSubnets();
+            data.GroupDevList.Add(new GroupDevData { GroupName = "G1", SubnetID = 1, FieldDevList = new List<string> { "FD1" } });
+            data.LogViewerList.Add(new LogMsgData { MessageID = 11, MessageText = "first", UpdateTime = new DateTime(2024, 1, 1), status = MNTLogMessageStatus.Info });
+            string dataFile = Path.Combine("C:\\", "MNTData.xml");
+            string histFile = Path.Combine("C:\\", "MNTHistDetailData.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(dataFile));
+            CommonFileIO.ExportValueToXML(data, dataFile);
+            CommonFileIO.ExportValueToXML(new HistoryDetailData(), histFile);
+            try
+            {
+                MainForm form = new MainForm(text.menu, new Common.StartupSetting.MNTInitSetting { isDebugMode = true });
+                Call(form, "LoadLocalData_Click");
+                return form;
+            }
+            finally
+            {
+                File.Delete(dataFile);
+                File.Delete(histFile);
+            }
+        }
+
+        private static string[] Texts(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().SelectMany(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(sub => sub.Text).ToArray();
         }
         #endregion
 
@@ -219,6 +288,145 @@ namespace FWMC.Tests
             HistDetail_Dev_Minutely minute = history.FindDevMinutelyData("FD1", 100);
             Assert.Equal(12, minute.CCABackoff);
             Assert.Equal(15, minute.WorstChNo);
+        }
+
+        [Fact]
+        public void DebugLoadShowsAPagePerAreaWithItsIconsInTheGraphicViewer()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                Call(form, "graphicViewerButton_Click");
+
+                TabControl tabs = (TabControl)Field(Field(form, "cwGraphic"), "graphicTabControMapView");
+                TabPage page = Assert.Single(tabs.TabPages.Cast<TabPage>());
+                Assert.Equal("Plant(1)", page.Text);
+                Common.ISA100GraphMapView map = page.Controls.OfType<Common.ISA100GraphMapView>().Single();
+                Assert.Equal(2, map.Document.Count());
+            }
+        }
+
+        [Fact]
+        public void TopologyViewerOffersEveryNetworkAndDrawsTheChosenOne()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                Call(form, "topologyViewerButton_Click");
+
+                object topology = Field(form, "cwTopology");
+                ComboBox networks = (ComboBox)Field(topology, "comboBoxSelectNetwork");
+                Assert.Equal(new[] { "1", "2" }, networks.Items.Cast<string>());
+                Assert.Equal("1", networks.Text);
+                Assert.NotEmpty(((Common.ISA100GraphMapView)Field(topology, "GraphMapView")).Document);
+            }
+        }
+
+        [Fact]
+        public void BackboneListShowsTheGatewayAndTheBBR()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                Call(form, "backboneDeviceListButton_Click");
+
+                object backbone = Field(form, "cwBbStatus");
+                Assert.Contains("GW1", Texts((ListView)Field(backbone, "listViewYFGWS")));
+                Assert.Contains("BBR1", Texts((ListView)Field(backbone, "listViewBBRS")));
+            }
+        }
+
+        [Fact]
+        public void FieldDeviceListLeavesOutTheUnjoinedDeviceAndFiltersByNetwork()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                Call(form, "fieldDeviceListButton_Click");
+
+                object devices = Field(form, "cwDevStatus");
+                ListView list = (ListView)Field(devices, "listViewDevStatus");
+                Assert.Equal(2, list.Items.Count);
+                Assert.DoesNotContain("FD3", Texts(list));
+                ((ComboBox)Field(devices, "comboBoxNWID")).SelectedItem = "2";
+                Assert.Equal("FD2", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).Single(t => t.StartsWith("FD")));
+            }
+        }
+
+        [Fact]
+        public void MaintenanceUserOpensTheEngineeringListWithEveryJoinedDevice()
+        {
+            try
+            {
+                using (MainForm form = LoadedMainForm())
+                {
+                    // What the About window's switch to the maintenance user raises, then the
+                    // field device list's detail view box ticked.
+                    Call(form, "changeSuperUserStat", Common.UserGroup.MaintenanceUser);
+                    form.GetType().GetMethod("CreateACL", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    Call(form, "fieldDeviceListButton_Click");
+                    object devices = Field(form, "cwDevStatus");
+                    ((CheckBox)Field(devices, "detailViewcheckBox")).Checked = true;
+                    Call(devices, "detailViewcheckBox_CheckedChanged");
+
+                    object engineering = Field(form, "cwDevDetailStatus");
+                    Assert.True((bool)Field(engineering, "isEngineer"));
+                    TabControl subnets = (TabControl)Field(engineering, "tabCtrlSubnet");
+                    Assert.Equal(new[] { "All", "1", "2" }, subnets.TabPages.Cast<TabPage>().Select(page => page.Text.Trim()));
+                    DataGridView all = subnets.TabPages[0].Controls.Find("dataGridViewDev", true).OfType<DataGridView>().Single();
+                    Assert.Equal(2, all.Rows.Count);
+                }
+            }
+            finally
+            {
+                GlobalSysData.IsSuperUser = false;
+            }
+        }
+
+        [Fact]
+        public void LogViewerShowsTheLoadedLogRecords()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                Call(form, "logViewerButton_Click");
+
+                ListView list = (ListView)Field(Field(form, "cwLogViewer"), "listViewLog");
+                Assert.Contains(Texts(list), text => text.EndsWith("From first"));
+            }
+        }
+
+        [Fact]
+        public void HistoryViewerListsTheDevicesOfTheChosenSubnet()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                Call(form, "historyViewButton_Click");
+
+                object history = Field(form, "cwHistViewer");
+                TreeView subnets = (TreeView)Field(history, "treeViewSubnet");
+                Assert.Equal(new[] { "All", "1", "2" }, subnets.Nodes.Cast<TreeNode>().Select(node => node.Text.Trim()));
+                IntPtr shown = subnets.Handle;
+                subnets.SelectedNode = subnets.Nodes[1];
+                Assert.Equal("1", ((Label)Field(history, "labelBBRNum")).Text);
+                Assert.Equal("1", ((Label)Field(history, "labelFDNum")).Text);
+                DataGridView grid = (DataGridView)Field(history, "dataGridViewDev");
+                string[] cells = grid.Rows.Cast<DataGridViewRow>().SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Select(cell => Convert.ToString(cell.Value)).ToArray();
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Contains("BBR1", cells);
+                Assert.Contains("FD1", cells);
+            }
+        }
+
+        [Fact]
+        public void GoingOfflineDisablesEveryCommandButExit()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                form.SwitchGUIMode(false);
+
+                MenuStrip menu = (MenuStrip)Field(form, "mainMenuStrip");
+                ToolStripItem[] items = menu.Items.Cast<ToolStripMenuItem>().SelectMany(top => top.DropDownItems.Cast<ToolStripItem>()).ToArray();
+                Assert.All(items.Where(item => item.Name != "Exit"), item => Assert.False(item.Enabled, item.Name));
+                Assert.True(items.Single(item => item.Name == "Exit").Enabled);
+                Assert.Equal("[Offline]", ((Label)Field(form, "LabeldeviceInfo")).Text);
+                Assert.False(((Control)Field(form, "loginUserLabel")).Enabled);
+            }
         }
 
         [Fact]
