@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -173,6 +175,142 @@ namespace FWMC.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+            static string[] Row(ListViewItem item) => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray();
+
+        static void Handle(object obj, string handler, params object[] args)
+        {
+            obj.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
+        }
+
+        [Fact]
+        public void CandidateNeighboursListTheDeviceTheFieldDeviceHears()
+        {
+            LocalData data = MonitorTests.MapTwoSubnets();
+            using (var wnd = new Neighbors(data.FieldDevList[0], "FD1"))
+            {
+                Assert.Equal("FD1", Text(wnd, "textBoxDeviceTag"));
+                string[] row = Row(((ListView)wnd.Controls.Find("listViewNeighbors", true)[0]).Items.Cast<ListViewItem>().Single());
+                Assert.Equal("FD2", row[0]);
+                Assert.Equal(MNTStringFunc.GetStringByDevRole(Welbetor.IA.Field.ISA100.AIOTCommon.MNTDevRoles.FieldRouter), row[2]);
+                Assert.Equal("-", row[4]);
+            }
+        }
+
+        [Fact]
+        public void FieldDevicePropertiesShowTheDevice()
+        {
+            LocalData data = MonitorTests.MapTwoSubnets();
+            using (var wnd = new FDev_Detail(data.FieldDevList[1], data, null))
+            {
+                Assert.Equal("FD2", Text(wnd, "textBoxDeviceTag"));
+                Assert.Equal("2", Text(wnd, "textBoxNetworkID"));
+                Assert.Equal(MNTStringFunc.GetStringByDevRole(Welbetor.IA.Field.ISA100.AIOTCommon.MNTDevRoles.FieldRouter), Text(wnd, "textBoxDeviceRole"));
+                Assert.Equal("Full join(0)", Text(wnd, "textBoxJoinStatus"));
+            }
+        }
+
+        [Fact]
+        public void GroupListShowsEveryMemberAndDashesTheValuesOfADisconnectedOne()
+        {
+            LocalData data = MonitorTests.MapTwoSubnets();
+            var group = new GroupDevData { GroupName = "G1", SubnetID = 1, FieldDevList = new List<string> { "FD1", "FD3" } };
+            using (var wnd = new Group_Detail(group, data, null))
+            {
+                Assert.Equal("G1", wnd.Text);
+                ListViewItem[] rows = ((ListView)wnd.Controls.Find("listViewDevList", true)[0]).Items.Cast<ListViewItem>().ToArray();
+                Assert.Equal(new[] { "1", "FD1" }, Row(rows[0]).Take(2));
+                Assert.Equal(new[] { "2", "FD3" }, Row(rows[1]).Take(2));
+                Assert.Equal("Disconnected(0)", Row(rows[1])[4]);
+                Assert.All(Row(rows[1]).Skip(6), cell => Assert.Equal("-", cell));
+            }
+        }
+
+        [Fact]
+        public void TimeSyncLinePropertiesShowTheBBRAtItsStartAndItsMaster()
+        {
+            var data = new LocalData();
+            var bbr = new BBRData();
+            bbr.General.BBRTag = "BBR1";
+            bbr.General.NetworkID = 3;
+            bbr.General.JoinStatus = MNTDevJoinStatus.FULL;
+            bbr.General.SyncMasterTag = "GW1";
+            bbr.General.SyncPER = 5;
+            data.BBRList.Add(bbr);
+            var start = new ISA100GraphNode("BBR1", NodeType.BBR, NodeStatus.Normal, new PointF(0, 0));
+            var end = new ISA100GraphNode("GW1", NodeType.YFGW, NodeStatus.Normal, new PointF(50, 50));
+            var line = new ISA100ConnectionLine(start, end, ConnectionLineType.BBRTimeSynchro, ConnectionLineStatus.Normal);
+            using (var wnd = new TimeSyncLine_Detail(line, data))
+            {
+                Assert.Equal("BBR1", Text(wnd, "textBoxBBRTag"));
+                Assert.Equal("3", Text(wnd, "textBoxNetworkID"));
+                Assert.Equal("GW1", Text(wnd, "textBoxSyncMasterTag"));
+                Assert.Equal(YFGWStr.ToMNTStr((byte)5, StrType.PER), Text(wnd, "textBoxSyncPER"));
+            }
+        }
+
+        [Fact]
+        public void BackboneHistoryMarksAnUnjoinedMinuteInItsAlertColour()
+        {
+            var bbr = new BBRData();
+            bbr.General.BBRTag = "BBR1";
+            bbr.General.BBRModel = "M2";
+            var data = new LocalData();
+            data.BBRList.Add(bbr);
+            var bbrHist = new BBRHistDetailData { BBRTag = "BBR1" };
+            foreach (HistoryJoinStatus join in new[] { HistoryJoinStatus.Joined, HistoryJoinStatus.Unjoin, HistoryJoinStatus.Joined })
+            {
+                bbrHist.BBRMinuHistDetailList.Add(new HistDetail_BBR_Minutely { SequenceNo = (uint)bbrHist.BBRMinuHistDetailList.Count + 1, JoinStatus = join });
+            }
+            var hist = new HistoryDetailData();
+            hist.BBRHistDetailList.Add(bbrHist);
+            using (var wnd = new BBDevHistoryDetailWnd(data, hist, "BBR1", HistoryItemType.Status, false, null))
+            {
+                Assert.Equal("BBR1", Text(wnd, "labelDevTag"));
+                Assert.Equal("M2", Text(wnd, "labelModel"));
+                Chart chart = (Chart)wnd.Controls.Find("chartStatus", true)[0];
+                Color[] join = chart.Series[0].Points.Select(point => point.MarkerColor).ToArray();
+                Assert.Equal(HistoryCommonMethod.GetColorByAlertType(HistoryViewerAlerTypes.Normal), join[0]);
+                Assert.Equal(HistoryCommonMethod.GetColorByAlertType(HistoryCommonMethod.GetJoinAlertTypeByStatus(HistoryJoinStatus.Unjoin)), join[1]);
+                Assert.NotEqual(join[0], join[1]);
+            }
+        }
+
+        [Fact]
+        public void AboutSwitchesAnAdministratorToTheMaintenanceUserAndBack()
+        {
+            var raised = new List<UserGroup>();
+            using (var wnd = new About(UserGroup.Administrator, ""))
+            {
+                wnd.SwitAnSU += raised.Add;
+                CheckBox maintenance = (CheckBox)wnd.Controls.Find("checkBoxMaintenanceUser", true)[0];
+                maintenance.Checked = true;
+                maintenance.Checked = false;
+            }
+            Assert.Equal(new List<UserGroup> { UserGroup.MaintenanceUser, UserGroup.Administrator }, raised);
+        }
+
+        [Fact]
+        public void RestartSelectionOfASubnetTakesItsDevicesAndItsBBRAsBackbone()
+        {
+            using (var wnd = new SelectRestartDev(MonitorTests.MapTwoSubnets(), null))
+            {
+                Handle(wnd, "OnSelectRestartDev_Load", null, EventArgs.Empty);
+                TreeView tree = (TreeView)wnd.Controls.Find("treeViewRestartItem", true)[0];
+                TreeNode subnet1 = tree.Nodes[0].LastNode.Nodes[0];
+                Assert.Equal(new[] { "GW1", "Field Wireless Networks" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.Equal(new[] { "Netwok ID: 1", "Netwok ID: 2" }, tree.Nodes[0].LastNode.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                CheckBox box = tree.Controls.OfType<CheckBox>().Single(check => check.Tag == subnet1);
+                box.Checked = true;
+                Handle(wnd, "OnCheckBox_Click", box, EventArgs.Empty);
+
+                var devList = new List<string>();
+                var backboneDevList = new List<string>();
+                object[] lists = { devList, backboneDevList };
+                wnd.GetType().GetMethod("NoteCheckedNodes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, lists);
+                Assert.Equal(new[] { "FD1" }, devList);
+                Assert.Equal(new[] { "BBR1" }, backboneDevList);
             }
         }
     }

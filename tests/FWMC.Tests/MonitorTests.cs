@@ -97,7 +97,7 @@ namespace FWMC.Tests
             return yfgw410;
         }
 
-        private static LocalData MapTwoSubnets()
+        internal static LocalData MapTwoSubnets()
         {
             Entity_ENT_YFGW510_STATUS yfgw510 = NewEntity<Entity_ENT_YFGW510_STATUS>();
             yfgw510.yfgw510s[0].deviceUnique = 2;
