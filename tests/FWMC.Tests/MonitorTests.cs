@@ -306,7 +306,7 @@ namespace FWMC.Tests
         }
 
         [Fact]
-        public void TopologyViewerOffersEveryNetworkAndDrawsTheChosenOne()
+        public void TopologyViewerOffersEveryNetworkAndShowsTheChosenOne()
         {
             using (MainForm form = LoadedMainForm())
             {
@@ -315,8 +315,13 @@ namespace FWMC.Tests
                 object topology = Field(form, "cwTopology");
                 ComboBox networks = (ComboBox)Field(topology, "comboBoxSelectNetwork");
                 Assert.Equal(new[] { "1", "2" }, networks.Items.Cast<string>());
-                Assert.Equal("1", networks.Text);
-                Assert.NotEmpty(((Common.ISA100GraphMapView)Field(topology, "GraphMapView")).Document);
+                networks.SelectedItem = "2";
+                Dictionary<string, Common.ISA100GraphNode> nodes = ((Common.ISA100GraphMapView)Field(topology, "GraphMapView")).Document
+                    .OfType<Common.ISA100GraphNode>().ToDictionary(node => node.ISA100NodeName);
+                // FD1 is drawn as its group G1.
+                Assert.True(nodes["FD2"].Visible);
+                Assert.False(nodes["G1"].Visible);
+                Assert.False(nodes["BBR1"].Visible);
             }
         }
 
@@ -417,6 +422,7 @@ namespace FWMC.Tests
         public void GoingOfflineDisablesEveryCommandButExit()
         {
             using (MainForm form = LoadedMainForm())
+            try
             {
                 form.SwitchGUIMode(false);
 
@@ -427,6 +433,93 @@ namespace FWMC.Tests
                 Assert.Equal("[Offline]", ((Label)Field(form, "LabeldeviceInfo")).Text);
                 Assert.False(((Control)Field(form, "loginUserLabel")).Enabled);
             }
+            finally
+            {
+                GlobalSysData.isTrendDataNeedClear = false;
+            }
+        }
+
+        [Fact]
+        public void AFetchedResultBringsTheScreenOnlineAndJudgesTheStandbyGateway()
+        {
+            using (MainForm form = LoadedMainForm())
+            try
+            {
+                YFGWData standby = new YFGWData();
+                standby.General.SystemManager.JoinStatus = MNTDevJoinStatus.FULL;
+                standby.General.Gateway.JoinStatus = MNTDevJoinStatus.FULL;
+                ((LocalData)Field(form, "UIData")).YFGWList.Add(standby);
+                GlobalSysData.lastCmdResult = (int)MNTResult.OK;
+                GlobalSysData.isUIDataNeedUpdating = true;
+
+                Call(form, "OnrefreshUItimer_Tick");
+
+                Assert.True(GlobalSysData.isRD_Status_OK);
+                Assert.True(GlobalSysData.isOnline);
+                Assert.Equal((int)MNTResult.NoData, GlobalSysData.lastCmdResult);
+                Assert.True(((ToolStripItem)Field(form, "ExportDevList")).Enabled);
+            }
+            finally
+            {
+                GlobalSysData.isOnline = false;
+                GlobalSysData.isRD_Status_OK = false;
+            }
+        }
+
+        [Fact]
+        public void BatteryListTakesEveryFieldDeviceWithItsJoinState()
+        {
+            using (MainForm form = LoadedMainForm())
+            {
+                Welbetor.IA.Field.ISA100.ReplaceBattery.FDDataForBattery battery = new Welbetor.IA.Field.ISA100.ReplaceBattery.FDDataForBattery();
+                object[] args = { Field(form, "UIData"), battery };
+                form.GetType().GetMethod("ConvertMNTDataToBattery", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+
+                Assert.Equal(new[] { "FD1", "FD2", "FD3" }, battery.FieldDevList.Select(dev => dev.DeviceTag));
+                Assert.Equal(new[] { false, false, true }, battery.FieldDevList.Select(dev => dev.IsNotJoined));
+                Assert.Equal(Welbetor.IA.Field.ISA100.ReplaceBattery.DevJoinStatus.JOINED_AND_CONFIGURED, battery.FieldDevList[0].JoinStatus);
+            }
+        }
+
+        [Fact]
+        public void ProvisioningRecordsMapToFoundOperatingAndAvailableDevices()
+        {
+            Entity_ENT_PROVISIONING_NETWORK found = NewEntity<Entity_ENT_PROVISIONING_NETWORK>();
+            found.head.headUsedRecordMax = 1;
+            found.provDevList[0].deviceRoleCapability = 1;
+            found.provDevList[0].eui64[7] = 1;
+            found.provDevList[0].foundCount = 3;
+            Tag(found.provDevList[0].currentDeviceTag.deviceTag, "NEW1");
+            Entity_ENT_DEVICE_JOIN_STATUS join = TwoSubnets();
+            join.head.headUsedRecordMax = 5;
+            Entity_F_ENT_DEVICE_n config = NewEntity<Entity_F_ENT_DEVICE_n>();
+            config.head.headUsedRecordMax = 4;
+            string[] tags = { "FD1", "FD2", "FD3", "FD4" };
+            for (int i = 0; i < tags.Length; i++)
+            {
+                Tag(config.configDeviceInfos[i].deviceTag.deviceTag, tags[i]);
+                config.configDeviceInfos[i].role = 1;
+            }
+            // FD4 waits for its join key on subnet 2.
+            config.configDeviceInfos[3].joinKeyType = 1;
+            config.configDeviceInfos[3].networkRecID = 1;
+            Entity_F_ENT_ISA_NETWORKS_n networks = NewEntity<Entity_F_ENT_ISA_NETWORKS_n>();
+            networks.isaNetworkInfo[0].networkID = 1;
+            networks.isaNetworkInfo[1].networkID = 2;
+            ProvsioningData data = new ProvsioningData
+            {
+                AvailableTagList = new List<string>(),
+                ProvNetList = new List<ProvsioningData.ProvNetwork>(),
+                OperNetList = new List<ProvsioningData.OperNetwork>(),
+            };
+
+            MNTDataMapper.DBdataMapToProvData(found, config, join, networks, ref data);
+
+            ProvsioningData.ProvNetwork newDevice = Assert.Single(data.ProvNetList);
+            Assert.Equal("NEW1", newDevice.CurDevTag);
+            Assert.Equal(3, newDevice.FoundCount);
+            Assert.Equal(new[] { "FD1", "FD2", "FD3" }, data.OperNetList.Select(dev => dev.DeviceTag));
+            Assert.Equal(new[] { "FD4@2" }, data.AvailableTagList);
         }
 
         [Fact]
