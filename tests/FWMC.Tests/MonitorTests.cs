@@ -291,7 +291,7 @@ namespace FWMC.Tests
         }
 
         [Fact]
-        public void DebugLoadShowsAPagePerAreaWithItsIconsInTheGraphicViewer()
+        public void DebugLoadShowsAPagePerAreaWithItsIconsInTheGraphicViewerAndHidesTheirTags()
         {
             using (MainForm form = LoadedMainForm())
             {
@@ -302,6 +302,11 @@ namespace FWMC.Tests
                 Assert.Equal("Plant(1)", page.Text);
                 Common.ISA100GraphMapView map = page.Controls.OfType<Common.ISA100GraphMapView>().Single();
                 Assert.Equal(2, map.Document.Count());
+
+                Button tagButton = (Button)page.Controls["buttonCtrlTagVisible"];
+                Call(Field(form, "cwGraphic"), "OnButtonCtrlTagVisible_Click", tagButton, EventArgs.Empty);
+                Assert.Equal("Show Tags", tagButton.Text);
+                Assert.All(map.Document.OfType<Common.ISA100GraphNode>(), node => Assert.False(node.Label.Visible));
             }
         }
 
@@ -520,6 +525,24 @@ namespace FWMC.Tests
             Assert.Equal(3, newDevice.FoundCount);
             Assert.Equal(new[] { "FD1", "FD2", "FD3" }, data.OperNetList.Select(dev => dev.DeviceTag));
             Assert.Equal(new[] { "FD4@2" }, data.AvailableTagList);
+        }
+
+        [Fact]
+        public void OneDeviceRecordsRefreshTheDevicePropertiesByTag()
+        {
+            Entity_ENT_DEVICE_STATUS status = NewEntity<Entity_ENT_DEVICE_STATUS>();
+            status.devicesStatus[0].deviceUnique = 4;
+            status.devicesStatus[0].batteryLife = 30;
+            FieldDevData dev = new FieldDevData();
+            dev.General.DevTag = "FD2";
+
+            MNTDataMapper.DBdataMapToOneFieldDev(TwoSubnets(), status, NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(), NewEntity<Entity_ENT_ESTABLISHED_TOPOLOGY>(),
+                NewEntity<Entity_ENT_NEIGHBOR_STATUS>(), NewEntity<Entity_ENT_GW_DISPERSION_STATUS>(), ref dev);
+
+            Assert.Equal("FD2", dev.General.DevTag);
+            Assert.Equal(2, dev.General.NetworkID);
+            Assert.Equal(MNTDevRoles.FieldRouter, dev.General.DevRole);
+            Assert.Equal(30, dev.General.BatteryLife);
         }
 
         [Fact]
