@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Welbetor.IA.Field.ISA100.FWMC.Configurator;
 using Xunit;
@@ -15,8 +16,12 @@ using CfgDownUploadMonShareEntities = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDow
 
 namespace FWMC.Tests
 {
-    public class ConfiguratorTests
+    public class ConfiguratorTests : IDisposable
     {
+        readonly List<Form> opened = new List<Form>();
+
+        public void Dispose() => opened.ForEach(form => form.Dispose());
+
         static uint IP(string text) => CommonAlgorithm.GetUintIPFromString(text);
 
         static Subnet NewSubnet(ushort id, string bbrTag, params string[] devTags)
@@ -40,6 +45,87 @@ namespace FWMC.Tests
             data.Interface.ControlIF1.IPAddr.X = IP("192.168.0.101");
             data.Interface.ControlIF1.SubnetMask = IP("255.255.255.0");
             return data;
+        }
+
+        #region The offline program, constructed behind its activation check
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Get<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
+
+        static object Call(object owner, string name, params object[] args) => owner.GetType().GetMethod(name, Private).Invoke(owner, args);
+
+        static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
+
+        /// <summary>Answers the next modal window of type T from inside its own message loop.</summary>
+        static void Answer<T>(Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                T window = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (window != null)
+                {
+                    timer.Dispose();
+                    answer(window);
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>File > New Project on the offline MainForm (shown, as pages keep their edits only while
+        /// visible), the version the dialog offers first.</summary>
+        MainForm NewProject(bool profinet = false)
+        {
+            CommonData.ProfinetOption = false;
+            var form = new MainForm(new CFGMenuText(), new StartupSetting.CFGInitSetting(), new ActInfo { LicenseMode = YFGW410LicenseMode.Custom, ExpTime = DateTime.UtcNow.AddYears(1) });
+            Answer<NewProject>(dialog => { Get<CheckBox>(dialog, "checkBoxProfinet").Checked = profinet; Click(dialog, "OnButtonOK_Click"); });
+            opened.Add(form);
+            form.Show();
+            Click(form, "OnNewProject_Click");
+            return form;
+        }
+
+        static LocalData UIData(MainForm form) => Get<LocalData>(form, "UIData");
+
+        static TreeView Tree(MainForm form) => Get<TreeView>(form, "treeViewSelectCFGItem");
+
+        /// <summary>Selects a page in the tree as a click does; returns the page shown.</summary>
+        static T Show<T>(MainForm form, string page) where T : Control
+        {
+            Tree(form).SelectedNode = Tree(form).Nodes.Find(page, true).Single();
+            return (T)form.Controls[page];
+        }
+        #endregion
+
+        [Fact]
+        public void NewProjectOpensTheTreeOnTheDefaultsWithPROFINETOnlyWhenChosen()
+        {
+            MainForm form = NewProject();
+            Assert.True(Tree(form).Visible);
+            Assert.Equal("UCPageYFGW410Setting", Tree(form).SelectedNode.Name);
+            Assert.Equal(8, UIData(form).HoppingPattern.BandList.Count);
+            Assert.Empty(Tree(form).Nodes.Find("UCPageProfinetSetting", false));
+            Assert.True(Get<ToolStripMenuItem>(form, "backupConfigurationToolStripMenuItem").Enabled);
+
+            form = NewProject(profinet: true);
+            Assert.Single(Tree(form).Nodes.Find("UCPageProfinetSetting", false));
+            Assert.True(UIData(form).ProfinetSetting.ProfinetOption || CommonData.ProfinetOption);
+        }
+
+        [Fact]
+        public void TimeSourceAndOperationModePagesKeepWhatIsTyped()
+        {
+            MainForm form = NewProject();
+            var time = Show<TimeSourceSetting>(form, "UCPageTimeSourceSetting");
+            Get<RadioButton>(time, "radioButtonSNTP").Checked = true;
+            Get<YFGWIPAddrBox>(time, "ipAddrBoxSNTP").IPCode = IP("192.168.1.5");
+            var mode = Show<OperationModeSetting>(form, "UCPageOperationModeSetting");
+            Assert.Equal(CFGTimeSourceServerTypes.SNTP, UIData(form).TimeSource.ServerTypeFlag);
+            Assert.Equal(IP("192.168.1.5"), UIData(form).TimeSource.SNTPServerAddr);
+
+            Get<RadioButton>(mode, "radioButtonExpertMode").Checked = true;
+            Show<Control>(form, "UCPageYFGW410Setting");
+            Assert.Equal(OperationModeTypes.ExpertMode, UIData(form).OperationMode.ModeTypeFlag);
         }
 
         [Fact]
