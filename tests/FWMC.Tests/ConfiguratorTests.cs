@@ -19,8 +19,14 @@ namespace FWMC.Tests
     public class ConfiguratorTests : IDisposable
     {
         readonly List<Form> opened = new List<Form>();
+        static readonly List<Timer> answering = new List<Timer>();
 
-        public void Dispose() => opened.ForEach(form => form.Dispose());
+        public void Dispose()
+        {
+            answering.ForEach(timer => timer.Dispose());
+            answering.Clear();
+            opened.ForEach(form => form.Dispose());
+        }
 
         static uint IP(string text) => CommonAlgorithm.GetUintIPFromString(text);
 
@@ -57,12 +63,15 @@ namespace FWMC.Tests
         static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
 
         /// <summary>Answers the next modal window of type T from inside its own message loop.</summary>
-        static void Answer<T>(Action<T> answer) where T : Form
+        static void Answer<T>(Action<T> answer) where T : Form => Answer<T>(window => true, answer);
+
+        static void Answer<T>(Func<T, bool> match, Action<T> answer) where T : Form
         {
             var timer = new Timer { Interval = 20 };
+            answering.Add(timer);
             timer.Tick += (s, e) =>
             {
-                T window = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T window = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
                 if (window != null)
                 {
                     timer.Dispose();
@@ -71,6 +80,10 @@ namespace FWMC.Tests
             };
             timer.Start();
         }
+
+        /// <summary>Answers the next message box (Mono's MessageBoxForm) with the given button.</summary>
+        static void AnswerMessage(DialogResult button, Action seen = null) =>
+            Answer<Form>(box => box.GetType().Name == "MessageBoxForm", box => { seen?.Invoke(); box.DialogResult = button; });
 
         /// <summary>File > New Project on the offline MainForm (shown, as pages keep their edits only while
         /// visible), the version the dialog offers first.</summary>
@@ -126,6 +139,233 @@ namespace FWMC.Tests
             Get<RadioButton>(mode, "radioButtonExpertMode").Checked = true;
             Show<Control>(form, "UCPageYFGW410Setting");
             Assert.Equal(OperationModeTypes.ExpertMode, UIData(form).OperationMode.ModeTypeFlag);
+        }
+
+        [Fact]
+        public void OfflineStartIsRefusedWithoutTheActivationFile()
+        {
+            Type program = typeof(MainForm).Assembly.GetType("Welbetor.IA.Field.ISA100.FWMC.Configurator.Program");
+            object[] args = { null, null };
+            Assert.Equal(CFGErrorCode.ACT_FILE_NOT_FOUND, program.GetMethod("GetActivationStatus", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args));
+            Assert.Null(args[1]);
+        }
+
+        [Fact]
+        public void ExitAsksFirstAndStaysOpenWhenRefused()
+        {
+            MainForm form = NewProject();
+            AnswerMessage(DialogResult.Cancel);
+            Click(form, "OnExitToolStripMenuItem_Click");
+            Assert.True(form.Visible);
+            AnswerMessage(DialogResult.OK);
+            Click(form, "OnExitToolStripMenuItem_Click");
+            Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void ErrorCheckOfTheProjectReportsEachItemAndFailsOnATagTakenTwice()
+        {
+            MainForm form = NewProject();
+            List<string> Check()
+            {
+                var wnd = new ErrorCheckWnd(UIData(form));
+                wnd.SilentErrorCheck();
+                return Get<List<string>>(wnd, "msgList");
+            }
+            Assert.Contains("1. Device Tag Check : Pass", Check());
+            UIData(form).ISANetwork.SubnetList.Add(NewSubnet(100, UIData(form).YFGW410Settings.DeviceTag));
+            Assert.Contains("1. Device Tag Check : Fail", Check());
+            Assert.False((bool)Call(form, "TotalErrorCheck", false));
+            Assert.False(Get<ToolStripButton>(form, "btDownload").Enabled);
+        }
+
+        [Fact]
+        public void DebugLoadDefaultReplacesTheProjectAndRebuildsTheTree()
+        {
+            MainForm form = NewProject();
+            UIData(form).ISANetwork.SubnetList.Add(NewSubnet(7, "BBR01"));
+            Call(form, "UpdateTreeViewFromData");
+            Assert.Single(Tree(form).Nodes.Find("UCPageNetwork7", true));
+            Click(form, "LoadDefaultData_Click");
+            Assert.Empty(UIData(form).ISANetwork.SubnetList);
+            Assert.Empty(Tree(form).Nodes.Find("UCPageNetwork7", true));
+            Assert.Null(form.Controls["UCPageNetwork7"]);
+        }
+
+        [Fact]
+        public void GatewayTagTypedIsKeptAndFollowedIntoTheModbusMap()
+        {
+            MainForm form = NewProject();
+            string oldTag = UIData(form).YFGW410Settings.DeviceTag;
+            UIData(form).ModebusConfiguration.InputRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = oldTag + ".GW_STATUS" });
+            var page = Show<YFGW410Setting>(form, "UCPageYFGW410Setting");
+            Get<TextBox>(page, "textBoxEditDeviceTag").Text = "GWNEW";
+            Show<Control>(form, "UCPageOperationModeSetting");
+            Assert.Equal("GWNEW", UIData(form).YFGW410Settings.DeviceTag);
+            Assert.Equal("GWNEW.GW_STATUS", UIData(form).ModebusConfiguration.InputRegisterList.Single().parameter);
+        }
+
+        [Fact]
+        public void SubnetAddedGetsItsTreeNodeAndPageAndDeletedTakesItsAreas()
+        {
+            MainForm form = NewProject();
+            var page = Show<ISANetworkSetting>(form, "UCPageISANetworkSetting");
+            Answer<SubnetAddWnd>(dialog => Click(dialog, "OnButtonOK_Click"));
+            page.AddSubnet();
+            Assert.Equal(100, UIData(form).ISANetwork.SubnetList.Single().SubnetInfor.SubnetID);
+            Assert.Single(Tree(form).Nodes.Find("UCPageNetwork100", true));
+            Assert.IsType<SingleSubnetSetting>(form.Controls["UCPageNetwork100"]);
+
+            Area area = new Area();
+            area.AreaInfor.AreaName = "AREA1";
+            area.AreaInfor.SubnetID = 100;
+            UIData(form).GraphicEditor.AreaList.Add(area);
+            page.DeleteSubnet(100);
+            Assert.Empty(UIData(form).ISANetwork.SubnetList);
+            Assert.Empty(UIData(form).GraphicEditor.AreaList);
+            Assert.Null(form.Controls["UCPageNetwork100"]);
+        }
+
+        [Fact]
+        public void AreaAddedGetsItsTreeNodeAndMapPage()
+        {
+            MainForm form = NewProject();
+            UIData(form).ISANetwork.SubnetList.Add(NewSubnet(100, "BBR01"));
+            var page = Show<GraphicEditorSetting>(form, "UCPageGraphicEditorSetting");
+            Answer<AreaSettingWnd>(dialog => Click(dialog, "OnButtonOK_Click"));
+            page.AddArea();
+            Area area = UIData(form).GraphicEditor.AreaList.Single();
+            Assert.Equal("Area001", area.AreaInfor.AreaName);
+            Assert.Single(Tree(form).Nodes.Find("UCPageAreaArea001", true));
+            Assert.IsType<SingleAreaSetting>(Show<Control>(form, "UCPageAreaArea001"));
+        }
+
+        [Fact]
+        public void BBRAddedToASubnetPageJoinsItsListAndMarksTheSubnetChanged()
+        {
+            MainForm form = NewProject();
+            UIData(form).ISANetwork.SubnetList.Add(new Subnet { SubnetInfor = { SubnetID = 100 } });
+            Call(form, "UpdateTreeViewFromData");
+            var page = Show<SingleSubnetSetting>(form, "UCPageNetwork100");
+            Answer<BBRSettingWnd>(dialog => Click(dialog, "OnButtonOK_Click"));
+            Click(page, "OnButtonAddBBR_Click");
+            Assert.Single(UIData(form).ISANetwork.SubnetList[0].BBRList);
+            Assert.Contains((ushort)100, UIData(form).ParameterFor410Commond.ChangedSubnetIDList);
+        }
+
+        [Fact]
+        public void HoppingPatternPageCalculatesThePatternsTheErrorCheckAsksFor()
+        {
+            MainForm form = NewProject();
+            var messages = new List<string>();
+            Assert.False(ErrorCheckFunc.CheckHoppingCalcFinished(messages, UIData(form), 725));
+            var page = Show<HoppingPatternSetting>(form, "UCPageHoppingPattrenSetting");
+            DataGridViewRow band = Get<DataGridView>(page, "dataGridViewBand").Rows[0];
+            for (int cell = 1; cell < 18; cell++) band.Cells[cell].Value = true;
+            bool refused = false;
+            AnswerMessage(DialogResult.OK, () => refused = true);
+            Click(page, "OnButtonCalculate_Click");
+            Assert.False(refused);
+            Assert.True(ErrorCheckFunc.CheckHoppingCalcFinished(messages, UIData(form), 725));
+        }
+
+        [Fact]
+        public void AccessControlEntryAddedToTheModbusListIsKept()
+        {
+            MainForm form = NewProject();
+            var page = Show<AccessControlListSetting>(form, "UCPageAccessControlListSetting");
+            Answer<ACLNodeSettingWnd>(dialog =>
+            {
+                Get<RadioButton>(dialog, "radioButtonIP").Checked = true;
+                Get<YFGWIPAddrBox>(dialog, "ipAddrBoxInIP").IPCode = IP("192.168.10.20");
+                Click(dialog, "buttonOK_Click");
+            });
+            Call(page, "OnButtonAdd_Click", Get<Button>(page, "buttonAddInModbus"), EventArgs.Empty);
+            Show<Control>(form, "UCPageYFGW410Setting");
+            var node = UIData(form).AccessConList.WhiteList.Single();
+            Assert.Equal(CFGALCNodeListType.ModbusClient, node.NodeListTypeFlag);
+            Assert.Equal(IP("192.168.10.20"), node.Host.IPAddr);
+        }
+
+        [Fact]
+        public void AlertPageKeepsTheBatteryDaysAndHoldsOnABadValue()
+        {
+            MainForm form = NewProject();
+            var page = Show<AlertConfigurationSetting_new>(form, "UCPageAlertConfigurationSetting");
+            TextBox days = Get<TextBox>(page, "textBoxBatteryAlert");
+            days.Text = "40000";
+            Show<Control>(form, "UCPageYFGW410Setting");
+            Assert.Equal("UCPageAlertConfigurationSetting", Tree(form).SelectedNode.Name);
+            days.Text = "45";
+            Show<Control>(form, "UCPageYFGW410Setting");
+            Assert.Equal(45, UIData(form).AlertConfiguration.BatteryLife);
+        }
+
+        [Fact]
+        public void ModbusMappingTypeChangeClearsTheMapOnlyWhenConfirmed()
+        {
+            MainForm form = NewProject();
+            UIData(form).ModebusConfiguration.InputRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = "GW01.GW_STATUS" });
+            var page = Show<ModBusConfigurationSetting>(form, "UCPageModBusConfigurationSetting");
+            CFGModbusMappingType before = UIData(form).ModebusConfiguration.MappingType;
+            RadioButton normal = Get<RadioButton>(page, "radioButtonNormalMapping"), typed = Get<RadioButton>(page, "radioButtonDataTypeMapping");
+            RadioButton other = normal.Checked ? typed : normal;
+
+            AnswerMessage(DialogResult.Cancel);
+            other.Checked = true;
+            Assert.False(other.Checked);
+            Assert.Single(UIData(form).ModebusConfiguration.InputRegisterList);
+
+            AnswerMessage(DialogResult.OK);
+            other.Checked = true;
+            Assert.Empty(UIData(form).ModebusConfiguration.InputRegisterList);
+            Assert.NotEqual(before, UIData(form).ModebusConfiguration.MappingType);
+        }
+
+        [Fact]
+        public void AboutShowsTheOfflineLicenseOfTheProjectVersion()
+        {
+            MainForm form = NewProject();
+            string[] lines = null;
+            Answer<About>(about => { lines = Get<TextBox>(about, "textBoxLicense").Lines; about.Close(); });
+            Click(form, "OnAboutToolStripMenuItem_Click");
+            Assert.Contains("Device Tag : " + UIData(form).YFGW410Settings.DeviceTag, lines);
+            Assert.Contains("Version : " + Get<CFGVersionType>(form, "newPjtVersion"), lines);
+            Assert.Contains(lines, line => line.StartsWith("Expiration : "));
+        }
+
+        [Fact]
+        public void ResourceListExportsWithTheBatteryColumnOnlyOffline()
+        {
+            string file = Path.GetTempFileName();
+            var row = new[] { "1", "FT01", "IO", "100", "No", "BBR01>FT01", "", "10", "5" };
+            Assert.Equal(0, FileIOMgr.ExportResourceFile(file, new List<string[]> { row }, false));
+            Assert.Contains("Battery Life", File.ReadAllLines(file)[0]);
+            Assert.Equal(string.Join(",", row), File.ReadAllLines(file)[1]);
+            Assert.Equal(0, FileIOMgr.ExportResourceFile(file, new List<string[]>(), true));
+            Assert.DoesNotContain("Battery Life", File.ReadAllLines(file)[0]);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ModbusClientAndGA10ExportsListEveryMappedRegisterWithItsDevice()
+        {
+            LocalData data = NewData();
+            data.ModebusConfiguration.InputRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = "GW01.GW_STATUS", startAddr = 0 });
+            data.ModebusConfiguration.HoldingRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = "FT01.UAP1.AI_01.PV", startAddr = 10 });
+            string file = Path.GetTempFileName();
+            Assert.Equal(0, FileIOMgr.ExportMBClientFile(file, data));
+            Assert.Contains(File.ReadAllLines(file), line => line.StartsWith("Holding,10,") && line.Contains("FT01.UAP1.AI_01.PV"));
+
+            var ids = new FileIOMgr.ModbusDeviceID();
+            FileIOMgr.GetDevIDInfoList(ids, data);
+            var device = new FileIOMgr.ModbusDevice { Type = "YFGW410" };
+            FileIOMgr.GetModbusDeviceForGA10(device, data, ids);
+            Assert.Equal(0, FileIOMgr.ExportMBClientFile_GA10(file, device));
+            Assert.Contains("DeviceID=\"2\"", File.ReadAllText(file));
+            Assert.Equal(0, FileIOMgr.ExportDeviceIDFile(file, ids));
+            Assert.Equal(new[] { "DeviceID,DeviceTag", "1,GW01", "2,FT01" }, File.ReadAllLines(file));
+            File.Delete(file);
         }
 
         [Fact]
