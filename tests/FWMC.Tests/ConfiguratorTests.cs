@@ -348,6 +348,16 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void InterfacesPageKeepsTheBackboneAddressTyped()
+        {
+            MainForm form = NewProject();
+            var page = Show<InterfaceSetting>(form, "UCPageInterfaceSetting");
+            Get<InterfaceData>(page, "tabBBRIF_RDOFF_Data").ipAddrBoxX.IPCode = IP("192.168.77.10");
+            Show<Control>(form, "UCPageYFGW410Setting");
+            Assert.Equal(IP("192.168.77.10"), UIData(form).Interface.BackboneIF.IPAddr.X);
+        }
+
+        [Fact]
         public void ModbusClientAndGA10ExportsListEveryMappedRegisterWithItsDevice()
         {
             LocalData data = NewData();
