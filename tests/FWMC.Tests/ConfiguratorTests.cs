@@ -358,6 +358,30 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void DownloadFindsTheSubnetsAndDevicesAddedAndDeletedSinceTheUpload()
+        {
+            LocalData uploaded = NewData();
+            uploaded.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01", "FT01", "FT02"));
+            LocalData edited = NewData();
+            edited.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01", "FT01", "FT03"));
+            edited.ISANetwork.SubnetList.Add(NewSubnet(3, "BBR02"));
+            // A download follows a passing error check, so every subnet has chosen its band.
+            uploaded.ISANetwork.SubnetList[0].SubnetInfor.CurrentBandIndex = edited.ISANetwork.SubnetList[0].SubnetInfor.CurrentBandIndex = 0;
+
+            var compare = new CompareMethodForDownload(uploaded, edited);
+            List<ushort> addSubnets = null, deleteSubnets = null, changeSubnets = null;
+            List<string> addBBRs = null, deleteBBRs = null, changeBBRs = null, addDevs = null, deleteDevs = null, changeDevs = null;
+            compare.GetSubnetList(ref addSubnets, ref deleteSubnets, ref changeSubnets);
+            compare.GetBBRList(ref addBBRs, ref deleteBBRs, ref changeBBRs);
+            compare.GetDevList(ref addDevs, ref deleteDevs, ref changeDevs);
+            Assert.Equal(new ushort[] { 3 }, addSubnets);
+            Assert.Empty(deleteSubnets);
+            Assert.Equal(new[] { "BBR02" }, addBBRs);
+            Assert.Equal(new[] { "FT03" }, addDevs);
+            Assert.Equal(new[] { "FT02" }, deleteDevs);
+        }
+
+        [Fact]
         public void ModbusClientAndGA10ExportsListEveryMappedRegisterWithItsDevice()
         {
             LocalData data = NewData();
