@@ -382,6 +382,23 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void SamplingObjectAddedOnThePageIsListedAndKept()
+        {
+            MainForm form = NewProject();
+            LocalData data = UIData(form);
+            data.ISANetwork.SubnetList.Add(NewSubnet(100, "BBR01", "DEV1"));
+            data.SamplingConfiguration.CFFileInforList.Add(new cfFiles { vendor = "WELBETOR", model = "YTA", nDevRev = 1, nCfRev = 1, deviceName = "", softwareRev = "" });
+            data.SamplingConfiguration.CFFileObjectList.Add(new cfObjsForDB { CF_Vendor = "WELBETOR", CF_Model = "YTA", nDevRev = 1, nCfRev = 1, nTSAPID = 1, nObjID = 10, nObjtype = 4, objName = "CO1", Attrname = "REVISION", nAttrID = 1 });
+            data.SamplingConfiguration.CFFileObjectList.Add(new cfObjsForDB { CF_Vendor = "WELBETOR", CF_Model = "YTA", nDevRev = 1, nCfRev = 1, nTSAPID = 1, nObjID = 20, nObjtype = 2, objName = "AI1", Attrname = "PV", nAttrID = 3 });
+            var page = Show<SamplingConfigurationSetting>(form, "UCPageSamplingConfigurationSetting");
+            Answer<SamplingDataSettingWnd>(dialog => { Get<List<string>>(dialog, "devTagList").Add("DEV1"); Click(dialog, "OnButtonOK_Click"); });
+            Click(page, "OnButtonAdd_Click");
+            Assert.NotEqual(0, Get<ListView>(page, "listViewDataView").VirtualListSize);
+            Show<Control>(form, "UCPageYFGW410Setting");
+            Assert.Equal("DEV1", UIData(form).SamplingConfiguration.SettingObjectList.Single().DevTag);
+        }
+
+        [Fact]
         public void ModbusClientAndGA10ExportsListEveryMappedRegisterWithItsDevice()
         {
             LocalData data = NewData();
