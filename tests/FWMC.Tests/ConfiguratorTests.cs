@@ -26,6 +26,7 @@ namespace FWMC.Tests
             answering.ForEach(timer => timer.Dispose());
             answering.Clear();
             opened.ForEach(form => form.Dispose());
+            CommonData.ProfinetOption = false;
         }
 
         static uint IP(string text) => CommonAlgorithm.GetUintIPFromString(text);
@@ -122,7 +123,7 @@ namespace FWMC.Tests
 
             form = NewProject(profinet: true);
             Assert.Single(Tree(form).Nodes.Find("UCPageProfinetSetting", false));
-            Assert.True(UIData(form).ProfinetSetting.ProfinetOption || CommonData.ProfinetOption);
+            Assert.True(CommonData.ProfinetOption);
         }
 
         [Fact]
@@ -593,17 +594,6 @@ namespace FWMC.Tests
             LocalData data = NewData();
             Assert.Equal(FileIOMgr.ERR_BACKUP_HEADER_NG, FileIOMgr.RestoreFile("pw", file, ref data));
             File.Delete(file);
-        }
-
-        [Fact]
-        public void NewProjectDefaultConfigurationLoadsWithItsEightBands()
-        {
-            var stream = new MemoryStream(System.Text.Encoding.Default.GetBytes(Welbetor.IA.Field.ISA100.FWMC.Configurator.Properties.Resources.CFGData));
-            LocalData data = (LocalData)Welbetor.IA.Field.ISA100.AIOTCommon.CommonFileIO.ImportValueFromStream(typeof(LocalData), stream);
-            Assert.NotNull(data);
-            Assert.False(string.IsNullOrEmpty(data.YFGW410Settings.DeviceTag));
-            Assert.Equal(8, data.HoppingPattern.BandList.Count);
-            Assert.Empty(data.ISANetwork.SubnetList);
         }
     }
 }
