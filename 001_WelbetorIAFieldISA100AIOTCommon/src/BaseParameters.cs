@@ -133,6 +133,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
     public enum CFGModelTypes : byte
     {
         YFGW510,
+        YFGW410,
     }
     /// <summary>
     /// 設定ツールの持つYFGW410ソフトウェアバージョン機種一覧

@@ -406,10 +406,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         None = Disable,
         FN2_ENABLE = F2,
         FN3_ENABLE = F3,
-        IO = 4,
-        I = 5,
-        O = 6,
-        I_Fail_Safe = 7,
+        IO = Disable,
+        I = F1,
+        O = F2,
+        I_Fail_Safe = F3,
     }
     #endregion
 

@@ -8,6 +8,7 @@ using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Welbetor.IA.Field.ISA100.FWMC.Configurator;
 using Xunit;
 using CommonAlgorithm = Welbetor.IA.Field.ISA100.AIOTCommon.CommonAlgorithm;
+using CommonFileIO = Welbetor.IA.Field.ISA100.AIOTCommon.CommonFileIO;
 using CfgDownUploadEntitySet = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadEntitySet;
 using CfgDownUploadInputReg = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadInputReg;
 using CfgDownUploadConcentratorObjects = Welbetor.IA.Field.ISA100.AIOTCommon.CfgDownUploadConcentratorObjects;
@@ -124,6 +125,42 @@ namespace FWMC.Tests
             form = NewProject(profinet: true);
             Assert.Single(Tree(form).Nodes.Find("UCPageProfinetSetting", false));
             Assert.True(CommonData.ProfinetOption);
+        }
+
+        [Fact]
+        public void ProfinetPageShowsTheNewProjectsPortAndKeepsTheOneChosen()
+        {
+            MainForm form = NewProject(profinet: true);
+            var page = Show<ProfinetSetting>(form, "UCPageProfinetSetting");
+            ComboBox port = Get<ComboBox>(page, "comboBoxPort");
+            Assert.NotNull(port.SelectedItem);
+
+            port.SelectedItem = ProfinetPort.FN2_ENABLE;
+            Show<Control>(form, "UCPageYFGW410Setting");
+            Assert.Equal(ProfinetPort.FN2_ENABLE, UIData(form).ProfinetSetting.Port);
+        }
+
+        [Fact]
+        public void PlanningFileExportedFromTheGraphicEditorReadsBack()
+        {
+            LocalData data = NewData();
+            data.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01", "FT-101", "FT-102"));
+            var devices = new List<CommonFileIO.DevFileInfo>();
+            var paths = new CommonFileIO.pPathFileInfo();
+            paths.pVer.Ver = "01";
+            object[] args = { data, devices, paths.pSubNetList, paths.pAreaList };
+            typeof(GraphicEditorSetting).GetMethod("GetInfoFromLocalData", Private).Invoke(new GraphicEditorSetting(), args);
+            devices = (List<CommonFileIO.DevFileInfo>)args[1];
+            paths.pSubNetList = (List<CommonFileIO.pSubNetInfo>)args[2];
+            string file = Path.Combine(Path.GetTempPath(), "planningFile.zip");
+            File.Delete(file);
+
+            Assert.Equal(0, CommonFileIO.WritePlanningFile(file, devices, paths));
+            var readDevices = new List<CommonFileIO.DevFileInfo>();
+            var readPaths = new CommonFileIO.pPathFileInfo();
+            Assert.Equal(0, CommonFileIO.ReadPlanningFile(file, ref readDevices, ref readPaths));
+            Assert.Equal(devices.Count, readDevices.Count);
+            Assert.Equal(2, readPaths.pSubNetList.Single().SubnetInfo.SubnetID);
         }
 
         [Fact]
