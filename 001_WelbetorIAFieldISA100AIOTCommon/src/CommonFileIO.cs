@@ -1504,7 +1504,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                         //devInfoList转换为CSV格式，保存到memoryStream
                         ConvertDevInfoToStream(devInfoList, sw);
                         ExportValueToXMLStream(pathInfo, pathsw);
-                        pathsw.Flush();
                         //压缩文件到provision文件
                         CSharpZip.CompressFile(fileName, DevFileName, msDevInfo);
                         CSharpZip.CompressFile(fileName, PathFileName, msPathInfo);
