@@ -406,6 +406,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         None = Disable,
         FN2_ENABLE = F2,
         FN3_ENABLE = F3,
+        // The PROFINET page offers the ports under these names, in this order.
         IO = Disable,
         I = F1,
         O = F2,
