@@ -471,7 +471,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 		/*============================================================================*/
         private void LanrevoCustomInit(byte[] key)
         {
-            quaneVik_obj.QuaneVikInit(QuaneVik_TYPE.QuaneVik_128, key);
+            quaneVik_obj.QuaneVikInit(Welbetor.IA.Field.ISA100.AIOTCommon.QuaneVik_TYPE.QuaneVik_128, key);
             
         }
         public void SetPayload(byte[] payload, uint nPayload)
