@@ -179,32 +179,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    /// <summary>The chart's series; a series added without a name is named "SeriesN".</summary>
-    public class SeriesCollection : Collection<Series>
+    /// <summary>A collection of a chart's elements: every change repaints the chart.</summary>
+    public abstract class ChartElementCollection<T> : Collection<T>
     {
         private readonly Chart chart;
 
-        internal SeriesCollection(Chart chart)
+        internal ChartElementCollection(Chart chart)
         {
             this.chart = chart;
         }
 
-        protected override void InsertItem(int index, Series item)
+        protected override void InsertItem(int index, T item)
         {
-            if (string.IsNullOrEmpty(item.Name))
-            {
-                int n = Count + 1;
-                while (FindByName("Series" + n) != null)
-                {
-                    n++;
-                }
-                item.Name = "Series" + n;
-            }
             base.InsertItem(index, item);
             chart.Invalidate();
         }
 
-        protected override void SetItem(int index, Series item)
+        protected override void SetItem(int index, T item)
         {
             base.SetItem(index, item);
             chart.Invalidate();
@@ -221,6 +212,28 @@ namespace System.Windows.Forms.DataVisualization.Charting
             base.ClearItems();
             chart.Invalidate();
         }
+    }
+
+    /// <summary>The chart's series; a series added without a name is named "SeriesN".</summary>
+    public class SeriesCollection : ChartElementCollection<Series>
+    {
+        internal SeriesCollection(Chart chart) : base(chart)
+        {
+        }
+
+        protected override void InsertItem(int index, Series item)
+        {
+            if (string.IsNullOrEmpty(item.Name))
+            {
+                int n = Count + 1;
+                while (FindByName("Series" + n) != null)
+                {
+                    n++;
+                }
+                item.Name = "Series" + n;
+            }
+            base.InsertItem(index, item);
+        }
 
         private Series FindByName(string name)
         {
@@ -235,13 +248,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class ChartAreaCollection : Collection<ChartArea>
+    public class ChartAreaCollection : ChartElementCollection<ChartArea>
     {
-        private readonly Chart chart;
-
-        internal ChartAreaCollection(Chart chart)
+        internal ChartAreaCollection(Chart chart) : base(chart)
         {
-            this.chart = chart;
         }
 
         public ChartArea this[string name]
@@ -268,63 +278,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
             return null;
         }
-
-        protected override void InsertItem(int index, ChartArea item)
-        {
-            base.InsertItem(index, item);
-            chart.Invalidate();
-        }
-
-        protected override void SetItem(int index, ChartArea item)
-        {
-            base.SetItem(index, item);
-            chart.Invalidate();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            chart.Invalidate();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            chart.Invalidate();
-        }
     }
 
-    public class TitleCollection : Collection<Title>
+    public class TitleCollection : ChartElementCollection<Title>
     {
-        private readonly Chart chart;
-
-        internal TitleCollection(Chart chart)
+        internal TitleCollection(Chart chart) : base(chart)
         {
-            this.chart = chart;
-        }
-
-        protected override void InsertItem(int index, Title item)
-        {
-            base.InsertItem(index, item);
-            chart.Invalidate();
-        }
-
-        protected override void SetItem(int index, Title item)
-        {
-            base.SetItem(index, item);
-            chart.Invalidate();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            chart.Invalidate();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            chart.Invalidate();
         }
     }
 
