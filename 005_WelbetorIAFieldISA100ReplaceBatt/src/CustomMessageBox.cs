@@ -54,14 +54,14 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
                     {
                         // Error and Information show OK only. The dialog then returns OK when the
                         // button is clicked and None when the window is closed another way.
-                        this.SetPropertiesFromParameters("pack://application:,,,/Welbetor.IA.Field.ISA100.AIOTCommon;component/Resources/12_109_32.png", true, false);
+                        this.SetPropertiesFromParameters("pack://application:,,,/AIOTCommon;component/Resources/12_109_32.png", true, false);
                         this.Title = Properties.Resources.ResourceManager.GetString("TextID1009_Error");
                         break;
                     }
 
                 case BatMsgType.Information:
                     {
-                        this.SetPropertiesFromParameters("pack://application:,,,/Welbetor.IA.Field.ISA100.AIOTCommon;component/Resources/13_011_32.png", true, false);
+                        this.SetPropertiesFromParameters("pack://application:,,,/AIOTCommon;component/Resources/13_011_32.png", true, false);
                         this.Title = Properties.Resources.ResourceManager.GetString("TextID1007_Information");
                         break;
                     }
@@ -70,7 +70,7 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
                     {
                         // Warning shows OK and Cancel. Callers go ahead only on OK, so Cancel,
                         // Escape or closing the window all decline.
-                        this.SetPropertiesFromParameters("pack://application:,,,/Welbetor.IA.Field.ISA100.AIOTCommon;component/Resources/12_038_32.png", true, true);
+                        this.SetPropertiesFromParameters("pack://application:,,,/AIOTCommon;component/Resources/12_038_32.png", true, true);
                         this.Title = Properties.Resources.ResourceManager.GetString("TextID1008_Warning");
                         break;
                     }

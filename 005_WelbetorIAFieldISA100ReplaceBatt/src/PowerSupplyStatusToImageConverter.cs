@@ -40,25 +40,25 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
                 {
                     case AIOT.MNTPowerSupplyStatus.COM:
                         {
-                            imageSource = "pack://application:,,,/Welbetor.IA.Field.ISA100.ReplaceBattery;component/Resources/14_002_32.png";
+                            imageSource = "pack://application:,,,/ReplaceBattery;component/Resources/14_002_32.png";
                             break;
                         }
 
                     case AIOT.MNTPowerSupplyStatus.MCPR:
                         {
-                            imageSource = "pack://application:,,,/Welbetor.IA.Field.ISA100.ReplaceBattery;component/Resources/14_012_32.png";
+                            imageSource = "pack://application:,,,/ReplaceBattery;component/Resources/14_012_32.png";
                             break;
                         }
 
                     case AIOT.MNTPowerSupplyStatus.BPHY:
                         {
-                            imageSource = "pack://application:,,,/Welbetor.IA.Field.ISA100.ReplaceBattery;component/Resources/14_013_32.png";
+                            imageSource = "pack://application:,,,/ReplaceBattery;component/Resources/14_013_32.png";
                             break;
                         }
 
                     case AIOT.MNTPowerSupplyStatus.CPHY:
                         {
-                            imageSource = "pack://application:,,,/Welbetor.IA.Field.ISA100.ReplaceBattery;component/Resources/14_014_32.png";
+                            imageSource = "pack://application:,,,/ReplaceBattery;component/Resources/14_014_32.png";
                             break;
                         }
 
@@ -72,7 +72,7 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
             }
             else
             {
-                imageSource = "pack://application:,,,/Welbetor.IA.Field.ISA100.ReplaceBattery;component/Resources/14_015_32.png";
+                imageSource = "pack://application:,,,/ReplaceBattery;component/Resources/14_015_32.png";
             }
 
             System.Windows.Media.ImageSource result = null;
