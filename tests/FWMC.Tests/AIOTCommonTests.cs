@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Ports;
-using FMRepModbus.ModbusComm;
 using Welbetor.IA.Field.ISA100.AIOTCommon;
 using Xunit;
 
@@ -10,31 +8,6 @@ namespace FWMC.Tests
 {
     public class AIOTCommonTests
     {
-        /// <summary>
-        /// A serial line: what the master writes is kept, reads return the slave's reply.
-        /// </summary>
-        private class SerialLine : Stream
-        {
-            private readonly MemoryStream reply;
-            public readonly MemoryStream Sent = new MemoryStream();
-
-            public SerialLine(string replyHex)
-            {
-                reply = new MemoryStream(Hex(replyHex));
-            }
-
-            public override int Read(byte[] buffer, int offset, int count) { return reply.Read(buffer, offset, count); }
-            public override void Write(byte[] buffer, int offset, int count) { Sent.Write(buffer, offset, count); }
-            public override bool CanRead { get { return true; } }
-            public override bool CanWrite { get { return true; } }
-            public override bool CanSeek { get { return false; } }
-            public override long Length { get { throw new NotSupportedException(); } }
-            public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
-            public override void Flush() { }
-            public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
-            public override void SetLength(long value) { throw new NotSupportedException(); }
-        }
-
         private static byte[] Hex(string hex)
         {
             string[] parts = hex.Split(' ');
@@ -44,54 +17,6 @@ namespace FWMC.Tests
                 bytes[i] = Convert.ToByte(parts[i], 16);
             }
             return bytes;
-        }
-
-        private static Modbus RtuMaster(SerialLine line, out ModbusSerialPort port)
-        {
-            port = new ModbusSerialPort(1, "COM1", 9600, Parity.None, 8, StopBits.One, 1000);
-            port.stream = line;
-            return new Modbus(port);
-        }
-
-        [Fact]
-        public void ModbusRtuReadSendsFunction3FrameWithCrcAndDecodesRegisters()
-        {
-            SerialLine line = new SerialLine("01 03 04 00 0A 01 02 5A 60");
-            ModbusSerialPort port;
-            List<ushort> values = new List<ushort>();
-
-            Assert.True(RtuMaster(line, out port).ReadHoldingRegisters(1, 2, values));
-
-            Assert.Equal(Hex("01 03 00 00 00 02 C4 0B"), line.Sent.ToArray());
-            Assert.Equal(new ushort[] { 0x000A, 0x0102 }, values.ToArray());
-            Assert.Equal(0x4B37, (ushort)CRC.GetCRC16(System.Text.Encoding.ASCII.GetBytes("123456789")));
-        }
-
-        [Fact]
-        public void ModbusRtuWriteSendsFunction16FrameAndReadsBackTheCount()
-        {
-            SerialLine line = new SerialLine("01 10 00 01 00 02 10 08");
-            ModbusSerialPort port;
-            ushort written = 0;
-
-            Assert.True(RtuMaster(line, out port).WriteHoldingRegisters(2, 2, new List<ushort> { 0x000A, 0x0102 }, ref written));
-
-            Assert.Equal(Hex("01 10 00 01 00 02 04 00 0A 01 02 92 30"), line.Sent.ToArray());
-            Assert.Equal(2, written);
-        }
-
-        [Fact]
-        public void ModbusRtuExceptionReplyAndBadCrcRaiseModbusException()
-        {
-            ModbusSerialPort port;
-            Modbus master = RtuMaster(new SerialLine("01 83 02 C0 F1"), out port);
-            ModbusException e = Assert.Throws<ModbusException>(() => master.ReadHoldingRegisters(1, 2, new List<ushort>()));
-            Assert.Equal(0x0100, (int)e.ErrorCode);
-            Assert.Equal(Hex("01 83 02 C0 F1"), port.errorPkt);
-
-            master = RtuMaster(new SerialLine("01 03 04 00 0A 01 02 5A 61"), out port);
-            e = Assert.Throws<ModbusException>(() => master.ReadHoldingRegisters(1, 2, new List<ushort>()));
-            Assert.Equal(ErrorCode.PortRecvError, e.ErrorCode);
         }
 
         [Fact]

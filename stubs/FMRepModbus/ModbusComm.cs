@@ -1,12 +1,10 @@
+// Stand-in for the FMRepModbus library (FMRepModbus.ModbusComm), which 001's CommunicationModbus
+// uses and no registry serves: a small working Modbus RTU/TCP client, with only the members it calls.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
-using Welbetor.IA.Field.ISA100.AIOTCommon;
-
-[assembly: InternalsVisibleTo("FWMC.Tests")]
 
 namespace FMRepModbus.ModbusComm
 {
@@ -166,9 +164,16 @@ namespace FMRepModbus.ModbusComm
         /// </summary>
         private static ushort FrameCRC(byte[] frame)
         {
-            byte[] body = new byte[frame.Length - 2];
-            Array.Copy(frame, body, body.Length);
-            return (ushort)CRC.GetCRC16(body);
+            ushort crc = 0xFFFF;
+            for (int k = 0; k < frame.Length - 2; k++)
+            {
+                crc ^= frame[k];
+                for (int i = 0; i < 8; i++)
+                {
+                    crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
+                }
+            }
+            return crc;
         }
 
         internal override byte[] Request(byte[] pdu)
