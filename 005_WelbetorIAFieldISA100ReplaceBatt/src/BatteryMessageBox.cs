@@ -6,6 +6,34 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
     using System.Text;
     using System.Windows;
 
+#if false // BatMsgType is built once, from ISA100.Common.cs; this copy repeats it.
+    /// <summary>
+    /// Message type
+    /// </summary>
+    public enum BatMsgType
+    {
+        /// <summary>
+        /// Error
+        /// </summary>
+        Error,
+
+        /// <summary>
+        /// Information
+        /// </summary>
+        Information,
+
+        /// <summary>
+        /// Warning
+        /// </summary>
+        Warning,
+
+        /// <summary>
+        /// Normal
+        /// </summary>
+        Normal
+    }
+#endif
+
     /// <summary>
     /// Battery Message box Class
     /// </summary>
