@@ -304,10 +304,12 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// Zero is the initial working mode, before the gateway becomes active or standby.
         /// </summary>
         INIT = 0x00,
+        // ToString (the mode the backbone list and gateway properties show) picks a name by binary
+        // search of the values in declaration order: placed so, the 003 spellings leave it Active/Standby.
+        YFGWWorkingMode_Current = Active,
+        StandBy = Standby,
         Active = 0x01,
         Standby = 0x02,
-        StandBy = Standby,
-        YFGWWorkingMode_Current = Active,
         YFGWWorkingMode_Standby = Standby,
     }
 
