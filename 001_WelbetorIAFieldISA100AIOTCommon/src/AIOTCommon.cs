@@ -324,17 +324,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         Normal = 0x00,
         Information = 0x01,
         Warning = 0x02,
-        Error = 0x03,
-
-        /// <summary>
-        /// Second spellings: a question is a Normal box (Yes, No), OK/Cancel is a Warning box.
-        /// </summary>
-        ERROR = Error,
-        Alert = Warning,
-        OKCANCEL = Warning,
-        QUESTION_OK_CANCEL = Warning,
-        Confirm = Normal,
-        Question = Normal,
+        Error = 0x03
     }
 
     /// <summary>

@@ -19,29 +19,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         Error = ToolError,
         ERROR = ToolError,
         Info = UserOperation,
-        INFO = UserOperation,
-        INFORMATION = UserOperation,
-        Notice = UserOperation,
-        ACT = UserOperation,
-        Trace = Debug,
-        TRACE = Debug,
-        VERBOSE = Debug,
-        ERR = ToolError,
-        Ex = ToolError,
-        Warn = ToolError,
-        WARN = ToolError,
-        Warning = ToolError,
-        Critical = ToolError,
-        FATAL = ToolError,
-        FATALERROR = ToolError,
-        CLINT_FAULT = ToolError,
-        CLINT_CRITI = ToolError,
-        NONE = OFF,
-
-        /// <summary>
-        /// As a current level: the highest one Logger accepts, which writes every message.
-        /// </summary>
-        LogAll = ToolError,
     }
 
     /// <summary>
