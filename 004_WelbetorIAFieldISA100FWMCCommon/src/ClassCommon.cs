@@ -248,7 +248,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// <summary>ファイル IO 用</summary>
         FileIO = 1,
         // Spellings and values of the Configurator and the Monitor.
-        FileList = FileIO,
+        FileList = ForParent,
         ForParent = 2,
         ForMainForm = 3,
         ForDispStatusInformation = 4,
@@ -265,11 +265,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Eng = 1,
         // Spellings and values of the Configurator and the Monitor.
         Normal = Dev,
-        FieldDevMntSummary = Dev,
+        FieldDevMntSummary = CommInfo,
         Engineer = Eng,
         FieldDevEngTool = Eng,
         CommInfo = 2,
-        StreamlineDevStatus = 3,
+        StreamlineDevStatus = CommInfo,
     }
     
     /// <summary>＜SM-3.1.0.0400新規追加＞無線機器のダウンロード方式を指定</summary>

@@ -563,19 +563,29 @@ namespace FWMC.Tests
         }
 
         [Fact]
-        public void DeviceListExportWritesEveryDeviceOfTheLocalData()
+        public void DeviceListExportWritesEveryDeviceUnderItsBlocksHeaders()
         {
             LocalData data = MapTwoSubnets();
             string file = Path.Combine(Path.GetTempPath(), "MonitorTests.DeviceList.csv");
 
-            Assert.Equal(0, FileIOMgr.ExportDeviceList(file, Common.UserGroup.Observer, data));
+            Assert.Equal(0, FileIOMgr.ExportDeviceList(file, Common.UserGroup.Administrator, data));
 
+            // Each block is its title, its header line, then one row per device up to a " " line.
             string[] lines = File.ReadAllLines(file);
-            foreach (string tag in new[] { "GW1", "BBR1", "FD1", "FD2", "FD3" })
-            {
-                Assert.Contains(lines, line => line.Split(',').Contains(tag));
-            }
             File.Delete(file);
+            List<string> tags = new List<string>();
+            foreach (string title in new[] { "YFGW410 Status", "Backbone Router Status", "Field Device Status", "Engineering Tool" })
+            {
+                int at = Array.IndexOf(lines, title);
+                string[] header = lines[at + 1].Split(',');
+                foreach (string row in lines.Skip(at + 2).TakeWhile(line => line != " "))
+                {
+                    string[] cells = row.Split(',');
+                    Assert.Equal(header.Length, cells.Length);
+                    tags.Add(cells[Array.IndexOf(header, "Device Tag")]);
+                }
+            }
+            Assert.Equal(new[] { "GW1", "BBR1", "FD1", "FD2", "FD3", "FD1", "FD2", "FD3" }, tags);
         }
 
         [Fact]
