@@ -174,7 +174,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         // Spellings and values of the Configurator and the Monitor.
         NO_ALERT = Default,
         Disabled = Disable,
-        USER_DEFINED_ALERT = 0x03,
+        USER_DEFINED_ALERT = Peer,
         Peer = 0x04,
     }
 
@@ -223,7 +223,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Primary = Normal,
         Disconnect = None,
         Error = Bad,
-        MIX = 0x04,
+        MIX = Bad,
     }
 
     // コンソールの種類
@@ -429,10 +429,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         // Spellings and values of the Configurator and the Monitor.
         Normal_Mapping = NormalMapping,
         PureValue = NormalMapping,
-        Transparent = NormalMapping,
+        Transparent = DataTypeMapping,
         Data_Type_Mapping = DataTypeMapping,
         StatusAndValue = DataTypeMapping,
-        Coil = 0x02,
+        Coil = NormalMapping,
     }
 
     public enum CFGModbusReadParamAssign : byte
@@ -450,11 +450,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         StartFrom20000 = 0x00,
         StartFrom5000 = 0x01,
         // Spellings and values of the Configurator and the Monitor.
-        Mult_10000_plus_1 = StartFrom20000,
-        OverTwenty = StartFrom20000,
-        Enabled = StartFrom20000,
-        Mult_1000_plus_1 = StartFrom5000,
-        Disabled = StartFrom5000,
+        Mult_10000_plus_1 = StartFrom5000,
+        OverTwenty = StartFrom5000,
+        Enabled = StartFrom5000,
+        Mult_1000_plus_1 = StartFrom20000,
+        Disabled = StartFrom20000,
     }
 
     public enum CFGModelTypes : byte
@@ -519,10 +519,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         ONCE = x2,
         THREE = x4,
         SEVEN = x8,
-        None = 0x10,
-        OutOfSync = 0x11,
-        OnTimeOut = 0x12,
-        OnBoth = 0x13,
+        None = Normal,
+        OutOfSync = x2,
+        OnTimeOut = x4,
+        OnBoth = x8,
     }
 
     public enum CFGSamplingDataType : byte
