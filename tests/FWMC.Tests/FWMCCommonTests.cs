@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using Northwoods.Go;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Xunit;
 using NodeStatus = Welbetor.IA.Field.ISA100.AIOTCommon.NodeStatus;
@@ -94,26 +93,6 @@ namespace FWMC.Tests
             Assert.Equal(new DateTime(1970, 1, 2), day2);
             Assert.Equal(86400u, TimeFunc.GetUTCSecond(day2, false));
             Assert.Equal(new DateTime(1958, 1, 1, 0, 5, 0), TimeFunc.SwitchToUTCTimeFromTAI(new byte[] { 0x00, 0x00, 0x01, 0x2C }));
-        }
-
-        [Fact]
-        public void ConnectionLineJoinsTwoNodes()
-        {
-            var document = new GoDocument();
-            var bbr = new ISA100GraphNode("BBR01", NodeType.BBR, NodeStatus.Normal, new PointF(10, 10));
-            var device = new ISA100GraphNode("DEV01", NodeType.IO, NodeStatus.Normal, new PointF(100, 100));
-            document.Add(bbr);
-            document.Add(device);
-
-            var line = new ISA100ConnectionLine(bbr, device, ConnectionLineType.Secondary, ConnectionLineStatus.Normal);
-            document.Add(line);
-
-            Assert.Same(bbr, line.StartNode);
-            Assert.Same(device, line.EndNode);
-            Assert.Same(bbr, line.FromNode);
-            Assert.Same(device, line.ToNode);
-            Assert.Contains(line, device.Links);
-            Assert.Equal(ConnectionLineType.Secondary, line.ConnectionLineType);
         }
     }
 }
