@@ -67,6 +67,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
                 //0--PROFINET Port
                 comboBoxPort.SelectedItem = currentData.ProfinetSetting.Port;
+                // A port not in the list (a new project's Disable) shows the first one, IO.
+                if (comboBoxPort.SelectedIndex < 0) comboBoxPort.SelectedIndex = 0;
 
                 //1--Profinet Data List
                 updateProfinetDataListForDisplay();

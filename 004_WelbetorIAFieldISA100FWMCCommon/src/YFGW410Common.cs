@@ -406,11 +406,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         None = Disable,
         FN2_ENABLE = F2,
         FN3_ENABLE = F3,
-        // The PROFINET page offers the ports under these names, in this order.
-        IO = Disable,
-        I = F1,
-        O = F2,
-        I_Fail_Safe = F3,
+        // The PROFINET page offers the ports under these names, in this order; none is Disable.
+        IO = F1,
+        I = F2,
+        O = F3,
+        I_Fail_Safe = 4,
     }
     #endregion
 

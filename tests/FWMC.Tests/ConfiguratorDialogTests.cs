@@ -166,6 +166,21 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void ProfinetPageDefaultPortIsCheckedAndSlotZeroRefused()
+        {
+            var data = Project(out _);
+            data.ProfinetSetting.ParameterList.Add(new ProfinetSettingData.ProfinetParamData { ParameterName = "DEV1.UAP1.AI_01.PV", ParameterType = ProfinetParamType.DATA, Mapped = true, SubSlotNo = 1 });
+            var page = new ProfinetSetting();
+            page.UpdateGUIFromData(data);
+            page.UpdateDataFromGUI(ref data);
+            Assert.Equal(ProfinetPort.IO, data.ProfinetSetting.Port);
+
+            var wnd = new ErrorCheckWnd(data);
+            wnd.SilentErrorCheck();
+            Assert.Contains("14. PROFINET Settings : Fail", Field<List<string>>(wnd, "msgList"));
+        }
+
+        [Fact]
         public void CoefficientsGoBackToDefaults()
         {
             CoefficientSettingData.SetDefaultCoefficientSettingData();
