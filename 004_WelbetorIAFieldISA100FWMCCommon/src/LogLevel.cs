@@ -33,10 +33,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         INFO = UserOperation,
         INFORMATION = UserOperation,
         Notice = UserOperation,
-        ACT = UserOperation,
 
         DEBUG = Debug,
-        DebugInfo = Debug,
         Trace = Debug,
         TRACE = Debug,
         VERBOSE = Debug,

@@ -252,7 +252,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         Easy = EasyMode,
         STANDALONE = EasyMode,
         Expert = ExpertMode,
-        ADVANCED = ExpertMode,
         Red = 2,
         Duo = 3,
     }
@@ -374,21 +373,24 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         OUTPUT = OutputData,
         WRITE = OutputData,
         GW = GWStatus,
-        GateWay = GWStatus,
+        GateWay = DevicePERRSSI,
         BBR = BBRStatus,
         Field_Device = BatteryLife,
         DevStatus = BatteryLife,
         PER_RSSI = DevicePERRSSI,
         DevPER = DevicePERRSSI,
-        CMD_STATUS = 6,
-        LATEST_TRENDS = 7,
-        SHORT_TREND = 8,
-        LONG_TREND = 9,
-        AssetInfo = 10,
-        ISA100 = 11,
-        ControlParamSnapshot = 12,
-        BackboneRouterDiagInfo = 13,
-        DeviceDiagInfo = 14,
+        // The error check sizes these status types: they are the page's four status rows.
+        CMD_STATUS = GWStatus,
+        LATEST_TRENDS = DevicePERRSSI,
+        SHORT_TREND = BBRStatus,
+        LONG_TREND = BatteryLife,
+        // The download's source lookups, as the upload reads them back: concentrator,
+        // dispersion, none, BBR, device.
+        AssetInfo = InputData,
+        ISA100 = OutputData,
+        ControlParamSnapshot = GWStatus,
+        BackboneRouterDiagInfo = BBRStatus,
+        DeviceDiagInfo = BatteryLife,
     }
 
     /// <summary>
