@@ -410,7 +410,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         CFGFDGW410 = RouterIO,
         FIELD_DEV_ROLE_IO_ROUTER_ALLOWED = RouterIO,
         ISA100_GW = RouterIO,
-        GATEWAY = RouterIO,
+        GATEWAY = IOAuto,
         FIELD_EXROUTER = RouterIO,
         ROLE_IO_AUTO = IOAuto,
         CFG_FD_AP = 0x0010,
@@ -418,8 +418,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         CFG_FD_BACKBONE = 0x0011,
         CFG_FD_SecondaryAP = 0x0012,
         CFG_FD_SM_ROUTER = 0x0013,
-        BalesAsst = 0x0014,
-        Source = 0x0015,
+        BalesAsst = Router,
+        Source = RouterIO,
     }
 
     public enum CFGModbusMappingType : byte
@@ -441,8 +441,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         HoldingRegisters = 0x01,
         // Spellings and values of the Configurator and the Monitor.
         Holding_register = HoldingRegisters,
-        OldestDevMapping = 0x02,
-        NewestDevMapping = 0x03,
+        OldestDevMapping = InputRegisters,
+        NewestDevMapping = HoldingRegisters,
     }
 
     public enum CFGModbusStartStatus : byte

@@ -292,6 +292,25 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void EditingAnIORouterOnTheSubnetPageKeepsItsChildrensParent()
+        {
+            MainForm form = NewProject();
+            Subnet subnet = NewSubnet(100, "BBR01", "FT-101", "TT-104");
+            subnet.FieldDevList[0].DevRole = CFGFieldDevRoles.RouterIO;
+            subnet.FieldDevList[0].AlertEnabled = true;
+            subnet.FieldDevList[1].PrimaryParentTag = "FT-101";
+            UIData(form).ISANetwork.SubnetList.Add(subnet);
+            Call(form, "UpdateTreeViewFromData");
+            var page = Show<SingleSubnetSetting>(form, "UCPageNetwork100");
+            Get<TabControl>(page, "tabControl1").SelectedIndex = 2;
+            Get<ListView>(page, "listViewFieldDevView").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "FT-101").Selected = true;
+            Answer<FieldDevSettingWnd>(dialog => { Get<CheckBox>(dialog, "checkBoxAlert").Checked = false; Click(dialog, "OnButtonOK_Click"); });
+            Click(page, "OnButtonEditFieldDev_Click");
+            Assert.False(UIData(form).ISANetwork.SubnetList[0].FieldDevList[0].AlertEnabled);
+            Assert.Equal("FT-101", UIData(form).ISANetwork.SubnetList[0].FieldDevList[1].PrimaryParentTag);
+        }
+
+        [Fact]
         public void HoppingPatternPageCalculatesThePatternsTheErrorCheckAsksFor()
         {
             MainForm form = NewProject();
@@ -358,6 +377,24 @@ namespace FWMC.Tests
             other.Checked = true;
             Assert.Empty(UIData(form).ModebusConfiguration.InputRegisterList);
             Assert.NotEqual(before, UIData(form).ModebusConfiguration.MappingType);
+        }
+
+        [Fact]
+        public void InputRegisterPageListsTheGatewayBBRsAndDevicesAndAutoMapFillsIt()
+        {
+            MainForm form = NewProject();
+            UIData(form).ISANetwork.SubnetList.Add(NewSubnet(100, "BBR01", "FT01", "FT02"));
+            UIData(form).ISANetwork.SubnetList.Add(NewSubnet(101, "BBR02", "FT03", "FT04"));
+            var page = Show<ModBusConfigurationSetting>(form, "UCPageModBusConfigurationSetting");
+            Assert.True(Get<RadioButton>(page, "radioButtonInputReg").Checked);
+            Get<TabControl>(page, "tabControlDataView").SelectedIndex = 1;
+            var view = Get<RegisterViewForModbus>(page, "InputRegisterView");
+            string gateway = UIData(form).YFGW410Settings.DeviceTag;
+            Assert.Equal(new[] { gateway, "BBR01", "BBR02", "FT01", "FT02", "FT03", "FT04" },
+                Get<TreeView>(view, "treeViewSettingObjView").Nodes.Cast<TreeNode>().Select(node => node.Name));
+            AnswerMessage(DialogResult.OK);
+            Click(view, "OnButtonAutoMapping_Click");
+            Assert.Equal(7, UIData(form).ModebusConfiguration.InputRegisterList.Count);
         }
 
         [Fact]
