@@ -190,7 +190,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
     public enum CFGLogLevel
     {
         ERR = 1,
-        ACT = 4
+        ACT = 2
     }
 
     /// <summary>
@@ -231,7 +231,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
     /// </summary>
     public enum SingleSubnePageIndex
     {
-        BBR_PAGE = 0,
+        BBR_PAGE = 1,
         FIELD_DEVICE_PAGE
     }
 
@@ -270,7 +270,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
     /// </summary>
     public enum E_MODEBUS_DATA_SORCE_TYPE
     {
-        FWMC_MODEBUS_DS_TYPE_MANAGER = 0,
+        FWMC_MODEBUS_DS_TYPE_MANAGER = 1,
         FWMC_MODEBUS_DS_TYPE_GW_STAT,
         FWMC_MODEBUS_DS_TYPE_BBR_STAT,
         FWMC_MODEBUS_DS_TYPE_DEV_STAT
