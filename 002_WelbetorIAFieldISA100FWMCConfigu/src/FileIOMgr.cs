@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
@@ -42,8 +41,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// </summary>
         public static string DeviceIDFileName = "DeviceID.csv";
 
-        private const string BackupMagic = "FWMCBKUP";
-        private const byte BackupVersion = 1;
         private const string InputRegisterName = "Input";
         private const string HoldingRegisterName = "Holding";
 
@@ -91,36 +88,33 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         #region backup / restore
         /// <summary>
-        /// Writes the configuration as a backup file: a header (name, version, whether the built-in
-        /// password was used, the password's MD5) and the configuration XML through the file cipher.
-        /// An empty password selects the built-in one.
+        /// Writes the configuration as a backup file: the header (AppConst.BackupFile_FileDes, then
+        /// whether the built-in password was used) and the configuration XML as encFile encrypts it
+        /// with the password. An empty password selects the built-in one.
         /// </summary>
         public static int BackupFile(string passwd, LocalData data, string fileName)
         {
+            string encFileName = Path.GetTempFileName();
             try
             {
                 bool isPreset = string.IsNullOrEmpty(passwd);
-                if (isPreset)
-                {
-                    passwd = LANREVOFunMgr.Value4;
-                }
-                byte[] payload;
+                int ret;
                 using (MemoryStream ms = new MemoryStream())
                 {
                     new XmlSerializer(typeof(LocalData)).Serialize(ms, data);
-                    payload = ms.ToArray();
+                    ret = encFile(ms, encFileName, isPreset ? LANREVOFunMgr.Value4 : passwd);
                 }
-                new LanrevoCustom_Algorithm().SetPayload(payload, (uint)payload.Length);
-
-                using (FileStream fs = new FileStream(fileName, FileMode.Create))
-                using (BinaryWriter writer = new BinaryWriter(fs))
+                byte[] body = File.ReadAllBytes(encFileName);
+                // The cipher always writes at least one block, so an empty file was not encrypted.
+                if (ret != 0 || body.Length == 0)
                 {
-                    writer.Write(Encoding.ASCII.GetBytes(BackupMagic));
-                    writer.Write(BackupVersion);
+                    return ERR_FILE_WRITE_NG;
+                }
+                using (BinaryWriter writer = new BinaryWriter(new FileStream(fileName, FileMode.Create)))
+                {
+                    writer.Write(Encoding.ASCII.GetBytes(AppConst.BackupFile_FileDes));
                     writer.Write(isPreset);
-                    writer.Write(GetPasswdHash(passwd));
-                    writer.Write(payload.Length);
-                    writer.Write(payload);
+                    writer.Write(body);
                 }
                 return 0;
             }
@@ -128,6 +122,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             {
                 PutExceptionLog(ex);
                 return ERR_FILE_WRITE_NG;
+            }
+            finally
+            {
+                File.Delete(encFileName);
             }
         }
 
@@ -156,13 +154,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         }
 
         /// <summary>
-        /// Reads a backup made by BackupFile into data; 802 when the password does not match.
+        /// Reads a backup made by BackupFile into data: decFile decrypts what follows the header
+        /// with the password, and a decryption that fails is a wrong password (802).
         /// </summary>
         public static int RestoreFile(string passwd, string fileName, ref LocalData data)
         {
+            string encFileName = Path.GetTempFileName();
+            string xmlFileName = Path.GetTempFileName();
             try
             {
-                byte[] payload;
                 using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
                 {
                     bool isPreset = false;
@@ -170,16 +170,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                     {
                         return ERR_BACKUP_HEADER_NG;
                     }
-                    byte[] hash = reader.ReadBytes(16);
-                    if (!hash.SequenceEqual(GetPasswdHash(passwd)))
-                    {
-                        return ERR_WRONG_PASSWORD;
-                    }
-                    int length = reader.ReadInt32();
-                    payload = reader.ReadBytes(length);
+                    File.WriteAllBytes(encFileName, reader.ReadBytes((int)(reader.BaseStream.Length - reader.BaseStream.Position)));
                 }
-                new LanrevoCustom_Algorithm().GetPayload(payload, (uint)payload.Length);
-                LocalData restored = (LocalData)ImportValueFromStream(typeof(LocalData), new MemoryStream(payload));
+                if (decFile(encFileName, xmlFileName, passwd) != 0)
+                {
+                    return ERR_WRONG_PASSWORD;
+                }
+                LocalData restored = (LocalData)ImportValueFromXML(typeof(LocalData), xmlFileName);
                 if (restored == null)
                 {
                     return ERR_FILE_IMPORT_NG;
@@ -192,25 +189,22 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 PutExceptionLog(ex);
                 return ERR_FILE_READ_NG;
             }
+            finally
+            {
+                File.Delete(encFileName);
+                File.Delete(xmlFileName);
+            }
         }
 
         private static bool ReadBackupHeader(BinaryReader reader, ref bool isPreset)
         {
-            byte[] magic = reader.ReadBytes(BackupMagic.Length);
-            if (Encoding.ASCII.GetString(magic) != BackupMagic || reader.ReadByte() != BackupVersion)
+            byte[] fileDes = reader.ReadBytes(AppConst.BackupFile_FileDes.Length);
+            if (Encoding.ASCII.GetString(fileDes) != AppConst.BackupFile_FileDes)
             {
                 return false;
             }
             isPreset = reader.ReadBoolean();
             return true;
-        }
-
-        private static byte[] GetPasswdHash(string passwd)
-        {
-            using (MD5 md5 = MD5.Create())
-            {
-                return md5.ComputeHash(Encoding.UTF8.GetBytes(passwd ?? string.Empty));
-            }
         }
         #endregion
 
