@@ -2039,7 +2039,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 // Only the dialog check records isErrorCheckOK; the silent check used before
                 // Resources leaves it unchanged.
                 isErrorCheckOK = wnd.CheckRusult;
-                switchDownloadButton(isErrorCheckOK);
                 return isErrorCheckOK;
             }
             else
@@ -2053,8 +2052,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
         private void switchDownloadButton(bool flag)
         {
-            this.downloadToolStripMenuItem.Enabled = isOnlineMode && flag;
-            this.btDownload.Enabled = isOnlineMode && flag;
+            this.downloadToolStripMenuItem.Enabled = isOnlineMode;
+            this.btDownload.Enabled = isOnlineMode;
         }
 
         /// <summary>

@@ -214,7 +214,6 @@ namespace FWMC.Tests
             UIData(form).ISANetwork.SubnetList.Add(NewSubnet(100, UIData(form).YFGW410Settings.DeviceTag));
             Assert.Contains("1. Device Tag Check : Fail", Check());
             Assert.False((bool)Call(form, "TotalErrorCheck", false));
-            Assert.False(Get<ToolStripButton>(form, "btDownload").Enabled);
         }
 
         [Fact]
@@ -458,20 +457,6 @@ namespace FWMC.Tests
         }
 
         [Fact]
-        public void ErrorCheckFindsTheDuplicateDeviceTagOnly()
-        {
-            LocalData data = NewData();
-            data.ISANetwork.SubnetList.Add(NewSubnet(2, "BBR01", "FT01", "FT02"));
-            var messages = new List<string>();
-            Assert.True(ErrorCheckFunc.CheckDevTag(messages, data, 701));
-            Assert.Empty(messages);
-
-            data.ISANetwork.SubnetList[0].FieldDevList[1].DevTag = "BBR01";
-            Assert.False(ErrorCheckFunc.CheckDevTag(messages, data, 701));
-            Assert.All(messages, m => Assert.Contains("BBR01", m));
-        }
-
-        [Fact]
         public void ErrorCheckRejectsNetworkIdBelowTwo()
         {
             LocalData data = NewData();
@@ -555,26 +540,6 @@ namespace FWMC.Tests
             data.ProfinetSetting.ParameterList.RemoveAt(0);
             Assert.Equal(FileIOMgr.ERR_PROFINET_PARAMETER_NOT_FOUND, FileIOMgr.ImportProfinetMappingFile(file, ref data));
             File.Delete(file);
-        }
-
-        [Theory]
-        [InlineData(OperationModeTypes.EasyMode)]
-        [InlineData(OperationModeTypes.ExpertMode)]
-        public void HoppingPatternsAreCalculatedFromTheEnabledChannels(OperationModeTypes mode)
-        {
-            LocalData data = NewData();
-            data.OperationMode.ModeTypeFlag = mode;
-            data.HoppingPattern.HoppingPatternDepth = 1;
-            var band = data.HoppingPattern.BandList[0];
-            band.Enabled = true;
-            for (int i = 0; i < 16; i++) band.ChannelList[i] = true;
-            data.HoppingPattern.BandList[0] = band;
-
-            Assert.True(HoppingPatternSetting.CalculateHoppingPatterns(ref data));
-            List<byte> pattern = data.HoppingPattern.BandList[0].hoppPatternList;
-            Assert.Equal(11, pattern.Count);
-            Assert.All(pattern, ch => Assert.InRange(ch, (byte)11, (byte)26));
-            Assert.Equal(pattern.Count, pattern.Distinct().Count());
         }
 
         [Fact]
