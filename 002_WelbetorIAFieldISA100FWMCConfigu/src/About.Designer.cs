@@ -28,6 +28,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         private void InitializeComponent()
         {
             this.labelComment = new System.Windows.Forms.Label();
+            this.checkBoxSuperUser = new System.Windows.Forms.CheckBox();
             this.textBoxLicense = new System.Windows.Forms.TextBox();
             this.buttonOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -39,24 +40,35 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             this.labelComment.Size = new System.Drawing.Size(380, 80);
             this.labelComment.TabIndex = 0;
             // 
+            // checkBoxSuperUser
+            // 
+            this.checkBoxSuperUser.AutoSize = true;
+            this.checkBoxSuperUser.Location = new System.Drawing.Point(23, 104);
+            this.checkBoxSuperUser.Name = "checkBoxSuperUser";
+            this.checkBoxSuperUser.Size = new System.Drawing.Size(82, 19);
+            this.checkBoxSuperUser.TabIndex = 1;
+            this.checkBoxSuperUser.Text = "Super user";
+            this.checkBoxSuperUser.UseVisualStyleBackColor = true;
+            this.checkBoxSuperUser.CheckedChanged += new System.EventHandler(this.OnCheckBoxSuperUser_CheckedChanged);
+            // 
             // textBoxLicense
             // 
             this.textBoxLicense.BackColor = System.Drawing.Color.White;
-            this.textBoxLicense.Location = new System.Drawing.Point(20, 104);
+            this.textBoxLicense.Location = new System.Drawing.Point(20, 130);
             this.textBoxLicense.Multiline = true;
             this.textBoxLicense.Name = "textBoxLicense";
             this.textBoxLicense.ReadOnly = true;
             this.textBoxLicense.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textBoxLicense.Size = new System.Drawing.Size(380, 200);
-            this.textBoxLicense.TabIndex = 1;
+            this.textBoxLicense.TabIndex = 2;
             // 
             // buttonOK
             // 
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.buttonOK.Location = new System.Drawing.Point(160, 318);
+            this.buttonOK.Location = new System.Drawing.Point(160, 344);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(100, 38);
-            this.buttonOK.TabIndex = 2;
+            this.buttonOK.TabIndex = 3;
             this.buttonOK.Text = "OK";
             this.buttonOK.UseVisualStyleBackColor = true;
             // 
@@ -66,9 +78,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonOK;
-            this.ClientSize = new System.Drawing.Size(420, 370);
+            this.ClientSize = new System.Drawing.Size(420, 396);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.textBoxLicense);
+            this.Controls.Add(this.checkBoxSuperUser);
             this.Controls.Add(this.labelComment);
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ForeColor = System.Drawing.Color.Black;
@@ -86,6 +99,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         #endregion
 
         private System.Windows.Forms.Label labelComment;
+        private System.Windows.Forms.CheckBox checkBoxSuperUser;
         private System.Windows.Forms.TextBox textBoxLicense;
         private System.Windows.Forms.Button buttonOK;
     }

@@ -7,18 +7,25 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 {
     /// <summary>
     /// Help > About: the program comment, the license of each gateway and, offline, the
-    /// expiration of the activation.
+    /// expiration of the activation, with the switch to the super user.
     /// </summary>
     public partial class About : Form
     {
         /// <summary>
-        /// The user group the caller continues with. The dialog keeps the group it was given.
+        /// The user group the caller continues with: the super user while the check box is
+        /// checked, otherwise the group the dialog was given.
         /// </summary>
         public UserGroup CurrentUserGroup
         {
             get;
             private set;
         }
+
+        /// <summary>
+        /// The group to return to when the super user is switched off. A dialog given the super
+        /// user (switched on in an earlier About) returns to the Engineer, the offline group.
+        /// </summary>
+        private UserGroup baseUserGroup;
 
         /// <param name="userGroup">group of the current user</param>
         /// <param name="isOnline">true when logged in to a gateway</param>
@@ -32,6 +39,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             InitializeComponent();
 
             CurrentUserGroup = userGroup;
+            baseUserGroup = userGroup;
+            if (userGroup == UserGroup.SuperUser)
+            {
+                baseUserGroup = UserGroup.Engineer;
+            }
+            checkBoxSuperUser.Checked = (userGroup == UserGroup.SuperUser);
             labelComment.Text = comment;
 
             List<string> lines = new List<string>();
@@ -49,6 +62,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 lines.Add("Expiration : " + expTime.ToString("yyyy/MM/dd"));
             }
             textBoxLicense.Lines = lines.ToArray();
+        }
+
+        private void OnCheckBoxSuperUser_CheckedChanged(object sender, EventArgs e)
+        {
+            CurrentUserGroup = checkBoxSuperUser.Checked ? UserGroup.SuperUser : baseUserGroup;
         }
 
         private static void AddLicenseLines(List<string> lines, LicenseInfo license)

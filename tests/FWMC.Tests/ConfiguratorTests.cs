@@ -372,6 +372,24 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void AboutSuperUserSwitchShowsTheTrialModeBoxesOfflineAndHidesThemAgain()
+        {
+            MainForm form = NewProject();
+            var page = Show<YFGW410Setting>(form, "UCPageYFGW410Setting");
+            void About(bool superUser)
+            {
+                Answer<About>(about => { Get<CheckBox>(about, "checkBoxSuperUser").Checked = superUser; about.Close(); });
+                Click(form, "OnAboutToolStripMenuItem_Click");
+            }
+            About(true);
+            Assert.True(GlobalSysData.IsSuperUser);
+            Assert.True(Get<CheckBox>(page, "checkBoxEnableTrialMode").Visible && Get<CheckBox>(page, "checkBoxEnableTrialMode2").Visible);
+            About(false);
+            Assert.False(GlobalSysData.IsSuperUser);
+            Assert.False(Get<CheckBox>(page, "checkBoxEnableTrialMode").Visible || Get<CheckBox>(page, "checkBoxEnableTrialMode2").Visible);
+        }
+
+        [Fact]
         public void ResourceListExportsWithTheBatteryColumnOnlyOffline()
         {
             string file = Path.GetTempFileName();
