@@ -30,12 +30,33 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         }
 
         /// <summary>
-        /// Reads the gateway clock (seconds since 1970 UTC) and its time offset.
+        /// Reads the gateway clock (seconds since 1970 UTC) and its time offset through the status
+        /// read. A failed read is reported and the values stay "-".
         /// </summary>
         private void UpdateGatewayTime()
         {
-            UInt32 utcSeconds = accessor.GetYFGW410UTCTime();
-            int offset = accessor.GetYFGW410TimeOffset();
+            int ret;
+            UInt32 utcSeconds = 0;
+            int offset = 0;
+            YFGWLock.CommandSemaphore.WaitOne();
+            try
+            {
+                ret = accessor.GetYFGW410Status();
+                if (ret == 0)
+                {
+                    utcSeconds = accessor.GetYFGW410UTCTime();
+                    offset = accessor.GetYFGW410TimeOffset();
+                }
+            }
+            finally
+            {
+                YFGWLock.CommandSemaphore.Release();
+            }
+            if (ret != 0)
+            {
+                CFGErrorHandler.handle(ret);
+                return;
+            }
             DateTime gwTime = TimeFunc.UTCSecondsToUTCTime(utcSeconds);
             if (currentData != null && currentData.GeneralInfor.isLocalTimeZone)
             {
@@ -55,7 +76,16 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// </summary>
         private void OnButtonOK_Click(object sender, EventArgs e)
         {
-            int ret = accessor.ChangeTime(dateTimePickerNewTime.Value);
+            int ret;
+            YFGWLock.CommandSemaphore.WaitOne();
+            try
+            {
+                ret = accessor.ChangeTime(dateTimePickerNewTime.Value);
+            }
+            finally
+            {
+                YFGWLock.CommandSemaphore.Release();
+            }
             if (ret != 0)
             {
                 CFGErrorHandler.handle(ret);
