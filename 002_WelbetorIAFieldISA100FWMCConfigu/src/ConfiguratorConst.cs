@@ -72,7 +72,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
     public static class CFGErrorCode
     {
         public const int NO_ERROR = 0;
-        public const int ACT_FILE_READ_ERROR = 830;
         public const int ACT_FILE_NOT_FOUND = 831;
         public const int ACT_FILE_NOT_ACTIVED = 832;
         public const int ACT_FWMC_VER_INVALID = 833;
