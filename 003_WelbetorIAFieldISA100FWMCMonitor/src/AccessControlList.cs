@@ -99,9 +99,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         public AccessControlList(UserGroup group)
         {
-            // The offline observer (MainForm without a gateway account) only views. While
-            // Observer shares RegularUser's value it is served as a regular user.
-            if (group == UserGroup.Observer && UserGroup.Observer != UserGroup.RegularUser)
+            // The offline observer (MainForm without a gateway account) only views.
+            if (group == UserGroup.Observer)
             {
                 Allow(watchItems);
                 return;

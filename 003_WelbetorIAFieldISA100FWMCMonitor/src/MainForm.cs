@@ -1066,7 +1066,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if (e.Button == MouseButtons.Left)
             {
                 //Login
-                LoginUI loginUi = new LoginUI(this.accessor, ConsoleType.MNT, true, GlobalSysData.IsSuperUser);
+                LoginUI loginUi = new LoginUI(this.accessor, ConsoleType.Monitor, true, GlobalSysData.IsSuperUser);
 
                 if (loginUi.ShowDialog() == DialogResult.OK && loginUi.LoginSuccess)
                 {
