@@ -314,6 +314,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 if (tmpNode != null)
                 {
                     AddPrimayrAndSecondaryToMapViewByNode(tmpNode, ctrl, currentData, ref tabstat);
+                    AddBBRTimeSyneLine(tmpNode, ctrl, currentData, ref tabstat);
                 }
             }
 

@@ -228,26 +228,42 @@ namespace FWMC.Tests
         }
 
         [Fact]
-        public void TimeSyncLinePropertiesShowTheBBRAtItsStartAndItsMaster()
+        public void GraphicViewerDrawsABBRTimeSyncLineToItsMasterAndADoubleClickOpensItsProperties()
         {
             var data = new LocalData();
-            var bbr = new BBRData();
-            bbr.General.BBRTag = "BBR1";
-            bbr.General.NetworkID = 3;
-            bbr.General.JoinStatus = MNTDevJoinStatus.FULL;
-            bbr.General.SyncMasterTag = "GW1";
-            bbr.General.SyncPER = 5;
-            data.BBRList.Add(bbr);
-            var start = new ISA100GraphNode("BBR1", NodeType.BBR, NodeStatus.Normal, new PointF(0, 0));
-            var end = new ISA100GraphNode("GW1", NodeType.YFGW, NodeStatus.Normal, new PointF(50, 50));
-            var line = new ISA100ConnectionLine(start, end, ConnectionLineType.BBRTimeSynchro, ConnectionLineStatus.Normal);
-            using (var wnd = new TimeSyncLine_Detail(line, data))
+            var area = new AreaData();
+            foreach (string tag in new[] { "BBR1", "BBR2" })
             {
-                Assert.Equal("BBR1", Text(wnd, "textBoxBBRTag"));
-                Assert.Equal("3", Text(wnd, "textBoxNetworkID"));
-                Assert.Equal("GW1", Text(wnd, "textBoxSyncMasterTag"));
-                Assert.Equal(YFGWStr.ToMNTStr((byte)5, StrType.PER), Text(wnd, "textBoxSyncPER"));
+                var bbr = new BBRData();
+                bbr.General.BBRTag = tag;
+                bbr.General.NetworkID = 3;
+                bbr.General.JoinStatus = MNTDevJoinStatus.FULL;
+                data.BBRList.Add(bbr);
+                area.BBRIconList.Add(new AreaData.IconInfoData { iconName = tag, x = 100 + 200 * data.BBRList.Count, y = 200 });
             }
+            data.BBRList[0].General.SyncMasterTag = "BBR2";
+            data.BBRList[0].General.SyncPER = 5;
+            data.AreaList.Add(area);
+            string[] shown = null;
+            using (var view = new GraphicView())
+            using (var timer = new Timer { Interval = 20 })
+            {
+                view.UpdateGUIFromData(data, null, UserGroup.Observer, new AccessControlList(UserGroup.Observer));
+                var map = (ISA100GraphMapView)view.Controls.Find("MapView", true)[0];
+                ISA100ConnectionLine line = map.Document.OfType<ISA100ConnectionLine>().Single();
+                Assert.Equal(new[] { "BBR1", "BBR2" }, new[] { line.StartNode.ISA100NodeName, line.EndNode.ISA100NodeName });
+                timer.Tick += (s, e) =>
+                {
+                    TimeSyncLine_Detail wnd = Application.OpenForms.OfType<TimeSyncLine_Detail>().FirstOrDefault(f => f.Visible);
+                    if (wnd == null) return;
+                    timer.Stop();
+                    shown = new[] { "textBoxBBRTag", "textBoxNetworkID", "textBoxSyncMasterTag", "textBoxSyncPER" }.Select(name => Text(wnd, name)).ToArray();
+                    wnd.Close();
+                };
+                timer.Start();
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { new MouseEventArgs(MouseButtons.Left, 2, (int)(line.Bounds.X + line.Bounds.Width / 2), (int)(line.Bounds.Y + line.Bounds.Height / 2), 0) });
+            }
+            Assert.Equal(new[] { "BBR1", "3", "BBR2", YFGWStr.ToMNTStr((byte)5, StrType.PER) }, shown);
         }
 
         [Fact]
