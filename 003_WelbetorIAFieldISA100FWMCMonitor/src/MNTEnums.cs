@@ -13,9 +13,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         NOT_JOINED = DISABLED,
         OFFLINE = DISABLED,
         DisconnectedByOwner = DISABLED,
-        JOIN_STS_JOINED_NO_PATH = 15,
         FULL = 20,
         FullJoin = FULL,
+        JOIN_STS_JOINED_NO_PATH = FULL,
         /// <summary>
         /// The gateway and system manager of the gateway itself do not join.
         /// </summary>
@@ -39,7 +39,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
     /// </summary>
     public enum MNTAlertType : byte
     {
-        Normal = 0,
         WarningWiFiSelected = 1,
     }
 
@@ -113,14 +112,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
     /// (the ids of 001's ErrCode where it names them). NoData (65535, ErrCode.Ret_NoUpdate) marks
     /// that no result is waiting for the UI. GetYFGW410StatusError is the gateway version error
     /// 901, which MNTErrorHandler passes straight to the UI and which closes the Monitor.
+    /// 1021 and 1023 are not used here: the radio transmission window shows those messages.
     /// </summary>
     public enum MNTResult
     {
         OK = 0,
         GetYFGW410StatusError = 901,
         ConfirmClose = 1002,
-        InvalidTimeoffsetInfo = 1021,
-        LogDownloadFailed = 1023,
+        InvalidTimeoffsetInfo = 1008,
+        LogDownloadFailed = 1009,
         NoData = 65535,
     }
 
@@ -145,7 +145,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
     /// </summary>
     public enum MNTProvApplyResult
     {
-        OK = 0,
         DeviceTagUsed = 422,
     }
 
@@ -154,7 +153,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
     /// </summary>
     public enum MNTJoinKeyModificationReason : byte
     {
-        None = 0,
         Reinitialize = 1,
     }
 
@@ -192,7 +190,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         NoData = 13,
         Unconfigured = 14,
         UnknownIndication = 15,
-        PowerUnknown = 16,
+        PowerUnknown = Unknown,
     }
 
     /// <summary>

@@ -10,7 +10,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// </summary>
         public enum AlertFlag : byte
         {
-            AlertNormal = 0,
             AlertWarning = 1,
         }
     }
