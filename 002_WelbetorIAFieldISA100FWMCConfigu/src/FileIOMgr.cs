@@ -533,19 +533,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         }
 
         /// <summary>
-        /// Bytes a status or trend parameter takes in its slot.
+        /// Bytes a status parameter takes in its slot, as the PROFINET page sizes its rows
+        /// (gateway, BBR and battery life 2, device PER 4).
         /// </summary>
         public static int GetPMStatusSlotSize(ProfinetSettingData.ProfinetParamData param)
         {
             switch (param.ParameterType)
             {
                 case ProfinetParamType.CMD_STATUS:
+                case ProfinetParamType.SHORT_TREND:
+                case ProfinetParamType.LONG_TREND:
                     return 2;
                 case ProfinetParamType.LATEST_TRENDS:
                     return 4;
-                case ProfinetParamType.SHORT_TREND:
-                case ProfinetParamType.LONG_TREND:
-                    return 8;
                 default:
                     return 0;
             }
