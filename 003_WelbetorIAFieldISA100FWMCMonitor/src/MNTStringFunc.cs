@@ -28,7 +28,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if (alertType == CommunicationAlertType.Advanced) return "Advanced";
             if (alertType == CommunicationAlertType.Disable) return "Disable";
             if (alertType == CommunicationAlertType.USER_DEFINED_ALERT) return "User defined";
-            if (alertType == CommunicationAlertType.Peer) return "Peer";
             return alertType.ToString();
         }
 
