@@ -117,7 +117,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// enable/role/modelMode value of an unused record.
         /// </summary>
         public const byte RECORD_DISABLE = 0;
-        public const int DEVICE_TAG_LEN = 16;
+        /// <summary>
+        /// A tag buffer is DEVICE_TAG_LEN + 1 bytes, the 20 bytes of a record's tag (DeviceTagFor410).
+        /// </summary>
+        public const int DEVICE_TAG_LEN = 19;
     }
 
     /// <summary>

@@ -204,9 +204,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         }
 
         /// <summary>
-        /// Builds a field device row in one of four layouts, chosen by display type and by parent
-        /// or child. All values are formatted first and then dashed as needed, so the choice of
-        /// layout never changes a value.
+        /// Builds a field device row in one of five layouts, chosen by display type and by parent,
+        /// child or engineering list (Log). All values are formatted first and then dashed as
+        /// needed, so the choice of layout never changes a value.
         /// </summary>
         public static string[] buildLviDev(FieldDevData Dev, DataToStringType DataToStringType, DevDisplayType DevDisplayType)
         {
@@ -309,8 +309,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 }
             }
 
-            // CommInfo gives 21 parent or 15 child cells. Any other display type gives 19 parent
-            // cells starting with the tag, or 33 child cells.
+            // CommInfo gives 21 parent or 15 child cells. Any other display type gives the
+            // engineering list's 35 cells for Log, 19 parent cells starting with the tag, or 33
+            // child cells.
             if (DevDisplayType == DevDisplayType.CommInfo)
             {
                 if (DataToStringType == DataToStringType.ForParent)
@@ -326,6 +327,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
             else
             {
+                if (DataToStringType == DataToStringType.Log)
+                {
+                    string[] buf = { tag, networkID, vendorModel, devRole, join, op, UI, latency, date, hopCount, pRouterTag, pRssi, pPer, pRSQI, SRouterTag, SRssi, SPer, SRSQI, CCABackOff, battery, power, pTotalPER, pError, pSuccess, STotalPER, SError, SSuccess, minLatency, avgLatency, maxLatency, minUpdateInterval, avgUpdateInterval, maxUpdateInterval, publishCount, lastupdateTime };
+                    return (buf);
+                }
                 if (DataToStringType == DataToStringType.ForParent)
                 {
                     string[] buf = { tag, pRouterTag, pRSQI, SRouterTag, SRSQI, pTotalPER, pError, pSuccess, STotalPER, SError, SSuccess, minLatency, avgLatency, maxLatency, minUpdateInterval, avgUpdateInterval, maxUpdateInterval, publishCount, lastupdateTime };

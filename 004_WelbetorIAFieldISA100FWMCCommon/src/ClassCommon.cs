@@ -473,7 +473,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         // Spellings and values of the Configurator and the Monitor.
         CFG_PRIMARY = BBR,
         CFG_SECONDARY = Router,
-        PRIMARY_SECONDARY = 0x02,
+        // A device whose parents are backbone routers, as GetPrimaryAndSecondaryType gives it.
+        PRIMARY_SECONDARY = BBR,
         Primary = BBR,
         Secondary = Router,
         primary = BBR,

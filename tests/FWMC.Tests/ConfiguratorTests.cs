@@ -524,6 +524,21 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void ErrorCheck719PassesAFastPublicationUnderABBRAndFlagsOneUnderAFieldRouter()
+        {
+            LocalData data = NewData();
+            Subnet subnet = NewSubnet(2, "BBR01", "FT01", "FT02");
+            subnet.FieldDevList[1].PrimaryParentTag = "FT01";
+            data.ISANetwork.SubnetList.Add(subnet);
+            data.SamplingConfiguration.SettingObjectList.Add(new SamplingConfigurationSettingData.SettingObjectData { DevTag = "FT01", PublicationPeriod = 5 });
+            var messages = new List<string>();
+            Assert.True(ErrorCheckFunc.CheckPublicationAndConnection(messages, data, 719));
+            data.SamplingConfiguration.SettingObjectList[0].DevTag = "FT02";
+            Assert.False(ErrorCheckFunc.CheckPublicationAndConnection(messages, data, 719));
+            Assert.EndsWith("FT02", Assert.Single(messages));
+        }
+
+        [Fact]
         public void ErrorCheckFindsABBRAddressThatClashesWithTheBackbone()
         {
             LocalData data = NewData();
@@ -621,6 +636,8 @@ namespace FWMC.Tests
             area.AreaInfor.SubnetID = 5;
             area.FieldDevList.Add(new Area.IconInfor { DevTag = "FT01", LocationX = 10, LocationY = 20 });
             data.GraphicEditor.AreaList.Add(area);
+            string[] statusRegisters = { "GW01.GW_STATUS", "BBR01.BBR_STATUS", "FT02.DEV_STATUS" };
+            data.ModebusConfiguration.InputRegisterList.AddRange(statusRegisters.Select((parameter, i) => new ModebusConfigurationSettingData.RegisterData { parameter = parameter, startAddr = (ushort)i }));
 
             CFGDataMapper.LocalDataMapToDBData(ref data, Buffer<CfgDownUploadEntitySet>(gateway, "dlCfgEntitySet"), ref entitySet,
                 Buffer<CfgDownUploadInputReg>(gateway, "dlInputRegister"), ref inputReg,
@@ -639,6 +656,7 @@ namespace FWMC.Tests
             Assert.Equal("AREA1", backArea.AreaInfor.AreaName);
             Assert.Equal("FT01", backArea.FieldDevList.Single().DevTag);
             Assert.Equal("GW01", back.YFGW410Settings.DeviceTag);
+            Assert.Equal(statusRegisters, back.ModebusConfiguration.InputRegisterList.Select(register => register.parameter));
         }
 
         [Fact]

@@ -370,6 +370,9 @@ namespace FWMC.Tests
                     // field device list's detail view box ticked.
                     Call(form, "changeSuperUserStat", Common.UserGroup.MaintenanceUser);
                     form.GetType().GetMethod("CreateACL", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    FieldDevData fd1 = ((LocalData)Field(form, "UIData")).FieldDevList[0];
+                    fd1.General.CCABackOff = 12;
+                    fd1.General.ChannelNo = 15;
                     Call(form, "fieldDeviceListButton_Click");
                     object devices = Field(form, "cwDevStatus");
                     ((CheckBox)Field(devices, "detailViewcheckBox")).Checked = true;
@@ -381,6 +384,9 @@ namespace FWMC.Tests
                     Assert.Equal(new[] { "All", "1", "2" }, subnets.TabPages.Cast<TabPage>().Select(page => page.Text.Trim()));
                     DataGridView all = subnets.TabPages[0].Controls.Find("dataGridViewDev", true).OfType<DataGridView>().Single();
                     Assert.Equal(2, all.Rows.Count);
+                    DataGridViewRow row = all.Rows[0];
+                    Assert.Equal(new[] { "FD1", "1", "12(CH15)" }, new[] { "DeviceTag", "NetworkID", "CCABackOff" }.Select(column => Convert.ToString(row.Cells[column].Value)));
+                    Assert.NotEqual(string.Empty, Convert.ToString(row.Cells["LastUpdate"].Value));
                 }
             }
             finally
