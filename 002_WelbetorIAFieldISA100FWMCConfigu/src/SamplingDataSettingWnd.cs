@@ -260,11 +260,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             {
                 AddSettingObjects(devTag, readList);
                 AddSettingObjects(devTag, writeList);
-                // A parameter taken out is also taken out of the Modbus registers and the
-                // PROFINET list, unless it is still set on the page.
-                RemoveMappings(devTag, deletedReadParameters, keptParameters, CFGSamplingDataType.Readable);
-                RemoveMappings(devTag, deletedWriteParameters, keptParameters, CFGSamplingDataType.Writable);
             }
+            // A parameter taken out is also taken out of the Modbus registers and the PROFINET
+            // list of every chosen device, unless it is still set on the page.
+            RemoveMappings(deletedReadParameters, keptParameters, CFGSamplingDataType.Readable);
+            RemoveMappings(deletedWriteParameters, keptParameters, CFGSamplingDataType.Writable);
             DialogResult = DialogResult.OK;
         }
 
@@ -290,7 +290,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// deletedParameters are the view's texts "UAPnn.object.attribute(size)"; the size of a
         /// custom attribute is not part of the mapped name.
         /// </summary>
-        private void RemoveMappings(string devTag, List<string> deletedParameters, List<string> keptParameters, CFGSamplingDataType rwType)
+        private void RemoveMappings(List<string> deletedParameters, List<string> keptParameters, CFGSamplingDataType rwType)
         {
             foreach (string deleted in deletedParameters)
             {
@@ -304,9 +304,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 {
                     continue;
                 }
-                SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + name, currentData.ModebusConfiguration.InputRegisterList);
-                SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + name, currentData.ModebusConfiguration.HoldingRegisterList);
-                SamplingDataFunc.DeleteProfinetSettingInfoByParameter(devTag + "." + name, rwType, currentData.ProfinetSetting.ParameterList);
+                foreach (string devTag in devTagList)
+                {
+                    SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + name, currentData.ModebusConfiguration.InputRegisterList);
+                    SamplingDataFunc.DeleteModbusPageInfoByParameter(devTag + "." + name, currentData.ModebusConfiguration.HoldingRegisterList);
+                    SamplingDataFunc.DeleteProfinetSettingInfoByParameter(devTag + "." + name, rwType, currentData.ProfinetSetting.ParameterList);
+                }
             }
         }
 

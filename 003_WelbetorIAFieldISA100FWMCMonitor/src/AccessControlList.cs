@@ -99,15 +99,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
         public AccessControlList(UserGroup group)
         {
-            // The offline observer (MainForm without a gateway account) only views.
-            if (group == UserGroup.Observer)
-            {
-                Allow(watchItems);
-                return;
-            }
-
             switch (group)
             {
+                case UserGroup.Observer: // the offline MainForm, without a gateway account: it only views
+                    Allow(watchItems);
+                    break;
                 case UserGroup.RegularUser:
                     Allow(watchItems);
                     Allow(accountItems);

@@ -109,43 +109,41 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
     /// <summary>
     /// Results of the Monitor's own operations; the values are message ids of the language file
-    /// (the ids of 001's ErrCode where it names them). NoData (65535, ErrCode.Ret_NoUpdate) marks
-    /// that no result is waiting for the UI. GetYFGW410StatusError is the gateway version error
-    /// 901, which MNTErrorHandler passes straight to the UI and which closes the Monitor.
+    /// (ErrCode's where it names them). NoData marks that no result is waiting for the UI.
+    /// GetYFGW410StatusError is the gateway version error, which MNTErrorHandler passes straight
+    /// to the UI and which closes the Monitor.
     /// 1021 and 1023 are not used here: the radio transmission window shows those messages.
     /// </summary>
     public enum MNTResult
     {
         OK = 0,
-        GetYFGW410StatusError = 901,
-        ConfirmClose = 1002,
+        GetYFGW410StatusError = Common.ErrCode.ErrCodeYFGW410VersionError901,
+        ConfirmClose = Common.ErrCode.ErrorCloseNMTAffirm1002,
         InvalidTimeoffsetInfo = 1008,
         LogDownloadFailed = 1009,
-        NoData = 65535,
+        NoData = Common.ErrCode.Ret_NoUpdate,
     }
 
     /// <summary>
-    /// Warning and error message ids of the firmware download manager (language file ids; the
-    /// ids of 001's ErrCode where it names them: 1013 War_MsgWhenDownloadFirmware, 1204
-    /// ErrCodeDataSizeOver, 1205 ErrCodeNotSupportedValue).
+    /// Warning and error message ids of the firmware download manager (language file ids;
+    /// ErrCode's where it names them).
     /// </summary>
     public enum YFGW_ERR_CODE
     {
-        YFGW_ERR_WMSG_WRITE_FIRMWARE_DANGEROUS = 1013,
+        YFGW_ERR_WMSG_WRITE_FIRMWARE_DANGEROUS = Common.ErrCode.War_MsgWhenDownloadFirmware1013,
         YFGW_ERR_WMSG_TOGGLE_GW_MODE = 1014,
         YFGW_ERR_WMSG_APPLY_FIRMWARE_410_420_STANDBY = 1017,
         YFGW_ERR_WMSG_DIFFERENT_VENDOR_MODEL = 1018,
-        YFGW_ERR_FIRM_TYPE_IS_DIFFERENT = 1205,
-        YFGW_ERR_FIRM_SIZE_IS_NOT_CORRECT = 1204,
+        YFGW_ERR_FIRM_TYPE_IS_DIFFERENT = AIOTCommon.ErrCode.ErrCodeNotSupportedValue1205,
+        YFGW_ERR_FIRM_SIZE_IS_NOT_CORRECT = AIOTCommon.ErrCode.ErrCodeDataSizeOver1204,
     }
 
     /// <summary>
-    /// Result of applying provisioning data (language file ids; 422 is 001's
-    /// ErrCodeDuplicateDeviceTag).
+    /// Result of applying provisioning data (language file ids).
     /// </summary>
     public enum MNTProvApplyResult
     {
-        DeviceTagUsed = 422,
+        DeviceTagUsed = AIOTCommon.ErrCode.ErrCodeDuplicateDeviceTag422,
     }
 
     /// <summary>
