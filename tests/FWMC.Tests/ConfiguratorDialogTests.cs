@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Welbetor.IA.Field.ISA100.FWMC.Common;
 using Welbetor.IA.Field.ISA100.FWMC.Configurator;
 using Xunit;
+using static FWMC.Tests.ConfiguratorTests;
 using NodeType = Welbetor.IA.Field.ISA100.AIOTCommon.NodeType;
 
 namespace FWMC.Tests
@@ -14,13 +14,6 @@ namespace FWMC.Tests
     /// </summary>
     public class ConfiguratorDialogTests
     {
-        static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        static void Press(Form form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { null, System.EventArgs.Empty });
-
         static LocalData Project(out Subnet subnet)
         {
             var data = new LocalData();
@@ -41,18 +34,18 @@ namespace FWMC.Tests
             var data = Project(out var subnet);
             var dev = new Subnet.FieldDev { DevTag = "DEV003" };
             var wnd = new FieldDevSettingWnd(dev, data, subnet, true, false);
-            var tag = Field<TextBox>(wnd, "textBoxDevTag");
+            var tag = Get<TextBox>(wnd, "textBoxDevTag");
 
             tag.Text = "DEV#3";
-            Press(wnd, "OnButtonOK_Click");
+            Click(wnd, "OnButtonOK_Click");
             Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
             tag.Text = "BBR1";
-            Press(wnd, "OnButtonOK_Click");
+            Click(wnd, "OnButtonOK_Click");
             Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
             Assert.Equal("DEV003", dev.DevTag);
 
             tag.Text = "DEV3";
-            Press(wnd, "OnButtonOK_Click");
+            Click(wnd, "OnButtonOK_Click");
             Assert.Equal(DialogResult.OK, wnd.DialogResult);
             Assert.Equal("DEV3", dev.DevTag);
         }
@@ -64,17 +57,17 @@ namespace FWMC.Tests
             var area = new Area();
             area.AreaInfor.AreaName = "Area001";
             var add = new AreaSettingWnd(new List<string> { "Area002" }, area, new List<ushort> { 100 }, data, true);
-            Press(add, "OnButtonOK_Click");
+            Click(add, "OnButtonOK_Click");
             Assert.Equal(DialogResult.OK, add.DialogResult);
             Assert.Equal(100, area.AreaInfor.SubnetID);
 
             var edit = new AreaSettingWnd(new List<string> { "Area002" }, area, new List<ushort> { 100 }, data, false);
-            var name = Field<TextBox>(edit, "textBoxAreaName");
+            var name = Get<TextBox>(edit, "textBoxAreaName");
             name.Text = "Area002";
-            Press(edit, "OnButtonOK_Click");
+            Click(edit, "OnButtonOK_Click");
             Assert.NotEqual(DialogResult.OK, edit.DialogResult);
             name.Text = "TANK1";
-            Press(edit, "OnButtonOK_Click");
+            Click(edit, "OnButtonOK_Click");
             Assert.Equal(DialogResult.OK, edit.DialogResult);
             Assert.Equal("TANK1", area.AreaInfor.AreaName);
         }
@@ -85,8 +78,8 @@ namespace FWMC.Tests
             var data = Project(out var subnet);
             var dev = subnet.FieldDevList[1];
             var wnd = new AreaPathSettingWnd(dev, subnet, "DEV1", "BBR1", ConnectionLineType.PrimaryRoute, NodeType.IODevice, data);
-            Field<ComboBox>(wnd, "comboBoxEnd").SelectedItem = "RT1";
-            Press(wnd, "OnButtonOK_Click");
+            Get<ComboBox>(wnd, "comboBoxEnd").SelectedItem = "RT1";
+            Click(wnd, "OnButtonOK_Click");
             Assert.Equal(DialogResult.OK, wnd.DialogResult);
             Assert.Equal("RT1", dev.PrimaryParentTag);
             Assert.Contains((ushort)100, data.ParameterFor410Commond.ChangedSubnetIDList);
@@ -97,16 +90,16 @@ namespace FWMC.Tests
         {
             var data = Project(out var subnet);
             var select = new SelectDevForGraphMapView(100, data, NodeType.GROUP, new List<string>());
-            Press(select, "OnButtonOK_Click");
+            Click(select, "OnButtonOK_Click");
             Assert.Equal("GROUP001", select.SelectTag);
             var group = subnet.GroupDevList[0];
 
             var wnd = new AreaGroupDevSettingWnd(group, subnet, data);
-            var members = Field<CheckedListBox>(wnd, "checkedListBoxMember");
+            var members = Get<CheckedListBox>(wnd, "checkedListBoxMember");
             members.SetItemChecked(members.Items.IndexOf("DEV1"), true);
             members.SetItemChecked(members.Items.IndexOf("DEV2"), true);
-            Field<ComboBox>(wnd, "comboBoxPrimary").SelectedItem = "RT1";
-            Press(wnd, "OnButtonOK_Click");
+            Get<ComboBox>(wnd, "comboBoxPrimary").SelectedItem = "RT1";
+            Click(wnd, "OnButtonOK_Click");
 
             Assert.Equal(DialogResult.OK, wnd.DialogResult);
             Assert.Equal(2, group.FieldDevList.Count);
@@ -124,11 +117,11 @@ namespace FWMC.Tests
             data.SamplingConfiguration.CFFileObjectList.Add(new cfObjsForDB { CF_Vendor = "V", CF_Model = "M", nDevRev = 1, nCfRev = 1, nTSAPID = 1, nObjID = 20, nObjtype = 2, objName = "AI1", Attrname = "PV", nAttrID = 3 });
 
             var wnd = new SamplingDataSettingWnd(data, new List<SamplingConfigurationSettingData.SettingObjectData>(), true, "V", "M", 1, 1);
-            Press(wnd, "OnButtonOK_Click");
+            Click(wnd, "OnButtonOK_Click");
             Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
 
-            Field<List<string>>(wnd, "devTagList").Add("DEV1");
-            Press(wnd, "OnButtonOK_Click");
+            Get<List<string>>(wnd, "devTagList").Add("DEV1");
+            Click(wnd, "OnButtonOK_Click");
             Assert.Equal(DialogResult.OK, wnd.DialogResult);
             var obj = Assert.Single(data.SamplingConfiguration.SettingObjectList);
             Assert.Equal("DEV1", obj.DevTag);
@@ -140,9 +133,9 @@ namespace FWMC.Tests
             // Taking the parameter out again also takes it out of the Modbus registers.
             data.ModebusConfiguration.InputRegisterList.Add(new ModebusConfigurationSettingData.RegisterData { parameter = "DEV1.UAP01.AI1.PV" });
             var edit = new SamplingDataSettingWnd(data, new List<SamplingConfigurationSettingData.SettingObjectData> { obj }, false, "V", "M", 1, 1);
-            var view = Field<SamplingDataView>(edit, "samplingDataViewRead");
-            view.GetType().GetMethod("OnButtonAllRemove_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, System.EventArgs.Empty });
-            Press(edit, "OnButtonOK_Click");
+            var view = Get<SamplingDataView>(edit, "samplingDataViewRead");
+            Click(view, "OnButtonAllRemove_Click");
+            Click(edit, "OnButtonOK_Click");
             Assert.Empty(data.SamplingConfiguration.SettingObjectList);
             Assert.Empty(data.ModebusConfiguration.InputRegisterList);
         }
@@ -153,11 +146,11 @@ namespace FWMC.Tests
             var data = Project(out _);
             data.AlertConfiguration.DevAlertList.Add(new AlertConfigurationSettingData.DevAlertInfo { DevTag = "DEV1" });
             var wnd = new AlertTargetSettings("30", ref data);
-            var list = Field<ListView>(wnd, "listViewDev");
+            var list = Get<ListView>(wnd, "listViewDev");
             Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "DEV1");
             list.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "DEV2").Checked = true;
-            Field<ComboBox>(wnd, "comboBoxCommAlert").SelectedIndex = 1;
-            Press(wnd, "OnButtonOK_Click");
+            Get<ComboBox>(wnd, "comboBoxCommAlert").SelectedIndex = 1;
+            Click(wnd, "OnButtonOK_Click");
 
             Assert.Equal(2, data.AlertConfiguration.DevAlertList.Count);
             var added = data.AlertConfiguration.DevAlertList[1];
@@ -177,7 +170,7 @@ namespace FWMC.Tests
 
             var wnd = new ErrorCheckWnd(data);
             wnd.SilentErrorCheck();
-            Assert.Contains("14. PROFINET Settings : Fail", Field<List<string>>(wnd, "msgList"));
+            Assert.Contains("14. PROFINET Settings : Fail", Get<List<string>>(wnd, "msgList"));
         }
 
         [Fact]
@@ -188,10 +181,10 @@ namespace FWMC.Tests
             CoefficientSettingData.Tx = defaultTx + 1;
 
             var wnd = new CoefficientSettings();
-            Assert.Equal((decimal)(defaultTx + 1), Field<NumericUpDown>(wnd, "numericUpDownTx").Value);
-            Press(wnd, "OnButtonDefault_Click");
+            Assert.Equal((decimal)(defaultTx + 1), Get<NumericUpDown>(wnd, "numericUpDownTx").Value);
+            Click(wnd, "OnButtonDefault_Click");
             Assert.Equal(defaultTx + 1, CoefficientSettingData.Tx);
-            Press(wnd, "OnButtonOK_Click");
+            Click(wnd, "OnButtonOK_Click");
             Assert.Equal(defaultTx, CoefficientSettingData.Tx);
         }
     }

@@ -58,11 +58,11 @@ namespace FWMC.Tests
         #region The offline program, constructed behind its activation check
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Get<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        internal static T Get<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
 
-        static object Call(object owner, string name, params object[] args) => owner.GetType().GetMethod(name, Private).Invoke(owner, args);
+        internal static object Call(object owner, string name, params object[] args) => owner.GetType().GetMethod(name, Private).Invoke(owner, args);
 
-        static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
+        internal static void Click(object owner, string handler) => Call(owner, handler, null, EventArgs.Empty);
 
         /// <summary>Answers the next modal window of type T from inside its own message loop.</summary>
         static void Answer<T>(Action<T> answer) where T : Form => Answer<T>(window => true, answer);
@@ -149,7 +149,7 @@ namespace FWMC.Tests
             var paths = new CommonFileIO.pPathFileInfo();
             paths.pVer.Ver = "01";
             object[] args = { data, devices, paths.pSubNetList, paths.pAreaList };
-            typeof(GraphicEditorSetting).GetMethod("GetInfoFromLocalData", Private).Invoke(new GraphicEditorSetting(), args);
+            Call(new GraphicEditorSetting(), "GetInfoFromLocalData", args);
             devices = (List<CommonFileIO.DevFileInfo>)args[1];
             paths.pSubNetList = (List<CommonFileIO.pSubNetInfo>)args[2];
             string file = Path.Combine(Path.GetTempPath(), "planningFile.zip");
@@ -432,8 +432,9 @@ namespace FWMC.Tests
             string file = Path.GetTempFileName();
             var row = new[] { "1", "FT01", "IO", "100", "No", "BBR01>FT01", "", "10", "5" };
             Assert.Equal(0, FileIOMgr.ExportResourceFile(file, new List<string[]> { row }, false));
-            Assert.Contains("Battery Life", File.ReadAllLines(file)[0]);
-            Assert.Equal(string.Join(",", row), File.ReadAllLines(file)[1]);
+            string[] lines = File.ReadAllLines(file);
+            Assert.Contains("Battery Life", lines[0]);
+            Assert.Equal(string.Join(",", row), lines[1]);
             Assert.Equal(0, FileIOMgr.ExportResourceFile(file, new List<string[]>(), true));
             Assert.DoesNotContain("Battery Life", File.ReadAllLines(file)[0]);
             File.Delete(file);
@@ -620,12 +621,11 @@ namespace FWMC.Tests
             CFGAccessor accessor = new CFGAccessor(), gateway = new CFGAccessor();
             accessor.ReInitAfterLogin();
             gateway.ReInitAfterLogin();
-            T Buffer<T>(CFGAccessor owner, string name) => (T)typeof(CFGAccessor).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-            var entitySet = Buffer<CfgDownUploadEntitySet>(accessor, "dlCfgEntitySet");
-            var inputReg = Buffer<CfgDownUploadInputReg>(accessor, "dlInputRegister");
-            var concentrator = Buffer<CfgDownUploadConcentratorObjects>(accessor, "dlConcenObj");
-            var dispersion = Buffer<CfgDownUploadDispersionAndCFObjects>(accessor, "dlDisAndCFObj");
-            var share = Buffer<CfgDownUploadMonShareEntities>(accessor, "dlShareEntities");
+            var entitySet = Get<CfgDownUploadEntitySet>(accessor, "dlCfgEntitySet");
+            var inputReg = Get<CfgDownUploadInputReg>(accessor, "dlInputRegister");
+            var concentrator = Get<CfgDownUploadConcentratorObjects>(accessor, "dlConcenObj");
+            var dispersion = Get<CfgDownUploadDispersionAndCFObjects>(accessor, "dlDisAndCFObj");
+            var share = Get<CfgDownUploadMonShareEntities>(accessor, "dlShareEntities");
 
             LocalData data = NewData();
             Subnet subnet = NewSubnet(5, "BBR01", "FT01", "FT02");
@@ -639,11 +639,11 @@ namespace FWMC.Tests
             string[] statusRegisters = { "GW01.GW_STATUS", "BBR01.BBR_STATUS", "FT02.DEV_STATUS" };
             data.ModebusConfiguration.InputRegisterList.AddRange(statusRegisters.Select((parameter, i) => new ModebusConfigurationSettingData.RegisterData { parameter = parameter, startAddr = (ushort)i }));
 
-            CFGDataMapper.LocalDataMapToDBData(ref data, Buffer<CfgDownUploadEntitySet>(gateway, "dlCfgEntitySet"), ref entitySet,
-                Buffer<CfgDownUploadInputReg>(gateway, "dlInputRegister"), ref inputReg,
-                Buffer<CfgDownUploadConcentratorObjects>(gateway, "dlConcenObj"), ref concentrator,
-                Buffer<CfgDownUploadDispersionAndCFObjects>(gateway, "dlDisAndCFObj"), ref dispersion,
-                Buffer<CfgDownUploadMonShareEntities>(gateway, "dlShareEntities"), ref share);
+            CFGDataMapper.LocalDataMapToDBData(ref data, Get<CfgDownUploadEntitySet>(gateway, "dlCfgEntitySet"), ref entitySet,
+                Get<CfgDownUploadInputReg>(gateway, "dlInputRegister"), ref inputReg,
+                Get<CfgDownUploadConcentratorObjects>(gateway, "dlConcenObj"), ref concentrator,
+                Get<CfgDownUploadDispersionAndCFObjects>(gateway, "dlDisAndCFObj"), ref dispersion,
+                Get<CfgDownUploadMonShareEntities>(gateway, "dlShareEntities"), ref share);
             LocalData back = new LocalData();
             CFGDataMapper.DBdataToLocalData(entitySet, inputReg, concentrator, dispersion, share, ref back);
 

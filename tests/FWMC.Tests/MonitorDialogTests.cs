@@ -179,11 +179,6 @@ namespace FWMC.Tests
         }
             static string[] Row(ListViewItem item) => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray();
 
-        static void Handle(object obj, string handler, params object[] args)
-        {
-            obj.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
-        }
-
         [Fact]
         public void CandidateNeighboursListTheDeviceTheFieldDeviceHears()
         {
@@ -312,19 +307,19 @@ namespace FWMC.Tests
         {
             using (var wnd = new SelectRestartDev(MonitorTests.MapTwoSubnets(), null))
             {
-                Handle(wnd, "OnSelectRestartDev_Load", null, EventArgs.Empty);
+                MonitorTests.Call(wnd, "OnSelectRestartDev_Load", null, EventArgs.Empty);
                 TreeView tree = (TreeView)wnd.Controls.Find("treeViewRestartItem", true)[0];
                 TreeNode subnet1 = tree.Nodes[0].LastNode.Nodes[0];
                 Assert.Equal(new[] { "GW1", "Field Wireless Networks" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
                 Assert.Equal(new[] { "Netwok ID: 1", "Netwok ID: 2" }, tree.Nodes[0].LastNode.Nodes.Cast<TreeNode>().Select(node => node.Text));
                 CheckBox box = tree.Controls.OfType<CheckBox>().Single(check => check.Tag == subnet1);
                 box.Checked = true;
-                Handle(wnd, "OnCheckBox_Click", box, EventArgs.Empty);
+                MonitorTests.Call(wnd, "OnCheckBox_Click", box, EventArgs.Empty);
 
                 var devList = new List<string>();
                 var backboneDevList = new List<string>();
                 object[] lists = { devList, backboneDevList };
-                wnd.GetType().GetMethod("NoteCheckedNodes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wnd, lists);
+                MonitorTests.Call(wnd, "NoteCheckedNodes", lists);
                 Assert.Equal(new[] { "FD1" }, devList);
                 Assert.Equal(new[] { "BBR1" }, backboneDevList);
             }

@@ -170,9 +170,15 @@ namespace FWMC.Tests
             return obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obj);
         }
 
-        private static void Call(object obj, string handler, params object[] args)
+        internal static void Call(object obj, string handler, params object[] args)
         {
             obj.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        private static LanguageTextData LanguageText()
+        {
+            return (LanguageTextData)CommonFileIO.ImportValueFromXML(typeof(LanguageTextData),
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MNTLanguageText.xml"));
         }
 
         /// <summary>
@@ -182,8 +188,7 @@ namespace FWMC.Tests
         /// </summary>
         private static MainForm LoadedMainForm()
         {
-            LanguageTextData text = (LanguageTextData)CommonFileIO.ImportValueFromXML(typeof(LanguageTextData),
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MNTLanguageText.xml"));
+            LanguageTextData text = LanguageText();
             LocalData data = MapTwoSubnets();
             data.GroupDevList.Add(new GroupDevData { GroupName = "G1", SubnetID = 1, FieldDevList = new List<string> { "FD1" } });
             data.LogViewerList.Add(new LogMsgData { MessageID = 11, MessageText = "first", UpdateTime = new DateTime(2024, 1, 1), status = MNTLogMessageStatus.Info });
@@ -484,7 +489,7 @@ namespace FWMC.Tests
             {
                 Welbetor.IA.Field.ISA100.ReplaceBattery.FDDataForBattery battery = new Welbetor.IA.Field.ISA100.ReplaceBattery.FDDataForBattery();
                 object[] args = { Field(form, "UIData"), battery };
-                form.GetType().GetMethod("ConvertMNTDataToBattery", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                Call(form, "ConvertMNTDataToBattery", args);
 
                 Assert.Equal(new[] { "FD1", "FD2", "FD3" }, battery.FieldDevList.Select(dev => dev.DeviceTag));
                 Assert.Equal(new[] { false, false, true }, battery.FieldDevList.Select(dev => dev.IsNotJoined));
@@ -621,8 +626,7 @@ namespace FWMC.Tests
         public void LanguageFileBesideTheExeHasTheMenuAndEveryMessageTheMonitorShows()
         {
             // Read as MNTLangReader reads it, without handing the list to the shared handlers.
-            LanguageTextData text = (LanguageTextData)CommonFileIO.ImportValueFromXML(typeof(LanguageTextData),
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MNTLanguageText.xml"));
+            LanguageTextData text = LanguageText();
             int[] shownIds = Enum.GetValues(typeof(MNTResult)).Cast<int>().Where(id => id != (int)MNTResult.NoData)
                 .Concat(Enum.GetValues(typeof(YFGW_ERR_CODE)).Cast<int>())
                 .Concat(new[] { (int)MNTProvApplyResult.DeviceTagUsed, 907, 1012, 1015, 1016, 1020, 1022 }).ToArray();
@@ -659,16 +663,22 @@ namespace FWMC.Tests
             Assert.Contains(MNTStringFunc.GetStringByDevRole(MNTDevRoles.FieldRouter), row);
         }
 
-        [Fact]
-        public void FirmwareManagerListsEachDeviceForItsFirmwareType()
+        /// <summary>The firmware manager's device lists as GetDownloadDevList fills them for the active gateway and the joined devices.</summary>
+        private static FwDownloadMgrData DownloadDevList(Entity_ENT_DEVICE_JOIN_STATUS join)
         {
             FwDownloadMgrData fwData = new FwDownloadMgrData();
             fwData.ISARadioFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
             fwData.SensorBoardFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
             fwData.DranotroBbDevFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
-
-            MNTDataMapper.GetDownloadDevList(ActiveGateway(), NewEntity<Entity_ENT_YFGW510_STATUS>(), TwoSubnets(), NewEntity<Entity_ENT_DEVICE_STATUS>(),
+            MNTDataMapper.GetDownloadDevList(ActiveGateway(), NewEntity<Entity_ENT_YFGW510_STATUS>(), join, NewEntity<Entity_ENT_DEVICE_STATUS>(),
                 NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(), ref fwData);
+            return fwData;
+        }
+
+        [Fact]
+        public void FirmwareManagerListsEachDeviceForItsFirmwareType()
+        {
+            FwDownloadMgrData fwData = DownloadDevList(TwoSubnets());
 
             Assert.Equal(new[] { "FD1", "FD2", "FD3" }, fwData.ISARadioFwList.Select(d => d.DevTag));
             Assert.Equal(new[] { "FD1", "FD2", "FD3" }, fwData.SensorBoardFwList.Select(d => d.DevTag));
@@ -680,12 +690,7 @@ namespace FWMC.Tests
         public void FirmwareDownloadStateReachesOnlyTheDevicesOfItsType()
         {
             Entity_ENT_DEVICE_JOIN_STATUS join = TwoSubnets();
-            FwDownloadMgrData fwData = new FwDownloadMgrData();
-            fwData.ISARadioFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
-            fwData.SensorBoardFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
-            fwData.DranotroBbDevFwList = new List<FwDownloadMgrData.FwDownloadMgrDevInforData>();
-            MNTDataMapper.GetDownloadDevList(ActiveGateway(), NewEntity<Entity_ENT_YFGW510_STATUS>(), join, NewEntity<Entity_ENT_DEVICE_STATUS>(),
-                NewEntity<Entity_ENT_DEVICE_UAP_STATUS>(), ref fwData);
+            FwDownloadMgrData fwData = DownloadDevList(join);
             Entity_L_ENT_DEVICE_DOWNLOAD_STATUS radio = NewEntity<Entity_L_ENT_DEVICE_DOWNLOAD_STATUS>();
             radio.deviceDownloadStatus[0].devUniq = 4;
             radio.deviceDownloadStatus[0].downStatus = (byte)MNTFirmwareStatus.ON_GOING;
