@@ -132,8 +132,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// <param name="validData">有效数据</param>
         public static void GetValidDataOfSDURcv(byte[] srcData, ref byte SFC, ref byte[] validData)
         {
-            // A frame that is too short or malformed is caught and logged; SFC and validData keep
-            // whatever values they had been given.
+            // A frame that is too short or malformed is caught and logged; SFC is then set to a
+            // non-success value and validData keeps whatever value it had been given.
             try
             {
                 //读取Service Function Codes.
@@ -152,6 +152,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             catch (Exception ex)
             {
                 Logger.Putlog(ex.Message.ToString() + ex.StackTrace.ToString(), LogLevel.Error);
+                SFC = 0xFF;
             }
         }
     }
