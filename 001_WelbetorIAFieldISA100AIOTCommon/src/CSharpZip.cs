@@ -118,7 +118,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     {
                         CopyStream(source, buf);
                     }
-                    fileDic.Add(part.Uri.OriginalString.Substring(1), buf);
+                    fileDic.Add(Uri.UnescapeDataString(part.Uri.OriginalString.Substring(1)), buf);
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 {
                     // Each part name is resolved inside outPath before anything is written, so a
                     // name that climbs out of the folder throws instead of writing elsewhere.
-                    string longFileName = GetPathInsideFolder(outPath, part.Uri.OriginalString.Substring(1));
+                    string longFileName = GetPathInsideFolder(outPath, Uri.UnescapeDataString(part.Uri.OriginalString.Substring(1)));
                     if (!Directory.Exists(outPath))
                         Directory.CreateDirectory(outPath);
 
