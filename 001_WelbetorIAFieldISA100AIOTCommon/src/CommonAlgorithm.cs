@@ -353,7 +353,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 //分配非托管内存
                 IntPtr arrayPtr = Marshal.AllocHGlobal(typeSize);
                 //将结构转为指针
-                Marshal.StructureToPtr(data, arrayPtr, true);
+                Marshal.StructureToPtr(data, arrayPtr, false);
 
                 //上传指针内容到返回变量
                 Marshal.Copy(arrayPtr, returnBytes, 0, typeSize);
