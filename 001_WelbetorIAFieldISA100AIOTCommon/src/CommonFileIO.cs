@@ -929,7 +929,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             //Object belong to this UAPMO
             if (isCustomAttrInthisUAPMO)
             {
-                for (int idx = objList.Count - 1; ((idx >= 0) && (idx >= objList.Count - CustomAttrCount)); idx--)
+                for (int idx = objList.Count - 1; ((idx >= 0) && (idx > objList.Count - CustomAttrCount)); idx--)
                 {
                     cfObjsForDB CustomObjectData = objList[idx];
         
@@ -1440,13 +1440,29 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public static int WriteRouterInfoFile(string fileName, ConfigData data)
         {
             int errcode = 0;
-            ExportValueToXML(data, fileName, false);
+            try
+            {
+                XmlSerializer xmlSeler = new XmlSerializer(data.GetType());
+                using (TextWriter tw = new StreamWriter(fileName, false))
+                {
+                    xmlSeler.Serialize(tw, data);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Putlog(ex.Message, LogLevel.Error);
+                errcode = 909;
+            }
             return errcode;
         }
         public static int ReadRouterInfoFile(string fileName, ref ConfigData data)
         {
             int errcode = 0;
             data = (ConfigData)ImportValueFromXML(data.GetType(), fileName);
+            if (data == null)
+            {
+                errcode = 801;
+            }
             return errcode;
         }
         #endregion
@@ -1713,13 +1729,14 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     {
                         tmpStream.Write(buffer, 0, read);
                     }
-                    encFile(tmpStream, outFile, pw);
+                    errCode = encFile(tmpStream, outFile, pw);
                 }
             }
             catch (Exception ex)
             {
                 Logger.Putlog(ex.Message, LogLevel.Error);
                 Logger.Putlog(ex.StackTrace, LogLevel.Error);
+                errCode = 909;
             }
             return errCode;
         }
@@ -1787,6 +1804,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             {
                 Logger.Putlog(ex.Message, LogLevel.Error);
                 Logger.Putlog(ex.StackTrace, LogLevel.Error);
+                errCode = 909;
             }
             return errCode;
         }
@@ -1902,6 +1920,11 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                         ret = false;
                         break;
                     }
+                }
+
+                if (!ret)
+                {
+                    ret = obj1.Equals(obj2);
                 }
 
                 Marshal.FreeHGlobal(ptr);
