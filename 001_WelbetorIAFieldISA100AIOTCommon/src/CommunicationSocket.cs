@@ -119,7 +119,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     {
                         socket.Connect( endpoint );
                     }
-                    catch( SocketException ex )
+                    catch( Exception ex )
                     {
                         Logger.Putlog( @"Exception in " + MethodBase.GetCurrentMethod() );
                         Logger.Putlog( ex.Message );
@@ -291,6 +291,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                         {
                             Array.Copy( packetdata, ( int )YFGWIFCommonlDataOffsetAndSize.commonDataHeaderSize_Soc,
                              payload[ 0 ], 0, dataLengthInPacket );
+                            DecDataStream( payload[ 0 ] );
 
                             if( dataLength - dataLengthInPacket > ( int )YFGWIFCommonlDataOffsetAndSize.commonDataHeaderSize_Soc )
                             {
@@ -361,7 +362,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     currentPacketLen = currentPacketLen + retCode;
                     if( retCode == 0 )
                     {
-                        break;
+                        return ( int )CommuicationErrorCode.AIOTCommon_COMMUNICATION_RECV_DATA_ERROR;
                     }
                     else
                     {
