@@ -152,9 +152,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             // whatever address the communicator currently holds.
             this.communicatorModbus.ModbusDevAddr = 2;
             int baseAddr = 0x11A00;
-            // Worked example: devIndex 1 gives 0x11A00 + 0xC80 + 0x13 = 0x12693. The role value
+            // Worked example: devIndex 1 gives 0x11A00 + 0x40 + 0x13 = 0x11A53. The role value
             // must fit the 0x00..0xFF range passed to the variable.
-            int offsetAdd = role.devIndex * 0xC80 + 0x13;
+            int offsetAdd = role.devIndex * 64 + 0x13;
             int regIndex = baseAddr + offsetAdd;
             byte length = 1;
             BasicVarType var = new Uint8Type(Welbetor.IA.Field.ISA100.AIOTCommon.RegisterType.HoldingRegister, regIndex, length, Welbetor.IA.Field.ISA100.AIOTCommon.BytePosInRegister.LowByte, Uint8Info.Write, role.role, (byte)0x00, (byte)0xFF);
@@ -439,7 +439,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                         lastPage--;
                         continue;
                     }
-                    else
+                    else if (ret != 0)
                     {
                         // A failed head read returns at once, before any records are written.
                         return ret;
