@@ -117,8 +117,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             short tempValue = 0;
             int errCode = (int)ErrcheckMsgCode.NONE;
-            // Text that does not parse as a short falls through with NONE, unlike CheckStrValue,
-            // so "0.5" and other non-numeric input are accepted here.
+            // Text that does not parse as a short is rejected, except the half-second form "0.5",
+            // which is accepted here.
             if (short.TryParse(StrValue, out tempValue))
             {
                 // Zero and negative values are rejected before the bit test, because (v & (v - 1))
@@ -133,6 +133,11 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     errCode = (int) ErrcheckMsgCode.FORMAT_INVALID;
                     rank = ErrcheckMsgRank.Error;
                 }
+            }
+            else if (StrValue != "0.5")
+            {
+                errCode = (int) ErrcheckMsgCode.FORMAT_INVALID;
+                rank = ErrcheckMsgRank.Error;
             }
             return errCode;
         }
