@@ -58,7 +58,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                         }
                         else
                         {
-                            fillerBlockNum = nPayload % 16;
+                            fillerBlockNum = nPayload - (i - 1) * 16;
                         }
                         Array.Copy(SiBlock, 0, payload, (i - 1) * 16, fillerBlockNum);
                     }
