@@ -65,6 +65,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 // IsInWarning acts as a one-shot trigger. Setting it back to false right away
                 // means the next true is a real change, so each true restarts the blink.
                 warningIcon.IsInWarning = false; // 初始化报警状态
+                warningIcon.flickTimes = 0; // 清除闪烁次数
 
                 // 获取报警错误码
                 string errorString = 
@@ -113,6 +114,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 // Resetting the flag makes the next true a real change, so ClearWarning works as a
                 // pulse.
                 warningIcon.ClearWarning = false; // 初始化清除标记
+                warningIcon.isInWarning = false; // 清除报警状态
                 warningIcon.flickTimes = 0; // 清除闪烁次数
                 warningIcon.warningTimer.Stop(); // 停止定时器
                 warningIcon.image.Visibility = Visibility.Hidden; //隐藏报警Icon
@@ -218,7 +220,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             if (!this.isInWarning)
             {
 
-                this.isInWarning = false; // 清除报警状态
+                this.isInWarning = true; // 设定报警状态
                 image.Visibility = Visibility.Hidden; //隐藏报警Icon
                 warningTimer.Start(); // 启动定时器
             }
