@@ -137,8 +137,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
             catch (Exception ex)
             {
-                // An exception here still returns the result code held at that point, which may be
-                // 0.
+                // An exception here returns a non-zero failure code.
+                result = -1;
                 Logger.Putlog("Exception in " + MethodInfo.GetCurrentMethod(), LogLevel.DEBUG);
                 Logger.Putlog(ex.Message, LogLevel.DEBUG);
                 Logger.Putlog(ex.StackTrace, LogLevel.DEBUG);
