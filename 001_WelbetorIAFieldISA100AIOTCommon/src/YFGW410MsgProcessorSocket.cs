@@ -181,6 +181,19 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     }
                     else if (payloadFromSocket.Length > 6)
                     {
+                        transID = payloadFromSocket[0];
+                        OpResult = payloadFromSocket[1];
+
+                        if (!TransactionIDJudge(transID))
+                        {
+                            Logger.Putlog(string.Format(CultureInfo.InvariantCulture, "!!!Error!!!, Data receive process is not correct, Except{0} but{1}", transactionID, transID), LogLevel.Error);
+                            return -202;
+                        }
+                        int retMsg = GetResponseSatus(OpResult);
+                        if (retMsg != (int)ErrorCodes.Wu)
+                        {
+                            return retMsg;
+                        }
                         int dataLength0 = Marshal.SizeOf(payloadFromSocket[0]) * (payloadFromSocket.Length - 6);
                         //put real data into pointer
                         IntPtr ptr0 = Marshal.AllocHGlobal(dataLength0);
@@ -740,7 +753,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             downloadStart.blockSize = blockDownloadSize;
             CommonData.OperProgressValue = 0;
             int Percentage = 0;
-            if (downloadStart.fileSize % downloadStart.blockSize == 0)
+            if (downloadStart.fileSize % downloadStart.blockSize == 0 && downloadStart.fileSize != 0)
                 Percentage = (int)(10000 / (downloadStart.fileSize / downloadStart.blockSize));
             else
                 Percentage = (int)(10000 / (downloadStart.fileSize / downloadStart.blockSize + 1));
@@ -929,7 +942,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 }
 
                 //write the end of array
-                if (imageSize % imageReadWriteSize != 0)
+                if (returnResult == (int)ErrorCodes.Wu && imageSize % imageReadWriteSize != 0)
                 {
                     writeImageBinary.imageEntityID = (ushort)imageIndex;
                     writeImageBinary.hadWriteBinarySize = (uint)(aryIndexMax * imageReadWriteSize);
@@ -975,6 +988,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                         returnResult = communicatorSocket.BlockingRecvDataFromYFGW();
                         if (communicatorSocket.Payload0.Length < (int)LANREVOLayoutSize.LengthTransIDOpRslt || returnResult != (int)ErrorCodes.Wu)
                         {
+                            if (returnResult == (int)ErrorCodes.Wu)
+                                returnResult = -202;
                             break;
                         }
                         if (communicatorSocket.Payload0[1] == 0
@@ -982,10 +997,15 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                         {
                             Array.Copy(communicatorSocket.Payload0, (int)LANREVOLayoutSize.LengthTransIDOpRslt, resultbuf, j * imageReadWriteSize, imageReadWriteSize);
                         }
+                        else
+                        {
+                            returnResult = communicatorSocket.Payload0[1] != 0 ? GetResponseSatus(communicatorSocket.Payload0[1]) : -202;
+                            break;
+                        }
                     }
 
                     //read the remaining part of the image
-                    if (imageSize % imageReadWriteSize != 0)
+                    if (returnResult == (int)ErrorCodes.Wu && imageSize % imageReadWriteSize != 0)
                     {
                         readImageBinary.imageEntityID = (ushort)imageIndex;
                         readImageBinary.hadReadBinarySize = (uint)(aryIndexMax * imageReadWriteSize);
@@ -1000,6 +1020,10 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                             && YFGWIFCommonlAlgorithm.BytesToUint(communicatorSocket.Payload0, 2) == (uint)communicatorSocket.Payload0.Length - (int)LANREVOLayoutSize.LengthTransIDOpRslt)
                             {
                                 Array.Copy(communicatorSocket.Payload0, (int)LANREVOLayoutSize.LengthTransIDOpRslt, resultbuf, aryIndexMax * imageReadWriteSize, imageSize % imageReadWriteSize);
+                            }
+                            else if (returnResult == (int)ErrorCodes.Wu)
+                            {
+                                returnResult = communicatorSocket.Payload0.Length >= (int)LANREVOLayoutSize.LengthTransIDOpRslt && communicatorSocket.Payload0[1] != 0 ? GetResponseSatus(communicatorSocket.Payload0[1]) : -202;
                             }
                         }
                     }
