@@ -181,7 +181,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 string strIPPart = string.Empty;
                 if (strLengthCheck > 0)
                 {
-                    strIPPart = textBox.Text.Substring(0, index - strLengthCheck);
+                    strIPPart = textBox.Text.Remove(textBox.SelectionStart, strLengthCheck);
                 }
                 else
                 {
