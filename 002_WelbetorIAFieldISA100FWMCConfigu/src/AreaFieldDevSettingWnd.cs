@@ -185,8 +185,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 					this.comboBoxSecondary.Enabled = false;
 					return;
 				}
-				this.comboBoxPrimary.SelectedItem = this.currentDev.PrimaryParentTag;
-				this.comboBoxSecondary.SelectedItem = this.currentDev.SecondaryParentTag;
+				this.comboBoxPrimary.SelectedItem = this.GetItemByPrimaryOrSecondary(this.currentDev.PrimaryParentTag);
+				this.comboBoxSecondary.SelectedItem = this.GetItemByPrimaryOrSecondary(this.currentDev.SecondaryParentTag);
 				this.comboBoxPrimary.Enabled = true;
 				this.comboBoxSecondary.Enabled = true;
 			}
