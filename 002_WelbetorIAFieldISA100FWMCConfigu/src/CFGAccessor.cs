@@ -87,6 +87,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
                 dlDisAndCFObj.dispersionObject.dispersionInfos[i].parametersA = new UInt16[34];
             }
+            for (int i = 500; i < dlDisAndCFObj.cfObject.cfObjects.Length; ++i)
+            {
+                dlDisAndCFObj.cfObject.cfObjects[i].blockDescription = new byte[33];
+            }
             dlShareEntities = new CfgDownUploadMonShareEntities();
             dlShareEntities.config.deviceTag.deviceTag = new byte[20];
             dlShareEntities.bbr.BBRConfigInfos = new Entity_F_ENT_BBR_n.ConfigBBRInfo[40];
