@@ -121,6 +121,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                     if (!area_found_flag)
                     {
                         entArea.areaInfos[entIndex].areaEnable = 0;
+                        for (int dataIndex = 0; dataIndex < data.GraphicEditor.AreaList.Count; dataIndex++)
+                        {
+                            if (data.GraphicEditor.AreaList[dataIndex].AreaInfor.indexForDB == entIndex + 1)
+                            {
+                                data.GraphicEditor.AreaList[dataIndex].AreaInfor.indexForDB = 0;
+                            }
+                        }
                     }
                 }
             }
