@@ -128,7 +128,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 for (int i = 0; i < entConcenObj.concentratorInfos[concenID].parameterNum; i++)
                 {
                     // Parameter[], binding cfObjIndex, look in DB objects and find obj
-                    for (int j = i; j < settingObjData.ParameterList.Count; j++)
+                    for (int j = i; j < settingObjData.ParameterList.Count && j == i; j++)
                     {
                         bool found = false;
 
@@ -221,12 +221,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             // is left as it was.
             if (entDisperObj.dispersionInfos[disperID].parameterNum <= 34)
             {
-                // Parameters are bound as for concentrators. The search for slot i starts at entry
-                // i, and an unmatched slot keeps its previous value.
+                // Parameters are bound as for concentrators. Slot i is bound to entry i only, and
+                // an unmatched slot keeps its previous value.
                 for (int i = 0; i < entDisperObj.dispersionInfos[disperID].parameterNum; i++)
                 {
                     // Parameter[], binding cfObjIndex, look in DB objects and find obj
-                    for (int j = i; j < settingObjData.ParameterList.Count; j++)
+                    for (int j = i; j < settingObjData.ParameterList.Count && j == i; j++)
                     {
                         bool found = false;
 
