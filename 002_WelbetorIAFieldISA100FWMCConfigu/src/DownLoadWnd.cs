@@ -324,6 +324,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                                             deleteBBRList, deleteDevList,changedSubnetIDList);
                         }
                     }
+                    else
+                    {
+                        YFGWLock.CommandSemaphore.Release();
+                    }
                 }
             }
         }
@@ -374,7 +378,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// <param name="iar"></param>
         private void Download_GetResult(IAsyncResult iar)
         {
-            // This callback runs on the thread that completed the asynchronous call.
+            // This callback runs on the thread that completed the asynchronous call and is
+            // re-posted to the UI thread before the result is handled.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new AsyncCallback(Download_GetResult), iar);
+                return;
+            }
             int result = ((DownloadDelegate)iar.AsyncState).EndInvoke(ref currentData, iar);
 
             switch (result)
