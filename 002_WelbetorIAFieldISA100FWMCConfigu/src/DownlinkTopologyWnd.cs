@@ -95,6 +95,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 if (obj is ISA100GraphNode)
                 {
                     AddPrimayrAndSecondaryToMapViewByNode(ctrl, ref tabstat, ConnectionLineType.Primary);
+                    break;
                 }
 
             }
