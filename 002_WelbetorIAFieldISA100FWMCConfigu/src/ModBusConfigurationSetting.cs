@@ -76,6 +76,16 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         {
             List<ModbusParameter> allInputRegisters = new List<ModbusParameter>();
             List<ModbusParameter> allHoldingRegisters = new List<ModbusParameter>();
+            if (this.inputPageNeedRefresh)
+            {
+                UpdateInputRegistersPageFromData();
+                this.inputPageNeedRefresh = false;
+            }
+            if (this.holdPageNeedfresh)
+            {
+                UpdateHoldingRegistersPageFromData();
+                this.holdPageNeedfresh = false;
+            }
 
             // Input-register parameters are included only in InputRegisters mode. Input entries
             // always come before holding entries in the result.
