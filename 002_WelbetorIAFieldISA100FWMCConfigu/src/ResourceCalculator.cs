@@ -108,8 +108,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 IntPtr structPtr;
                 structPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(input));
                 input = (RCArgs)Marshal.PtrToStructure(structPtr, input.GetType());
+                Marshal.FreeCoTaskMem(structPtr);
                 structPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(output));
                 output = (RCResult)Marshal.PtrToStructure(structPtr, output.GetType());
+                Marshal.FreeCoTaskMem(structPtr);
 
                 GetRCArgFromLocalData(data, ref input);
                 retVal = ag_rescal(ref input, ref output);
