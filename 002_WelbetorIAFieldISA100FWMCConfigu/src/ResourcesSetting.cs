@@ -276,10 +276,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             dataGridViewDevice.Visible = false;
 
             // In online mode the BatteryLife column is removed so that column 7 becomes Usage,
-            // matching the 8-element rows built in that mode.
+            // matching the 8-element rows built in that mode; offline it is put back.
             if (mode && dataGridViewDevice.Columns.Contains("BatteryLife"))
             {
                 dataGridViewDevice.Columns.Remove("BatteryLife");
+            }
+            else if (!mode && !dataGridViewDevice.Columns.Contains("BatteryLife"))
+            {
+                dataGridViewDevice.Columns.Insert(7, BatteryLife);
             }
 
             //Get original information for calculation
@@ -795,7 +799,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             // BBR rows carry "-" in both route cells and are painted as plain white boxes showing
             // "-" instead of a button. Handled stops the default painting from drawing the button
             // over it.
-            if (dataGridViewDevice.Columns[e.ColumnIndex].CellType == typeof(DataGridViewButtonCell))
+            if (e.ColumnIndex >= 0 && dataGridViewDevice.Columns[e.ColumnIndex].CellType == typeof(DataGridViewButtonCell))
             {
                 if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
