@@ -983,6 +983,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 default:
                     break;
             }
+            if (devGroup == null)
+            {
+                return;
+            }
             primaryDevTag = devGroup.PrimaryParentTag;
             secondaryDevTag = devGroup.SecondaryParentTag;
             // Lines are drawn only when neither end is NotJoin and never from a node to itself. If
@@ -1313,15 +1317,18 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             {
                 node.ISA100NodeType = NodeType.RoutingDevice;
             }
-            // All lines touching the node are removed and rebuilt in both directions, since its
-            // role or join state may have changed.
+            // All lines touching the node are removed and, if the node is still on the map,
+            // rebuilt in both directions, since its role or join state may have changed.
             foreach (IGoLink link in node.Links)
             {
                 ISA100ConnectionLine line = link as ISA100ConnectionLine;
                 GraphMapView.Document.Remove(line);
             }
-            AddFromNodeLine(node);
-            AddToNodeLine(node);
+            if (!dev.IsBelongToSomeGroup)
+            {
+                AddFromNodeLine(node);
+                AddToNodeLine(node);
+            }
             // A member's join flag may have changed, so every group's NotJoin status is worked out
             // again.
             foreach (GoObject obj in GraphMapView.Document)
@@ -1450,6 +1457,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 // The stored parent tag is cleared first and the line is removed afterwards, so
                 // the data and the map agree.
                 DeletePrimaryOrSecondaryWhenPathDeleted(line);
+                if (!currentData.ParameterFor410Commond.ChangedSubnetIDList.Contains(currentArea.AreaInfor.SubnetID))
+                {
+                    currentData.ParameterFor410Commond.ChangedSubnetIDList.Add(currentArea.AreaInfor.SubnetID);
+                }
                 GraphMapView.Document.Remove(line);
             }
             else
