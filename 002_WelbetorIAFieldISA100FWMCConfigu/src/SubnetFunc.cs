@@ -270,8 +270,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// <param name="childDevTagList">Child device tag list</param>
         private static void GetChildDevTagListByParentNode(DevNode parentNode, ref List<string> childDevTagList)
         {
+            GetChildDevTagListByParentNode(parentNode, ref childDevTagList, new HashSet<string>());
+        }
+
+        private static void GetChildDevTagListByParentNode(DevNode parentNode, ref List<string> childDevTagList, HashSet<string> visitedTags)
+        {
             // A device with two parents sits in both parents' child lists, so it can be reached
-            // twice. The Contains check keeps each tag once.
+            // twice. The Contains check keeps each tag once, and each node is descended into once.
             foreach (DevNode node in parentNode.ChildDevList)
             {
                 //一意するように、デバイスタグを格納する
@@ -281,7 +286,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 }
 
                 //再帰
-                GetChildDevTagListByParentNode(node, ref childDevTagList);
+                if (visitedTags.Add(node.DevTag))
+                {
+                    GetChildDevTagListByParentNode(node, ref childDevTagList, visitedTags);
+                }
             }
         }
 
@@ -428,6 +436,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         /// <param name="devNode">指定デバイスタグのノード</param>
         private static void GetDevNodeByDevTag(string devTag, DevNode rootNode, ref DevNode devNode)
         {
+            GetDevNodeByDevTag(devTag, rootNode, ref devNode, new HashSet<string>());
+        }
+
+        private static void GetDevNodeByDevTag(string devTag, DevNode rootNode, ref DevNode devNode, HashSet<string> visitedTags)
+        {
             // Returns without touching devNode when there are no children, so the caller's " "
             // marker must already be set.
             if (rootNode.ChildDevList.Count == 0)
@@ -456,7 +469,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 {
                     foreach (DevNode node in rootNode.ChildDevList)
                     {
-                        GetDevNodeByDevTag(devTag, node, ref devNode);
+                        if (visitedTags.Add(node.DevTag))
+                        {
+                            GetDevNodeByDevTag(devTag, node, ref devNode, visitedTags);
+                        }
 
                         if (devNode.DevTag != " ")
                         {
