@@ -82,15 +82,29 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private void SwitchSM_GetResult(IAsyncResult iar)
         {
             // EndInvoke returns the SwitchSM result, where 0 means success. An exception thrown by
-            // SwitchSM is rethrown here, before the release below.
-            int result = ((SwitchSMDelegate)(iar.AsyncState)).EndInvoke(iar);
+            // SwitchSM is rethrown here; it is logged, and the release below still runs.
+            int result;
+            try
+            {
+                result = ((SwitchSMDelegate)(iar.AsyncState)).EndInvoke(iar);
+            }
+            catch (Exception ex)
+            {
+                Logger.Putlog("Exception in " + System.Reflection.MethodBase.GetCurrentMethod(), LogLevel.Error);
+                Logger.Putlog(ex.Message, LogLevel.Error);
+                Logger.Putlog(ex.StackTrace, LogLevel.Error);
+                return;
+            }
+            finally
+            {
+                // Released before the result message is shown, so other commands are not held up
+                // while the message is open.
+                YFGWLock.CommandSemaphore.Release();
+            }
             if (result == 0)
             {
                 this.changeSuccess = true;
             }
-            // Released before the result message is shown, so other commands are not held up while
-            // the message is open.
-            YFGWLock.CommandSemaphore.Release();
             //Show the error/done messages
             MNTErrorHandler.handle(result, true, false);
         }
