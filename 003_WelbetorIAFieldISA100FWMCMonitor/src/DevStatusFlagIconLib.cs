@@ -32,7 +32,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         {
             get
             {
-                InitIconList();
+                if (iconList.Images.Count == 0)
+                {
+                    InitIconList();
+                }
                 return iconList;
             }
         }
