@@ -438,6 +438,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // only over a data cell.
                 if (info.ColumnIndex >= 0 && info.RowIndex >= 0 && dataGridViewDev.Rows[info.RowIndex].Cells[info.ColumnIndex] != null)
                 {
+                    dataGridViewDev.ClearSelection();
+                    dataGridViewDev.Rows[info.RowIndex].Selected = true;
                     // HitTest coordinates are relative to the grid, but the menu is shown relative
                     // to this control. The point is therefore converted through screen
                     // coordinates.
@@ -503,12 +505,26 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         {
             ResetCounterDelegate handler = (ResetCounterDelegate)iar.AsyncState;
             // EndInvoke runs on the pool thread and returns the status code from
-            // MNTAccessor.ResetCounter. Any exception thrown by the call is raised again here.
-            int status = handler.EndInvoke(iar);
-
+            // MNTAccessor.ResetCounter. Any exception thrown by the call is raised again here and
+            // logged.
+            int status;
             // The semaphore is released before the result is handled, so the next command is not
             // held up by the error dialog.
-            YFGWLock.CommandSemaphore.Release();
+            try
+            {
+                status = handler.EndInvoke(iar);
+            }
+            catch (Exception ex)
+            {
+                Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod(), LogLevel.Ex);
+                Logger.Putlog(ex.Message, LogLevel.Ex);
+                Logger.Putlog(ex.StackTrace, LogLevel.Ex);
+                return;
+            }
+            finally
+            {
+                YFGWLock.CommandSemaphore.Release();
+            }
 
             MNTErrorHandler.handle(status, true, false);
         }
