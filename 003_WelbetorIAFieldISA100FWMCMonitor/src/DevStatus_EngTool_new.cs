@@ -208,11 +208,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 pageList.Add(page);
             }
             SortTabPagesBySubnetID(ref pageList);
+            TabPage selectedPage = tabCtrlSubnet.SelectedTab;
             tabCtrlSubnet.TabPages.Clear();
             foreach (TabPage page in pageList)
             {
                 tabCtrlSubnet.TabPages.Add(page);
             }
+            if (selectedPage != null)
+                tabCtrlSubnet.SelectedTab = selectedPage;
             // Update TabPages Image
             UpdateTabPagesImage();
             // Update Selected TabPage
@@ -373,6 +376,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             {
                 page.Text = "*" + networkID.ToString();
             }
+            else
+            {
+                page.Text = networkID.ToString();
+            }
 
             // 2. Check Device status
             foreach (FieldDevData dev in DSData.FieldDevList)
@@ -411,6 +418,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if (allSubnetStatus == TabStatus.Error || allSubnetStatus == TabStatus.Warning)
             {
                 page.Text = "*" + strAll;
+            }
+            else
+            {
+                page.Text = strAll;
             }
 
             // 2. Check Subnet status
