@@ -217,10 +217,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 listPages.Add(page);
             }
             SortTabPagesBySubnetID(ref listPages);
+            TabPage selectedPage = tabCtrlSubnet.SelectedTab;
             tabCtrlSubnet.TabPages.Clear();
             foreach (TabPage page in listPages)
             {
                 tabCtrlSubnet.TabPages.Add(page);
+            }
+            if (selectedPage != null)
+            {
+                tabCtrlSubnet.SelectedTab = selectedPage;
             }
             UpdateTabPagesImage();
             UpdateOneTabPage(tabCtrlSubnet.SelectedTab);
@@ -379,6 +384,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             {
                 page.Text = '*' + networkID.ToString();
             }
+            else
+            {
+                page.Text = networkID.ToString();
+            }
 
             foreach (FieldDevData dd in DSData.FieldDevList)
             {
@@ -410,6 +419,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             if (tb_status == TabStatus.WARNONFIRST || tb_status == TabStatus.ALARMONFIRST)
             {
                 page.Text = '*' + strAll;
+            }
+            else
+            {
+                page.Text = strAll;
             }
             foreach (TabStatus sts in subnetStusList)
             {
