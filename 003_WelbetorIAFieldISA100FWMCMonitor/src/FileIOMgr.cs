@@ -516,9 +516,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             strList.Add(GetTimeString(logMsgData.UpdateTime, true));
             strList.Add(GetLogPriority(logMsgData.status));
             strList.Add(logMsgData.MessageID.ToString(System.Globalization.CultureInfo.InvariantCulture));
-            // MessageText is written without escaping, unlike the predefined text. A comma in it
-            // adds extra columns.
-            strList.Add(logMsgData.MessageText);
+            // MessageText is escaped like the predefined text, so a comma in it stays in one column.
+            strList.Add(EscapeCSVFiled(logMsgData.MessageText ?? string.Empty));
             strList.Add(GetPreDefText(logMsgData));
             if (isVerShow)
             {
