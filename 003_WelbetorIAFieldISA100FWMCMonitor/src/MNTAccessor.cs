@@ -649,9 +649,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             YFGWLock.CommandSemaphore.Release();
             DateTime dtBeginTime = DateTime.Now;
             // The expected time grows by 20 s per device, and it only scales the progress bar; the
-            // real limit is the 45-minute check below. With no devices, i is 0, so timeout is 0
-            // and the progress step below would divide by zero.
-            int timeout = 20000 * i;
+            // real limit is the 45-minute check below. With no devices, the bar is scaled as for
+            // one device.
+            int timeout = 20000 * Math.Max(i, 1);
             CommonData.operProgressValue = 0;
             uint filesize = 0;
             int sleepTime = 2000;
