@@ -1671,16 +1671,26 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             UploadTechnicalInfoDelegate dlgt =
                 (UploadTechnicalInfoDelegate)iar.AsyncState;
 
-            // EndInvoke rethrows an exception from the upload here on the pool thread, and then
-            // isOperationDone is not set.
-            int cmdCode = dlgt.EndInvoke(iar);
+            // EndInvoke rethrows an exception from the upload here on the pool thread. It is
+            // logged and isOperationDone is still set so the waiting window closes.
+            try
+            {
+                int cmdCode = dlgt.EndInvoke(iar);
 
-            CommonData.isOperationDone = true;
+                CommonData.isOperationDone = true;
 
-            // Adajsted to avoid socket close related exception
-            Thread.Sleep(200);
+                // Adajsted to avoid socket close related exception
+                Thread.Sleep(200);
 
-            MNTErrorHandler.handle(cmdCode, true, false);
+                MNTErrorHandler.handle(cmdCode, true, false);
+            }
+            catch (Exception ex)
+            {
+                CommonData.isOperationDone = true;
+                Logger.Putlog("Exception in " + MethodInfo.GetCurrentMethod(), LogLevel.Error);
+                Logger.Putlog(ex.Message, LogLevel.Error);
+                Logger.Putlog(ex.StackTrace, LogLevel.Error);
+            }
 
         }
 
@@ -1710,18 +1720,29 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         {
             UploadTrendInfoDelegate dlgt =
                 (UploadTrendInfoDelegate)iar.AsyncState;
-            int cmdCode = dlgt.EndInvoke(iar);
+            try
+            {
+                int cmdCode = dlgt.EndInvoke(iar);
 
-            CommonData.isOperationDone = true;
+                CommonData.isOperationDone = true;
 
-            // Trend updates resume only after the upload ends. The flag is cleared before the
-            // result box so a long-open box does not block them.
-            GlobalSysData.isUploadingTrendData = false;
+                // Trend updates resume only after the upload ends. The flag is cleared before the
+                // result box so a long-open box does not block them.
+                GlobalSysData.isUploadingTrendData = false;
 
-            // Adajsted to avoid socket close related exception
-            Thread.Sleep(200);
+                // Adajsted to avoid socket close related exception
+                Thread.Sleep(200);
 
-            MNTErrorHandler.handle(cmdCode, true, false);
+                MNTErrorHandler.handle(cmdCode, true, false);
+            }
+            catch (Exception ex)
+            {
+                CommonData.isOperationDone = true;
+                GlobalSysData.isUploadingTrendData = false;
+                Logger.Putlog("Exception in " + MethodInfo.GetCurrentMethod(), LogLevel.Error);
+                Logger.Putlog(ex.Message, LogLevel.Error);
+                Logger.Putlog(ex.StackTrace, LogLevel.Error);
+            }
         }
 
         /// <summary>
@@ -1746,8 +1767,17 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         {
             SetSSHPortEnabledDelegate dlgt =
                 (SetSSHPortEnabledDelegate)iar.AsyncState;
-            // If EndInvoke throws, the release below is skipped.
-            dlgt.EndInvoke(iar);
+            // If EndInvoke throws, the exception is logged and the release below still runs.
+            try
+            {
+                dlgt.EndInvoke(iar);
+            }
+            catch (Exception ex)
+            {
+                Logger.Putlog("Exception in " + MethodInfo.GetCurrentMethod(), LogLevel.Error);
+                Logger.Putlog(ex.Message, LogLevel.Error);
+                Logger.Putlog(ex.StackTrace, LogLevel.Error);
+            }
 
             YFGWLock.CommandSemaphore.Release();
         }
