@@ -229,6 +229,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             yOffset_num += SetNodeLocationByLevel(hop4List, currTable, yOffset_num);
 
             //draw dividing line
+            foreach (ISA100DevidingLine oldLine in this.GraphMapView.Document.OfType<ISA100DevidingLine>().ToList())
+            {
+                this.GraphMapView.Document.Remove(oldLine);
+            }
             DrawDividingLineByHopList(hop1List);
             DrawDividingLineByHopList(hop2List);
             DrawDividingLineByHopList(hop3List);
