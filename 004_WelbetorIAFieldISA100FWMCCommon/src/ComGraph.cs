@@ -56,10 +56,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common {
             base.MoveSelection(sel, offset, grid);
             foreach (Object obj in sel) {
                 GoObject obj_ = obj as GoObject;
-                float newX = obj_.Position.X + offset.Width;
-                float newY = obj_.Position.Y + offset.Height;
-                float newRightX = obj_.Position.X + obj_.Width + offset.Width;
-                float newBottomY = obj_.Position.Y + obj_.Height + offset.Height;
+                float newX = obj_.Position.X;
+                float newY = obj_.Position.Y;
+                float newRightX = obj_.Position.X + obj_.Width;
+                float newBottomY = obj_.Position.Y + obj_.Height;
                 if (newX < 0 || newY < 0 || newRightX > this.Width || newBottomY > this.Height) {
                     allowMoved = false;
                     return;
