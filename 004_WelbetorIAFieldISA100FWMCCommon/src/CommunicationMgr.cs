@@ -135,14 +135,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
             try
             {
-                // One socket is reused for every address. A failed attempt only logs and moves on
+                // Each address gets a new socket. A failed attempt only logs and moves on
                 // to the next address.
-                Socket socketTemp = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-
-                socketTemp.Blocking = true;
-
                 foreach (IPAddress address in hostEntry.AddressList)
                 {
+                    Socket socketTemp = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+
+                    socketTemp.Blocking = true;
+
                     IPEndPoint ipEnd = new IPEndPoint(address, port);
 
                     try
@@ -153,7 +153,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         socketTemp.Connect(ipEnd);
 
                     }
-                    catch (System.Net.Sockets.SocketException sx)
+                    catch (System.Exception sx)
                     {
                         Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod(), LogLevel.Debug);
                         Logger.Putlog(sx.Message, LogLevel.Debug);
@@ -344,6 +344,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         {
                             payload[0] = new byte[dataLenRecved];
                             Array.Copy(packetdata, 4, payload[0], 0, (long)dataLenRecved);
+                            DecDataStream(payload[0]);
 
                             if (dataLength - (long)dataLenRecved > 4)
                             {
@@ -426,10 +427,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                     returnrecvbytestotoal += returnrecvbytes;
 
-                    // Zero bytes means the peer closed the connection; the method then returns 0.
+                    // Zero bytes means the peer closed the connection; the method then returns -202.
                     if (returnrecvbytes == 0)
                     {
-                        break;
+                        return -202;
                     }
 
                     // TCP can split a frame across reads, so the accumulated bytes are parsed
