@@ -106,11 +106,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             matrix.RotateAt(Angle, Center);
 
             GraphicsPath graphical_path = new GraphicsPath();
+            FontFamily fontFamily = new FontFamily("Arial");
             // For example, "Structure 10[m]", centred and wrapped within Bounds.
             graphical_path.AddString
                 (
                     buildingName + " " + buildingHeight + buildingHeightUnits,
-                    new FontFamily("Arial"),
+                    fontFamily,
                     (int)FontStyle.Regular,
                     10,
                     this.Bounds,
@@ -118,7 +119,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 );
             graphical_path.Transform(matrix);
 
-            g.DrawPath(new Pen(Color.Black), graphical_path);
+            using (Pen pen = new Pen(Color.Black))
+            {
+                g.DrawPath(pen, graphical_path);
+            }
+
+            fontFamily.Dispose();
+            graphical_path.Dispose();
+            matrix.Dispose();
+            sf.Dispose();
 
         }
 
