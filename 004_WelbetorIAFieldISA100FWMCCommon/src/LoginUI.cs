@@ -214,6 +214,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     if (dlg.ShowDialog() == DialogResult.Cancel)
                     {
                         accessor.UserLogout();
+                        isOnline = false;
+                        LoginSuccess = false;
+                        currUser = null;
+                        currPw = null;
+                        CurrLogInUserInfor.currUser = null;
+                        CurrLogInUserInfor.currPw = null;
                         DialogResult = DialogResult.Cancel;
                     }
                     else
