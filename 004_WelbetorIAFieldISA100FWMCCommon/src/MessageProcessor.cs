@@ -242,6 +242,18 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     }
                     else if (payloadFromSocket.Length > 6)
                     {
+                        trans_ID = payloadFromSocket[0];
+                        response_code = payloadFromSocket[1];
+
+                        if (!this.TransactionIDJudge(trans_ID))
+                        {
+                            return -202;
+                        }
+                        else if (GetResponseSatus(response_code) != 0)
+                        {
+                            return GetResponseSatus(response_code);
+                        }
+
                         int lengthOfPayloadStruct = Marshal.SizeOf(payloadFromSocket[0]) * (payloadFromSocket.Length - 6);
                         IntPtr payloadPtr = Marshal.AllocHGlobal(lengthOfPayloadStruct);
                         try
@@ -630,7 +642,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 status = this.ReconectToYFGW410Server();
             }
-            else
+            if (status == 0)
             {
                 if (status == 0)
                 {
@@ -928,7 +940,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
             CommonData.operProgressValue = 0;
             int operProgressSingleLength = 0;
-            if (this.downloadStart.fileSize % this.downloadStart.blockSize == 0)
+            if (this.downloadStart.fileSize % this.downloadStart.blockSize == 0 && this.downloadStart.fileSize != 0)
             {
                 operProgressSingleLength = (int)(10000u / (this.downloadStart.fileSize / this.downloadStart.blockSize));
             }
@@ -1158,6 +1170,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         status = this.communicator.BlockingRecvDataFromYF410();
                         if (communicator.Payload0.Length < 6 || status != 0)
                         {
+                            if (status == 0)
+                            {
+                                status = -202;
+                            }
                             break;
                         }
                         if (communicator.Payload0[1] == 0 && (int)YFGW410IFCommonlAlgorithm.BytesToUint(
@@ -1165,6 +1181,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                             && communicator.Payload0.Length - 6 >= imageReadWriteSize)
                         {
                             Array.Copy(communicator.Payload0, 6, imageDataTemp, i * imageReadWriteSize, imageReadWriteSize);
+                        }
+                        else
+                        {
+                            status = (communicator.Payload0[1] != 0) ? GetResponseSatus(communicator.Payload0[1]) : -202;
+                            break;
                         }
                     }
                     //补足余量
@@ -1187,6 +1208,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                                  && communicator.Payload0.Length - 6 >= imgSize % imageReadWriteSize)
                             {
                                 Array.Copy(communicator.Payload0, 6, imageDataTemp, iLastIndex * imageReadWriteSize, imgSize % imageReadWriteSize);
+                            }
+                            else if (status == 0)
+                            {
+                                status = (communicator.Payload0.Length >= 2 && communicator.Payload0[1] != 0) ? GetResponseSatus(communicator.Payload0[1]) : -202;
                             }
                         }
                     }
