@@ -95,7 +95,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             if (plannerStructure != null)
             {
-                PointF mouse = View.PointToClient(Control.MousePosition);
+                PointF mouse = View.ConvertViewToDoc(View.PointToClient(Control.MousePosition));
                 
                 // Exactly one of the four cases applies. Size grows only rightward and downward; a
                 // dimension dragged left of or above the press point collapses to 3. With a press
