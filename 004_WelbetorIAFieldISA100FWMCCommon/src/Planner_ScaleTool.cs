@@ -84,7 +84,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             if (plannerScale != null)
             {
-                plannerScale.SetRightPoint(this.View.PointToClient(Control.MousePosition));
+                plannerScale.SetRightPoint(this.View.ConvertViewToDoc(this.View.PointToClient(Control.MousePosition)));
                 base.View.Invalidate();
             }
         }
