@@ -219,7 +219,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             byte[] JoinKeyArray = new byte[16];
             if (strJoinKey != "") 
             {
-                for (int i = 0; i < 16 && i < strJoinKey.Count() / 2; i++)
+                for (int i = 0; i < 16 && i < strJoinKey.Replace(" ", "").Count() / 2; i++)
                 {
                     string[] strTmpArray = strJoinKey.Split(' ');
                     string strArray = "";
