@@ -73,6 +73,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             isInWarning = false;
             warningTimer.Enabled = false;
+            flickTimes = 0;
             pictureBox.Visible = false;
         }
 
