@@ -161,7 +161,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             var size = Marshal.SizeOf(srcStruct);
             var structPtr = Marshal.AllocHGlobal(size);
 
-            Marshal.StructureToPtr(srcStruct, structPtr, true);
+            Marshal.StructureToPtr(srcStruct, structPtr, false);
             // destination must hold at least Marshal.SizeOf(srcStruct) bytes.
             Marshal.Copy(structPtr, destination, 0, size);
             Marshal.FreeHGlobal(structPtr);
