@@ -138,6 +138,12 @@ namespace Welbetor.IA.Field.ISA100.ReplaceBattery
 
             //When popup opens, window closing is canceled.
             e.Cancel = this.wizardWinVM.WizardControlVM.IsWaiting;
+
+            // Raise the Closing event only when the close goes ahead.
+            if (!e.Cancel)
+            {
+                base.OnClosing(e);
+            }
         }
         #endregion
         #endregion
