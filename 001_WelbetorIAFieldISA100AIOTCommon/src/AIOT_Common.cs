@@ -800,7 +800,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             // it, not the managed field sizes.
             int structLength = Marshal.SizeOf(srcStruct);
             IntPtr srcPtr = Marshal.AllocHGlobal(structLength);
-            Marshal.StructureToPtr(srcStruct, srcPtr, true);
+            Marshal.StructureToPtr(srcStruct, srcPtr, false);
             Marshal.Copy(srcPtr, destination, 0, structLength);
             Marshal.FreeHGlobal(srcPtr);
         }
