@@ -139,5 +139,31 @@ namespace FWMC.Tests
             Assert.False(InputCheckFunc.NumberCheck(null, new System.Windows.Forms.KeyPressEventArgs('x')));
             Assert.True(InputCheckFunc.AlertRSSICheck(null, new System.Windows.Forms.KeyPressEventArgs('-')));
         }
+
+        [Fact]
+        public void CustomAttributeOfALaterManagementBlockLeavesEarlierEntriesAlone()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".cff");
+            File.WriteAllLines(file, new[] { "[UAP Management]", "UAP_ID = 0x0001", "ObjectIDAndType = 0x01,0x64", "WelbetorPublishAttribute = 0x10,0x02",
+                                             "[UAP Management]", "UAP_ID = 0x0002", "ObjectIDAndType = 0x02,0x65", "WelbetorPublishAttribute = 0x11,0x02" });
+            try
+            {
+                List<cfObjsForDB> objs = new List<cfObjsForDB>();
+                Assert.Equal(0, CommonFileIO.ReadCustomObj(file, false, ref objs));
+                Assert.Equal(new ushort[] { 1, 2 }, objs.ConvertAll(o => o.nTSAPID));
+                Assert.Equal(new ushort[] { 1, 2 }, objs.ConvertAll(o => o.nObjID));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AslReplyShorterThanItsParameterLengthIsNoSuccess()
+        {
+            byte[] data = new byte[0];
+            Assert.False(ASLProcessor.GetResultOfReadSDURcv(Hex("00 00 00 05 01"), ref data));
+        }
     }
 }
