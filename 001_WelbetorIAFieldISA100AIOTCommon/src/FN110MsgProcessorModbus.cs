@@ -1240,9 +1240,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
 
             try
             {
-                // An exception anywhere in the read, parse or adjust is logged and swallowed. The
-                // method then returns whatever ret held at that moment, which is 0 if the
-                // exception was thrown by the first call.
+                // An exception anywhere in the read, parse or adjust is logged, and the method
+                // returns a non-zero failure code.
                 ret = communicatorModbus.ReadMonoblockOfRegister(modbusDevAddr, type, offset, size, ref dataByteArray, ref errCode);
                 
                 if (ret == 0)
@@ -1258,6 +1257,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
             catch (Exception ex)
             {
+                ret = -1;
                 Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod(), LogLevel.Debug);
                 Logger.Putlog(ex.Message, LogLevel.Debug);
                 Logger.Putlog(ex.StackTrace, LogLevel.Debug);
