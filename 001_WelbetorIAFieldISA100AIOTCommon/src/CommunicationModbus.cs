@@ -505,6 +505,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
             catch (Exception e)
             {
+                result = (int)ErrorCode.PortRecvError;
                 Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod(), LogLevel.DebugInfo);
                 Logger.Putlog(e.Message, LogLevel.DebugInfo);
                 Logger.Putlog(e.StackTrace, LogLevel.DebugInfo);
