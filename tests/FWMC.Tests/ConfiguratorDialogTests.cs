@@ -86,6 +86,21 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void AreaDeviceUnderAGroupedBBRKeepsItsParentAfterARoleRoundTrip()
+        {
+            var data = Project(out var subnet);
+            subnet.BBRList[0].DuocastGroupIndex = 1;
+            var dev = subnet.FieldDevList[1];
+            var wnd = new AreaFieldDevSettingWnd(dev, subnet, data);
+            var role = Get<ComboBox>(wnd, "comboBoxDevRole");
+            role.SelectedItem = "IO(Auto)";
+            role.SelectedItem = "IO";
+            Click(wnd, "OnButtonOK_Click");
+            Assert.Equal(DialogResult.OK, wnd.DialogResult);
+            Assert.Equal("BBR1", dev.PrimaryParentTag);
+        }
+
+        [Fact]
         public void GroupGetsTwoMembersThatFollowItsParent()
         {
             var data = Project(out var subnet);

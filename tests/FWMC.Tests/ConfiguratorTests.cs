@@ -638,6 +638,8 @@ namespace FWMC.Tests
             data.GraphicEditor.AreaList.Add(area);
             string[] statusRegisters = { "GW01.GW_STATUS", "BBR01.BBR_STATUS", "FT02.DEV_STATUS" };
             data.ModebusConfiguration.InputRegisterList.AddRange(statusRegisters.Select((parameter, i) => new ModebusConfigurationSettingData.RegisterData { parameter = parameter, startAddr = (ushort)i }));
+            data.SamplingConfiguration.CFFileInforList.Add(new cfFiles { vendor = "V", model = "M", nDevRev = 1, nCfRev = 1, deviceName = "", softwareRev = "" });
+            data.SamplingConfiguration.CFFileObjectList.AddRange(Enumerable.Range(1, 501).Select(i => new cfObjsForDB { CF_Vendor = "V", CF_Model = "M", nDevRev = 1, nCfRev = 1, nObjtype = 2, nObjID = (ushort)i, blockDescrip = "", rawObjName = "AI_01" }));
 
             CFGDataMapper.LocalDataMapToDBData(ref data, Get<CfgDownUploadEntitySet>(gateway, "dlCfgEntitySet"), ref entitySet,
                 Get<CfgDownUploadInputReg>(gateway, "dlInputRegister"), ref inputReg,
@@ -657,6 +659,38 @@ namespace FWMC.Tests
             Assert.Equal("FT01", backArea.FieldDevList.Single().DevTag);
             Assert.Equal("GW01", back.YFGW410Settings.DeviceTag);
             Assert.Equal(statusRegisters, back.ModebusConfiguration.InputRegisterList.Select(register => register.parameter));
+            Assert.Equal(501, back.SamplingConfiguration.CFFileObjectList.Count);
+        }
+
+        [Fact]
+        public void ResourcePageShownOfflineAfterOnlineGetsTheBatteryColumnBack()
+        {
+            var page = new ResourcesSetting();
+            foreach (bool online in new[] { true, false })
+            {
+                page.SetResourcePage(online);
+                AnswerMessage(DialogResult.OK);
+                page.UpdateGUIFromData(NewData());
+            }
+            Assert.Equal(9, Get<DataGridView>(page, "dataGridViewDevice").Columns.Count);
+        }
+
+        [Fact]
+        public void PathDeletedFromTheAreaMenuClearsTheParentAndMarksTheSubnetChanged()
+        {
+            LocalData data = NewData();
+            data.ISANetwork.SubnetList.Add(NewSubnet(100, "BBR01", "FT01"));
+            Area area = new Area();
+            area.AreaInfor.SubnetID = 100;
+            area.BBRList.Add(new Area.IconInfor { DevTag = "BBR01" });
+            area.FieldDevList.Add(new Area.IconInfor { DevTag = "FT01" });
+            var page = new SingleAreaSetting(area);
+            page.UpdateGUIFromData(data);
+            var view = Get<ISA100GraphMapView>(page, "GraphMapView");
+            view.Selection.Select(view.Document.OfType<ISA100ConnectionLine>().Single());
+            Click(page, "DeleteMenuItemClick");
+            Assert.Equal("", data.ISANetwork.SubnetList[0].FieldDevList[0].PrimaryParentTag);
+            Assert.Contains((ushort)100, data.ParameterFor410Commond.ChangedSubnetIDList);
         }
 
         [Fact]
