@@ -540,6 +540,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 {
                     if ((dataGridViewDev.Rows[Hit.RowIndex].Cells[Hit.ColumnIndex] != null))
                     {
+                        dataGridViewDev.ClearSelection();
+                        dataGridViewDev.Rows[Hit.RowIndex].Selected = true;
                         // The click point is in grid coordinates, but the menu is shown relative
                         // to this control, so it is converted through screen coordinates.
                         Point pt = this.PointToClient(this.dataGridViewDev.PointToScreen(new Point(e.X, e.Y)));
