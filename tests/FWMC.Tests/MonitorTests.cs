@@ -332,6 +332,13 @@ namespace FWMC.Tests
                 Assert.True(nodes["FD2"].Visible);
                 Assert.False(nodes["G1"].Visible);
                 Assert.False(nodes["BBR1"].Visible);
+
+                // Choosing a network again draws its dividing lines in place of the old ones.
+                Common.ISA100GraphMapView view = (Common.ISA100GraphMapView)Field(topology, "GraphMapView");
+                int lines = view.Document.OfType<Common.ISA100DevidingLine>().Count();
+                networks.SelectedItem = "1";
+                networks.SelectedItem = "2";
+                Assert.Equal(lines, view.Document.OfType<Common.ISA100DevidingLine>().Count());
             }
         }
 
@@ -392,6 +399,23 @@ namespace FWMC.Tests
                     DataGridViewRow row = all.Rows[0];
                     Assert.Equal(new[] { "FD1", "1", "12(CH15)" }, new[] { "DeviceTag", "NetworkID", "CCABackOff" }.Select(column => Convert.ToString(row.Cells[column].Value)));
                     Assert.NotEqual(string.Empty, Convert.ToString(row.Cells["LastUpdate"].Value));
+
+                    // A right-click on the second row makes it the row the menu acts on.
+                    IntPtr shown = all.Handle;
+                    System.Drawing.Rectangle second = all.GetRowDisplayRectangle(1, false);
+                    Call(all.Parent, "dataGridViewDev_MouseUp", all, new MouseEventArgs(MouseButtons.Right, 1, second.X + 5, second.Y + 5, 0));
+                    Assert.Equal("FD2", Convert.ToString(all.SelectedRows[0].Cells["DeviceTag"].Value));
+
+                    // A refresh keeps the chosen subnet, and the router's warning mark goes once it clears.
+                    subnets.SelectedIndex = 2;
+                    BBRData bbr = ((LocalData)Field(form, "UIData")).BBRList[0];
+                    bbr.General.BBRStatus = 1;
+                    Call(form, "fieldDeviceListButton_Click");
+                    Assert.Equal(new[] { "All", "*1", "2" }, subnets.TabPages.Cast<TabPage>().Select(page => page.Text));
+                    Assert.Equal("2", subnets.SelectedTab.Text);
+                    bbr.General.BBRStatus = 0;
+                    Call(form, "fieldDeviceListButton_Click");
+                    Assert.Equal("1", subnets.TabPages[1].Text);
                 }
             }
             finally
