@@ -514,7 +514,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     IntPtr ptrPayload = Marshal.AllocHGlobal(sizeAllocated);
                     try
                     {
-                        Marshal.StructureToPtr(payloadData, ptrPayload, true);
+                        Marshal.StructureToPtr(payloadData, ptrPayload, false);
                         Byte[] bytes = new Byte[sizeAllocated];
                         Marshal.Copy(ptrPayload, bytes, 0, sizeAllocated);
                         EncapsulatePayload(transID, opType, opCode, bytes);
