@@ -80,6 +80,48 @@ namespace FWMC.Tests
             return false;
         }
 
+        /// <summary>Map view whose mouse handlers the test drives.</summary>
+        class TestMapView : ISA100GraphMapView
+        {
+            public void Drag(int x, int y, int toX)
+            {
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, toX, y, 0));
+                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, toX, y, 0));
+            }
+        }
+
+        [Fact]
+        public void MapViewDropsAnObjectDraggedToJustInsideItsEdge()
+        {
+            using (var view = new TestMapView { Size = new Size(200, 200) })
+            {
+                var building = new ISA100Building(BuildingShapeType.Rectangle, new PointF(100, 100)) { Size = new SizeF(40, 40) };
+                view.Document.Add(building);
+                view.Drag(120, 120, 170);
+                Assert.Equal(150, building.Position.X);
+            }
+        }
+
+        [Fact]
+        public void WarningIconSetAgainAfterAClearMidBlinkEndsShown()
+        {
+            using (var form = new Form())
+            {
+                var icon = new WarningIcon();
+                form.Controls.Add(icon);
+                form.Show();
+                var timer = (Timer)typeof(WarningIcon).GetField("warningTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(icon);
+                Action tick = () => typeof(WarningIcon).GetMethod("warningTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon, new object[] { null, EventArgs.Empty });
+                icon.Set(907);
+                tick(); tick(); tick();
+                icon.Clear();
+                icon.Set(907);
+                while (timer.Enabled) tick();
+                Assert.True(icon.Controls[0].Visible);
+            }
+        }
+
         [Fact]
         public void Eui64TextAndGatewayTimesConvert()
         {
