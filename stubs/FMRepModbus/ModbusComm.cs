@@ -1,4 +1,4 @@
-// Stand-in for the FMRepModbus library (FMRepModbus.ModbusComm), which 001's CommunicationModbus
+// Stand-in for the FMRepModbus library (FMRepModbus.ModbusComm), which AIOTCommon's CommunicationModbus
 // uses and no registry serves: a small working Modbus RTU/TCP client, with only the members it calls.
 using System;
 using System.Collections.Generic;

@@ -305,7 +305,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// </summary>
         INIT = 0x00,
         // ToString (the mode the backbone list and gateway properties show) picks a name by binary
-        // search of the values in declaration order: placed so, the 003 spellings leave it Active/Standby.
+        // search of the values in declaration order: placed so, the Monitor's spellings leave it Active/Standby.
         YFGWWorkingMode_Current = Active,
         StandBy = Standby,
         Active = 0x01,

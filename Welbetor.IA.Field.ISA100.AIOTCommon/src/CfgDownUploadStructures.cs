@@ -2,8 +2,8 @@ using System.Runtime.InteropServices;
 
 namespace Welbetor.IA.Field.ISA100.AIOTCommon
 {
-    // Moved from 004 ClassCommon.cs: the configuration sets stand once, here, since 001's socket
-    // processor marshals them too.
+    // Moved from FWMC.Common's ClassCommon.cs: the configuration sets stand once, here, since this
+    // library's socket processor marshals them too.
 
     /// <summary>
     /// Nested entity structs are laid out inline in field order, so reordering fields changes the

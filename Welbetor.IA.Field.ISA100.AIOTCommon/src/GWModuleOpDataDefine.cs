@@ -548,7 +548,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
 
     }
 
-    // Used by plain name by the gateway socket processors (001 YFGW410MsgProcessorSocket, 004 MessageProcessor).
+    // Used by plain name by the gateway socket processors (YFGW410MsgProcessorSocket here, MessageProcessor in FWMC.Common).
     /// <summary>
     /// Pack = 1 gives a 16-byte layout: 4 + 2 + 2 + 2 + 2 + 4, with no padding between the
     /// 16-bit and 32-bit fields.

@@ -7,7 +7,7 @@ using Welbetor.IA.Field.ISA100.AIOTCommon;
  * downloads and uploads them and the Monitor reads them.
  * Every table travels inside a Pack = 1 container (CfgDownUpload*, MonUpload*) through
  * Marshal.StructureToPtr / PtrToStructure, so each array field is a ByValArray of the
- * fixed size from ConstValueInYFGW410IF (002 CFGAccessor.ReInitAfterLogin allocates the
+ * fixed size from ConstValueInYFGW410IF (the Configurator's CFGAccessor.ReInitAfterLogin allocates the
  * same sizes). Tables are copied with CommonFileIO.ObjDeepCopy, hence [Serializable].
  * head.headUsedRecordMax is the number of records in use; the rest stay zero.
  ********************************************************************************/
