@@ -1335,16 +1335,16 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
     /// <summary>
     /// Encryption Algorithm.
     /// </summary>
-    public enum QuaneVik_TYPE : byte
+    public enum AES_TYPE : byte
     {
         /// <summary>
         /// Zero means no encryption, and it is the default of a zero-filled byte. The other values
         /// step with key size: 1 is 128, 2 is 192 and 3 is 256.
         /// </summary>
         None = 0,
-        QuaneVik_128 = 1,
-        QuaneVik_192 = 2,
-        QuaneVik_256 = 3,
+        AES_128 = 1,
+        AES_192 = 2,
+        AES_256 = 3,
     }
     #endregion AIOTCommonFN110Struct3
 

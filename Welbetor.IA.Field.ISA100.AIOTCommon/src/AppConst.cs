@@ -108,7 +108,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public const string Str_Dispersion = "Dispersion";
         // AES
 
-        public const string QuaneVikIV = "1234567887654321";//16
+        public const string AESIV = "1234567887654321";//16
 
         // AES Custom
         public const int header_Len = 64;

@@ -33,7 +33,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             int ret = 0;
 
-            quaneVik_new.SetOrGetPayload(dataStream, (uint)dataStream.Length);
+            aes_new.SetOrGetPayload(dataStream, (uint)dataStream.Length);
 
             return ret;
         }
@@ -48,7 +48,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             int ret = 0;
 
-            quaneVik_new.SetOrGetPayload(byteArray, (uint)byteArray.Length);
+            aes_new.SetOrGetPayload(byteArray, (uint)byteArray.Length);
 
             return ret;
         }
@@ -56,6 +56,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// <summary>
         /// New Welbetor custom algorithm object.
         /// </summary>
-        protected QuaneVikrithm_new quaneVik_new = new QuaneVikrithm_new();
+        protected AESAlgorithm_new aes_new = new AESAlgorithm_new();
     }
 }

@@ -8,7 +8,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// <summary>
         /// Welbetor algorithm object.
         /// </summary>
-        private static QuaneVikInterface quaneVik_obj = new QuaneVikInterface();
+        private static AESInterface aes_obj = new AESInterface();
 
         /// <summary>
         /// Welbetor custom encryption key.
@@ -301,7 +301,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 GetB0(nMAC, nAdata, nPayload, Nonce, nNonce, yResult);
                 {
                     /* Y0 = AES(yResult) */
-                    quaneVik_obj.Cipher(yResult, yResult);
+                    aes_obj.Cipher(yResult, yResult);
                 }
 
                 /* step2 */
@@ -314,7 +314,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     }
                     {
                         /* Y1 = AES(yResult) */
-                        quaneVik_obj.Cipher(yResult, yResult);
+                        aes_obj.Cipher(yResult, yResult);
                     }
                 }
 
@@ -328,7 +328,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     }
                     {
                         /* Yn = AES(yResult) */
-                        quaneVik_obj.Cipher(yResult, yResult);
+                        aes_obj.Cipher(yResult, yResult);
                     }
                 }
 
@@ -336,7 +336,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 GetAi(Nonce, nNonce, Counter, tempArray);
                 {
                     /* Yn = AES(tempArray) */
-                    quaneVik_obj.Cipher(tempArray, tempArray);
+                    aes_obj.Cipher(tempArray, tempArray);
                 }
                 {
                     /* yResult = yResult XOR tempArray */
@@ -357,7 +357,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 GetAi(Nonce, nNonce, Counter + i, tempArray);
                 {
                     /* Yn = AES(tempArray) */
-                    quaneVik_obj.Cipher(tempArray, yResult);
+                    aes_obj.Cipher(tempArray, yResult);
                 }
 
                 /* step5-2 */
@@ -412,7 +412,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 GetAi(Nonce, nNonce, Counter + i, tempArray);
                 {
                     /* Yn = AES(tempArray) */
-                    quaneVik_obj.Cipher(tempArray, yResult);
+                    aes_obj.Cipher(tempArray, yResult);
                 }
 
                 /* step5-2 */
@@ -436,7 +436,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 GetB0(nMAC, nAdata, index, Nonce, nNonce, yResult);
                 {
                     /* Y0 = AES(yResult) */
-                    quaneVik_obj.Cipher(yResult, yResult);
+                    aes_obj.Cipher(yResult, yResult);
                 }
 
                 /* step2 */
@@ -449,7 +449,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     }
                     {
                         /* Y1 = AES(yResult) */
-                        quaneVik_obj.Cipher(yResult, yResult);
+                        aes_obj.Cipher(yResult, yResult);
                     }
                 }
 
@@ -463,7 +463,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     }
                     {
                         /* Yn = AES(yResult) */
-                        quaneVik_obj.Cipher(yResult, yResult);
+                        aes_obj.Cipher(yResult, yResult);
                     }
                 }
 
@@ -471,7 +471,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 GetAi(Nonce, nNonce, Counter, tempArray);
                 {
                     /* Yn = AES(tempArray) */
-                    quaneVik_obj.Cipher(tempArray, tempArray);
+                    aes_obj.Cipher(tempArray, tempArray);
                 }
                 {
                     /* yResult = yResult XOR tempArray */
@@ -497,7 +497,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// <param name="key">Encryption key value.</param>
         private void LanrevoCustomInit(byte[] key)
         {
-            quaneVik_obj.QuaneVikInit(QuaneVik_TYPE.QuaneVik_128, key);
+            aes_obj.AESInit(AES_TYPE.AES_128, key);
         }
 
         /// <summary>

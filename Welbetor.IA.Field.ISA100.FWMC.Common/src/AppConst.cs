@@ -468,7 +468,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         // CustomAttribute end
         public const int MAX_CustomAttr = 8;
 
-        public const string QuaneVikIV = "1234567887654321";
+        public const string AESIV = "1234567887654321";
 
         public const int header_Len = 64;
         public const int k_len = 16;

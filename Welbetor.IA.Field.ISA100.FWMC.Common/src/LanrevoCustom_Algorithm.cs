@@ -4,7 +4,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 {
 	public class LanrevoCustom_Algorithm
 	{
-		static QuaneVikInterface quaneVik_obj = new QuaneVikInterface();
+		static AESInterface aes_obj = new AESInterface();
 		static byte[] LanrevoCustom_n = LANREVOFunMgr.Value0;
 		static byte[] LanrevoCustom_k = LANREVOFunMgr.Value1;
 		
@@ -295,14 +295,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 				GetB0(nMAC, nAdata, nPayload, Nonce, nNonce, B);
 				
 				// Encrypt the first block of CBC tag
-				quaneVik_obj.Cipher(B, B);
+				aes_obj.Cipher(B, B);
 				
 				// Get the Additional blocks of CBC tag
 				for (i = 0; i < AdataBlocksNum; i++)
 				{
 					GetAdataBi(i, Adata, nAdata, Bi);
 					XORBlock(B, Bi, B);
-					quaneVik_obj.Cipher(B, B);
+					aes_obj.Cipher(B, B);
 				}
 				
 				// Get the Payload blocks of CBC tag
@@ -310,13 +310,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 				{
 					GetPayloadBi(i, Payload, nPayload, Bi);
 					XORBlock(B, Bi, B);
-					quaneVik_obj.Cipher(B, B);
+					aes_obj.Cipher(B, B);
 				}
 				
 				
 				// Get the i counter block
 				GetAi(Nonce, nNonce, Counter, Bi);
-				quaneVik_obj.Cipher(Bi, Bi);
+				aes_obj.Cipher(Bi, Bi);
 				
 				XORBlock(B, Bi, B);
 				
@@ -335,7 +335,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 			{
 				// Select CTR_i0 = E(K, A_i0)
 				GetAi(Nonce, nNonce, (Counter + i), Bi);
-				quaneVik_obj.Cipher(Bi, B);
+				aes_obj.Cipher(Bi, B);
 				
 				//Get payload
 				GetPayloadBi((i - 1), Payload, nPayload, Bi);
@@ -398,7 +398,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 				// Select CTR_i = E(K, A_i)
 				GetAi(Nonce, nNonce, (Counter + i), Bi);
 				
-				quaneVik_obj.Cipher(Bi, B);
+				aes_obj.Cipher(Bi, B);
 				
 				// Get CipherText (encrypted payload)
 				GetPayloadBi((i - 1), CipherText, nCipherText, Bi);
@@ -419,14 +419,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 			{
 				// Get the Additional and Payload blocks of CBC tag Xi forming
 				GetB0(nMAC, nAdata, j, Nonce, nNonce, B);
-				quaneVik_obj.Cipher(B, B);
+				aes_obj.Cipher(B, B);
 				
 				// Get the Additional blocks
 				for (i = 0; i < AdataBlocksNum; i++)
 				{
 					GetAdataBi(i, Adata, nAdata, Bi);
 					XORBlock(B, Bi, B);
-					quaneVik_obj.Cipher(B, B);
+					aes_obj.Cipher(B, B);
 				}
 				
 				// Get the Payload blocks
@@ -434,12 +434,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 				{
 					GetPayloadBi(i, Payload, j, Bi);
 					XORBlock(B, Bi, B);
-					quaneVik_obj.Cipher(B, B);
+					aes_obj.Cipher(B, B);
 				}
 				
 				// Get the first counter block
 				GetAi(Nonce, nNonce, Counter, Bi);
-				quaneVik_obj.Cipher(Bi, Bi);
+				aes_obj.Cipher(Bi, Bi);
 				
 				XORBlock(B, Bi, B);
 				
@@ -471,7 +471,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 		/*============================================================================*/
         private void LanrevoCustomInit(byte[] key)
         {
-            quaneVik_obj.QuaneVikInit(Welbetor.IA.Field.ISA100.AIOTCommon.QuaneVik_TYPE.QuaneVik_128, key);
+            aes_obj.AESInit(Welbetor.IA.Field.ISA100.AIOTCommon.AES_TYPE.AES_128, key);
             
         }
         public void SetPayload(byte[] payload, uint nPayload)

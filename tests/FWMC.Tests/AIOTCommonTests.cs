@@ -62,11 +62,11 @@ namespace FWMC.Tests
         }
 
         [Fact]
-        public void QuaneVikCiphersAKnownBlockInPlaceAsOutOfPlace()
+        public void AESCiphersAKnownBlockInPlaceAsOutOfPlace()
         {
             // The 128-bit block cipher vector of FIPS-197 appendix C.1.
-            QuaneVikInterface cipher = new QuaneVikInterface();
-            cipher.QuaneVikInit(QuaneVik_TYPE.QuaneVik_128, Hex("00 01 02 03 04 05 06 07 08 09 0A 0B 0C 0D 0E 0F"));
+            AESInterface cipher = new AESInterface();
+            cipher.AESInit(AES_TYPE.AES_128, Hex("00 01 02 03 04 05 06 07 08 09 0A 0B 0C 0D 0E 0F"));
             byte[] block = Hex("00 11 22 33 44 55 66 77 88 99 AA BB CC DD EE FF");
             byte[] output = new byte[16];
 
@@ -75,7 +75,7 @@ namespace FWMC.Tests
 
             Assert.Equal(Hex("69 C4 E0 D8 6A 7B 04 30 D8 CD B7 80 70 B4 C5 5A"), output);
             Assert.Equal(output, block);
-            Assert.Throws<ArgumentException>(() => cipher.QuaneVikInit(QuaneVik_TYPE.QuaneVik_256, new byte[16]));
+            Assert.Throws<ArgumentException>(() => cipher.AESInit(AES_TYPE.AES_256, new byte[16]));
         }
 
         [Fact]

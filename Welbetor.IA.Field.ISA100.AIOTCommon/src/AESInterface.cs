@@ -6,33 +6,33 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
     /// <summary>
     /// The 16-byte block cipher under LanrevoCustom_Algorithm (its CCM mode calls only the forward
     /// direction). Block of __NB words, key of 128, 192 or 256 bits (up to __NK words, __NR rounds),
-    /// as QuaneVik_Const_Var gives; the rounds run in the framework's Rijndael transform.
+    /// as AES_Const_Var gives; the rounds run in the framework's Rijndael transform.
     /// </summary>
-    public class QuaneVikInterface
+    public class AESInterface
     {
         /// <summary>
         /// Block size in bytes.
         /// </summary>
-        private const int BlockSize = QuaneVik_Const_Var.__NB * 4;
+        private const int BlockSize = AES_Const_Var.__NB * 4;
 
         private ICryptoTransform encryptor;
 
         /// <summary>
         /// Sets the key; its length must match the type (16, 24 or 32 bytes).
         /// </summary>
-        public void QuaneVikInit(QuaneVik_TYPE type, byte[] key)
+        public void AESInit(AES_TYPE type, byte[] key)
         {
             int keyLength;
             switch (type)
             {
-                case QuaneVik_TYPE.QuaneVik_128:
+                case AES_TYPE.AES_128:
                     keyLength = 16;
                     break;
-                case QuaneVik_TYPE.QuaneVik_192:
+                case AES_TYPE.AES_192:
                     keyLength = 24;
                     break;
-                case QuaneVik_TYPE.QuaneVik_256:
-                    keyLength = QuaneVik_Const_Var.__NK * 4;
+                case AES_TYPE.AES_256:
+                    keyLength = AES_Const_Var.__NK * 4;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("type");
@@ -59,7 +59,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             if (encryptor == null)
             {
-                throw new InvalidOperationException("QuaneVikInit has not been called");
+                throw new InvalidOperationException("AESInit has not been called");
             }
             byte[] block = new byte[BlockSize];
             encryptor.TransformBlock(input, 0, BlockSize, block, 0);

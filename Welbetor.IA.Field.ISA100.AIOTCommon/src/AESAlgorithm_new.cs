@@ -4,9 +4,9 @@ using System.Reflection;
 using System.Security.Cryptography;
 namespace Welbetor.IA.Field.ISA100.AIOTCommon
 {
-    public class QuaneVikrithm_new
+    public class AESAlgorithm_new
     {
-        public QuaneVikrithm_new()
+        public AESAlgorithm_new()
         {
         }
         private static readonly int algoBlockSize = 128;
