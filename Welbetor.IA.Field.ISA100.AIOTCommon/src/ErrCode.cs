@@ -301,7 +301,6 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public const int ErrCodeSessionRejected921 = 921; // Session Rejected
 
 
-        // AIOT_SDK_634 add
         public const int ErrCodeAPDUSendIsBusyXXX = 930; // APDU 送信リクエストは受け付けられません。
         /// <summary>
         /// 930 to 934 continue the general band. The note below marks 934 as the last used, so the
