@@ -22,15 +22,15 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             // The top nibble is set to 0xC and the low nibble is cleared to 0, so the header byte
             // ends up as 0xC0.
             readSdu[i] &= 0x0f;
-            byte tempOID = (byte)0xc0;
+            byte tempOID = 0xc0;
             readSdu[i] |= tempOID;
 
-            byte tempObjectIDAttributeID = (byte)0x00;
+            byte tempObjectIDAttributeID = 0x00;
             //重要的属性ID
             byte objectAttributeID = attributeID;
 
             //属性ID过滤（固定值）
-            readSdu[i] &= (byte)0xf0;
+            readSdu[i] &= 0xf0;
             readSdu[i++] |= tempObjectIDAttributeID;
             readSdu[i++] = objectAttributeID;
 
@@ -58,13 +58,13 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             //写入数据的首地址
             writeSdu[writeIndex++] = 0x00;
             writeSdu[writeIndex] &= 0x0f;
-            byte tempOID = (byte)0xc0;
+            byte tempOID = 0xc0;
             writeSdu[writeIndex] |= tempOID;
 
-            byte tempObjectIDAttributeID = (byte)0x00;
+            byte tempObjectIDAttributeID = 0x00;
             byte objectAttributeID = attributeID;
 
-            writeSdu[writeIndex] &= (byte)0xf0;
+            writeSdu[writeIndex] &= 0xf0;
             writeSdu[writeIndex++] |= tempObjectIDAttributeID;
             writeSdu[writeIndex++] = objectAttributeID;
 
