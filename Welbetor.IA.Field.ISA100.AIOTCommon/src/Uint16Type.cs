@@ -23,9 +23,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             this.Offset = 0;
             this.Size = 0;
             StrValue = string.Empty;
-            this.ushortValue = (ushort)0;
-            this.minValue = (ushort)0;
-            this.maxValue = (ushort)UInt16.MaxValue;
+            this.ushortValue = 0;
+            this.minValue = 0;
+            this.maxValue = UInt16.MaxValue;
         }
 
         /// <summary>

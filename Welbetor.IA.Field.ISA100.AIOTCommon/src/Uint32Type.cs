@@ -23,8 +23,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             this.Size = 0;
             StrValue = string.Empty;
             this.uintValue = 0;
-            this.minValue = (uint)0;
-            this.maxValue = (uint)UInt32.MaxValue;
+            this.minValue = 0;
+            this.maxValue = UInt32.MaxValue;
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             // The setter stores null for this, so a default instance has no array until conversion
             // creates one.
             ArrayValue = null;
-            this.minValue = (byte)0;
-            this.maxValue = (byte)255;
+            this.minValue = 0;
+            this.maxValue = 255;
         }
 
         /// <summary>
