@@ -80,7 +80,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     upPayloadData = value;
                     break;
                 case OperationCodeReadFromFN110.ReadDeviceRole:
-                    byte role = (byte)0;
+                    byte role = 0;
                     // For this case downPayloadData must be a boxed int holding the device index.
                     ret = this.ReadDeviceRole((int)downPayloadData, ref role);
                     upPayloadData = role;
@@ -256,7 +256,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             uint pages = 0;
             uint startIndex = (uint)startId;
             uint remains = 0;
-            ushort pageIndex = (ushort)startPageIndex;
+            ushort pageIndex = startPageIndex;
             GWM_EN_I_READMONILOG_LOGPAGEDATA logPageData = NewGWModuleData.NewEN_I_READMONILOG_LOGPAGEDATA();
 
             // Works out how many pages to visit and how many entries come from the last one.
@@ -294,7 +294,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             // not stop the loop, and only the last page's code is returned.
             for (int count = 0; count < pages; count++)
             {
-                ret = WriteMonLogIndex((ushort)pageIndex);
+                ret = WriteMonLogIndex(pageIndex);
                 if (ret == 0)
                 {
                     ret = ReadMonLogData(ref logPageData);
@@ -356,7 +356,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         {
             int ret = 0;
             GWM_EN_I_READMONILOG_LOGPAGEDATA logPageData = NewGWModuleData.NewEN_I_READMONILOG_LOGPAGEDATA();
-            ret = WriteMonLogIndex((ushort)pageIndex);
+            ret = WriteMonLogIndex(pageIndex);
             if (ret == 0)
             {
                 ret = ReadMonLogData(ref logPageData);
@@ -386,7 +386,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             // The 15-slot array must exist before ReadDebugLogInfo copies converted entries into
             // it by index.
             logInfo.logPageData.logData = new GWM_DebugLogData[15];
-            ret = WriteDebugLogIndex((ushort)pageIndex);
+            ret = WriteDebugLogIndex(pageIndex);
             if (ret == 0)
             {
                 ret = ReadDebugLogInfo(ref logInfo);
@@ -455,7 +455,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
 
                 for (int i = 0; i < pages; i++)
                 {
-                    ret = WriteDebugLogIndex((ushort)lastPage);
+                    ret = WriteDebugLogIndex(lastPage);
                     if (ret == 0)
                     {
                         ret = ReadDebugLogInfo(ref logInfo);
