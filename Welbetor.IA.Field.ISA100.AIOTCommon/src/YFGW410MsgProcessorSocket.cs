@@ -107,7 +107,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                             if (YFGWIFCommonlAlgorithm.BytesToUint(payloadFromSocket, 2) == dataLength0)
                             {
                                 Marshal.Copy(payloadFromSocket, (int)LANREVOLayoutSize.LengthTransIDOpRslt, ptr0, dataLength0);
-                                int destinationStructLength = Marshal.SizeOf((object)destinationStruct);
+                                int destinationStructLength = Marshal.SizeOf(destinationStruct);
                                 if (dataLength0 == destinationStructLength)
                                     UploadDataToRelativeStruct(ptr0, (OperationType)opTypeTo410, opCodeTo410, ref destinationStruct);//received real data to destinationStruct
                                 else
@@ -945,7 +945,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 if (returnResult == (int)ErrorCodes.Wu && imageSize % imageReadWriteSize != 0)
                 {
                     writeImageBinary.imageEntityID = (ushort)imageIndex;
-                    writeImageBinary.hadWriteBinarySize = (uint)(aryIndexMax * imageReadWriteSize);
+                    writeImageBinary.hadWriteBinarySize = aryIndexMax * imageReadWriteSize;
                     writeImageBinary.requireWriteBinarySize = (uint)imageSize % imageReadWriteSize;
                     byte[] parameterEnd = new byte[Marshal.SizeOf(writeImageBinary)];
                     YFGWIFCommonlAlgorithm.StructToBytes(writeImageBinary, ref parameterEnd);
@@ -973,7 +973,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     imageType = ((ReadImageStatusResponse)readImageStatusResponse).imageType;
 
                     uint imageSize = ((ReadImageStatusResponse)readImageStatusResponse).imageSize;
-                    uint aryIndexMax = (uint)imageSize / imageReadWriteSize;
+                    uint aryIndexMax = imageSize / imageReadWriteSize;
 
                     byte[] resultbuf = new byte[(int)imageSize];//temp buffer
                     for (int j = 0; j < aryIndexMax; j++)
@@ -1008,8 +1008,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     if (returnResult == (int)ErrorCodes.Wu && imageSize % imageReadWriteSize != 0)
                     {
                         readImageBinary.imageEntityID = (ushort)imageIndex;
-                        readImageBinary.hadReadBinarySize = (uint)(aryIndexMax * imageReadWriteSize);
-                        readImageBinary.requireReadBinarySize = (uint)imageSize % imageReadWriteSize;
+                        readImageBinary.hadReadBinarySize = aryIndexMax * imageReadWriteSize;
+                        readImageBinary.requireReadBinarySize = imageSize % imageReadWriteSize;
                         DownloadDataToByteStream(NewTransactionID(), (byte)OperationType.DataFromYFGW, 14, readImageBinary);
                         returnResult = communicatorSocket.SendDataToYFGW(payloadToSend);
                         if (returnResult == (int)ErrorCodes.Wu)
