@@ -753,7 +753,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                     string tmp = Encoding.ASCII.GetString(source);
                     // Text ends at the first zero byte; anything after it is dropped, e.g. "AB\0C"
                     // gives "AB".
-                    int endIndex = tmp.IndexOf((char)('\0'));
+                    int endIndex = tmp.IndexOf('\0');
                     if (endIndex != -1)
                     {
                         destination = tmp.Substring(0, endIndex);

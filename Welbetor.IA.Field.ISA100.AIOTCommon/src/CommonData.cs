@@ -81,7 +81,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         #region Command values
         public const uint MagicNumber = ConstValueInFN110.Magic;
         public const uint SwitchOfflineCMD = 0x01;
-        public const byte EDGEWAY_MODE_OFFLINECOMPLETE = (byte)ConstValueInFN110.OfflineMode;
+        public const byte EDGEWAY_MODE_OFFLINECOMPLETE = ConstValueInFN110.OfflineMode;
         public const byte ResetGWCMD = ConstValueInFN110.WarmRestart;
         public const byte CmdToGWResetParaID = ConstValueInFN110.GWDeviceID;
 

@@ -37,7 +37,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             {
                 if (serialPort != null)
                 {
-                    serialPort.SlaveAddress = (byte)value;
+                    serialPort.SlaveAddress = value;
                 }
             }
         }
