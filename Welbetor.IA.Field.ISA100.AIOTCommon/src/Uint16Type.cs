@@ -125,8 +125,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 else
                 {
                     string maxValueStr;
-					ushort maxValue = UInt16.MaxValue;
-					maxValueStr = maxValue.ToString(CultureInfo.InvariantCulture);
+					maxValueStr = UInt16.MaxValue.ToString(CultureInfo.InvariantCulture);
 					// Decimal overflow is caught without parsing: longer than "65535" is too long,
 					// and the same length is compared as a string. This gives the numeric order
 					// only because both strings have the same length, so "65536" compares above

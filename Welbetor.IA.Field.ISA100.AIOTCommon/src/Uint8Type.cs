@@ -127,8 +127,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                 else
                 {
                     string maxValueStr;
-					byte maxValue = Byte.MaxValue;
-					maxValueStr = maxValue.ToString(CultureInfo.InvariantCulture);
+					maxValueStr = Byte.MaxValue.ToString(CultureInfo.InvariantCulture);
 					// "255" has three digits; input of the same length is compared as a string to
 					// catch values such as "256".
 					if ((StrValue.Length > maxValueStr.Length))
