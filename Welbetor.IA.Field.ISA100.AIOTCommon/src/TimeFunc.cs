@@ -80,10 +80,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
       // use UTC time as the time counting base
       if (needUTCConvert)
       {
-        TimeZoneInfo currentTimeZone = TimeZoneInfo.Utc;
         // ConvertTime treats an Unspecified input as local time. Without this step, the clock
         // value is counted as-is.
-        dateTime = TimeZoneInfo.ConvertTime(dateTime, currentTimeZone);
+        dateTime = TimeZoneInfo.ConvertTime(dateTime, TimeZoneInfo.Utc);
       }
 
       // calculate the seconds from 1970/01/01
