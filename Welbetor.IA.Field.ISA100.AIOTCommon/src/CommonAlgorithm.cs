@@ -140,8 +140,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// </summary>
         public static string GetGroupNameByGroupID(byte groupID)
         {
-            string hex = groupID.ToString("d3", CultureInfo.InvariantCulture);
-            return "GROUP" + hex;
+            return "GROUP" + groupID.ToString("d3", CultureInfo.InvariantCulture);
         }
         public static byte GetGroupIDByGroupName(string groupName)
         {
