@@ -164,7 +164,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
         }
         
-        private static string TruncString(string str)
+        private static string NormalizeNewLines(string str)
         {
             // Turns a literal backslash-r-backslash-n sequence into a real line break.
             return str.Replace(@"\r\n", Environment.NewLine).Replace("\r\n", Environment.NewLine);
@@ -176,7 +176,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public static string InsertReturnInString(string str)
         {
             bool hasReturn = true;
-            string returnStr = TruncString(str);
+            string returnStr = NormalizeNewLines(str);
             while (hasReturn)
             {
                 hasReturn = false;
