@@ -28,12 +28,12 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             return IsObjBelongToSameCF(obj, cf.vendor, cf.model, cf.nDevRev, cf.nCfRev);
         }
 
-        public static bool IsObjBelongToSameCF(cfObjsForDB obj, string vendor, string model, ushort nDevRev, byte ncfDev)
+        public static bool IsObjBelongToSameCF(cfObjsForDB obj, string vendor, string model, ushort nDevRev, byte nCfRev)
         {
             if ((obj.CF_Vendor == vendor) && 
                 (obj.CF_Model == model) && 
                 (obj.nDevRev == nDevRev) && 
-                (obj.nCfRev == ncfDev))
+                (obj.nCfRev == nCfRev))
             {
                 return true;
             }
