@@ -171,7 +171,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             int ret = 0;            
             uint reloadType = (uint)downPayloadData;
             int tmpPages = 0;
-            int pages = 0;
+            int firstPage = 0;
             GWM_EN_I_READMONILOG_PAGEINDEX logPageStatus = new GWM_EN_I_READMONILOG_PAGEINDEX();
             GWM_EN_I_READMONILOG_LOGPAGEDATA logPageData = NewGWModuleData.NewEN_I_READMONILOG_LOGPAGEDATA();
             // If the page index cannot be read, the list is not cleared and the error code is
@@ -180,13 +180,13 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             if (ret == 0)
             {
                 tmpPages = logPageStatus.lastPageIndex;
-                pages = logPageStatus.firstPageIndex;
+                firstPage = logPageStatus.firstPageIndex;
                 // The caller's list is emptied only after the page range is known, so a failed
                 // first read keeps the old entries.
                 upPayloadData.ulLogs.Clear();
                 // The loop ends when the first page has been passed or 100 entries are held. When
                 // the last index is below the first index, no page is read.
-                while ((tmpPages >= pages) && (upPayloadData.ulLogs.Count < 100))
+                while ((tmpPages >= firstPage) && (upPayloadData.ulLogs.Count < 100))
                 {
                     // The page is chosen by writing its index to the gateway before reading the
                     // page data. If this write fails the walk stops and its code is returned.
