@@ -120,7 +120,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 }
                 Subnet.BBR bbr = new Subnet.BBR();
                 bbr.BBRTag = pBBR.BBRTag;
-                bbr.ModelType = (CFGModelTypes)(int)pBBR.ModelType;
+                bbr.ModelType = (CFGModelTypes)pBBR.ModelType;
                 bbr.IPAddr = IPAndMaskFunc.GetIpAddrForBBR(currentData);
                 subnet.BBRList.Add(bbr);
             }
@@ -134,7 +134,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                     dev.DevTag = pDev.DevTag;
                     subnet.FieldDevList.Add(dev);
                 }
-                dev.DevRole = (CFGFieldDevRoles)(int)pDev.DevRole;
+                dev.DevRole = (CFGFieldDevRoles)pDev.DevRole;
                 dev.IsBelongToSomeGroup = pDev.IsBelongToSomeGroup;
                 dev.PrimaryParentTag = pDev.PrimaryParentTag;
                 dev.SecondaryParentTag = pDev.SecondaryParentTag;
