@@ -358,12 +358,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                     continue;
                 }
                 cfObjsForDB objInfo = SamplingDataFunc.GetObjectInfoFormSettingOBJ(obj, currentData);
-                // Object type 0x0004 is a concentrator and 0x0005 a dispersion object.
-                if (objInfo.nObjtype == 0x0004)
+                if (objInfo.nObjtype == ObjType.CO)
                 {
                     coNumInOthers++;
                 }
-                else if (objInfo.nObjtype == 0x0005)
+                else if (objInfo.nObjtype == ObjType.DO)
                 {
                     doNumInOthers++;
                 }
