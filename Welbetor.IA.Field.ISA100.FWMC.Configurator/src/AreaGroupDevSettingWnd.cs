@@ -81,7 +81,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
         {
             if (checkedListBoxMember.CheckedItems.Count == 0)
             {
-                warningIconMember.Set(201);
+                warningIconMember.Set(EM_MSG_ID.EM_MSG_ID_201);
                 return;
             }
             string primary = (string)comboBoxPrimary.SelectedItem ?? "";

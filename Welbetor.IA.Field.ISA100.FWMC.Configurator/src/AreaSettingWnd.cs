@@ -71,7 +71,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             }
             if (comboBoxNetworkID.SelectedItem == null)
             {
-                warningIconNetworkID.Set(201);
+                warningIconNetworkID.Set(EM_MSG_ID.EM_MSG_ID_201);
                 return;
             }
 
@@ -92,7 +92,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             string name = textBoxAreaName.Text;
             if (name == "")
             {
-                warningIconAreaName.Set(201);
+                warningIconAreaName.Set(EM_MSG_ID.EM_MSG_ID_201);
                 return false;
             }
             if (name.Length < Encoding.Default.GetByteCount(name))
@@ -102,12 +102,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             }
             if (!InputCheckFunc.DevTagCheck(name) || name.Length > areaNameMaxLength)
             {
-                warningIconAreaName.Set(202);
+                warningIconAreaName.Set(EM_MSG_ID.EM_MSG_ID_202);
                 return false;
             }
             if (usedAreaNameList.Contains(name))
             {
-                warningIconAreaName.Set(404);
+                warningIconAreaName.Set(EM_MSG_ID.EM_MSG_ID_404);
                 return false;
             }
             return true;

@@ -162,7 +162,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             string tag = textBoxDevTag.Text;
             if (tag == "")
             {
-                warningIconDevTag.Set(201);
+                warningIconDevTag.Set(EM_MSG_ID.EM_MSG_ID_201);
                 return false;
             }
             if (tag.Length < Encoding.Default.GetByteCount(tag))
@@ -172,12 +172,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             }
             if (!ErrorCheckFunc.CheckTagIsValid(tag))
             {
-                warningIconDevTag.Set(202);
+                warningIconDevTag.Set(EM_MSG_ID.EM_MSG_ID_202);
                 return false;
             }
             if (tag == currentData.YFGW410Settings.DeviceTag)
             {
-                warningIconDevTag.Set(404);
+                warningIconDevTag.Set(EM_MSG_ID.EM_MSG_ID_404);
                 return false;
             }
             foreach (Subnet subnet in currentData.ISANetwork.SubnetList)
@@ -186,7 +186,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 {
                     if (bbr.BBRTag == tag)
                     {
-                        warningIconDevTag.Set(404);
+                        warningIconDevTag.Set(EM_MSG_ID.EM_MSG_ID_404);
                         return false;
                     }
                 }
@@ -194,7 +194,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 {
                     if (dev != currentDev && dev.DevTag == tag)
                     {
-                        warningIconDevTag.Set(404);
+                        warningIconDevTag.Set(EM_MSG_ID.EM_MSG_ID_404);
                         return false;
                     }
                 }

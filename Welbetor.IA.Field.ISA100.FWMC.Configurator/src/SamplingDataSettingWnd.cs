@@ -214,14 +214,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             // Devices: at least one, each a field device of the project (201).
             if (devTagList.Count == 0)
             {
-                warningIconDevTag.Set(201);
+                warningIconDevTag.Set(EM_MSG_ID.EM_MSG_ID_201);
                 return;
             }
             foreach (string devTag in devTagList)
             {
                 if (!SamplingDataFunc.CheckDevTagIsValidForSamplingDataGUI(devTag, currentData))
                 {
-                    warningIconDevTag.Set(201);
+                    warningIconDevTag.Set(EM_MSG_ID.EM_MSG_ID_201);
                     return;
                 }
             }
