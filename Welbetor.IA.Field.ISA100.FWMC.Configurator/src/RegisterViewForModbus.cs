@@ -1577,9 +1577,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                         {
                             if (String.Compare(intextPara, intextPara_temp, StringComparison.Ordinal) > 0) //para[i] > para[j]
                             {
-                            string temp001 = objParameterList[j];
+                            string temp = objParameterList[j];
                             objParameterList[j] = objParameterList[i];
-                            objParameterList[i] = temp001;
+                            objParameterList[i] = temp;
                             para =  SamplingDataFunc.GetCFObjFromParameter(objParameterList[i], currentData);
                         }
                     }
