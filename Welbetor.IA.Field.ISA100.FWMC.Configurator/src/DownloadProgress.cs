@@ -47,11 +47,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator {
             msgList.Add(String.Format("Stage 6/7. {0}.", CFGErrorHandler.GetErrorString(215)));
             msgList.Add(String.Format("Stage 7/7. {0}.", CFGErrorHandler.GetErrorString(215)));
 
-            String tmpVar1 = CFGErrorHandler.GetErrorString(216);//download success
-            String tmpVar2 = CFGErrorHandler.GetErrorString(217);//download fail 
-
-            msgList.Add(tmpVar1);
-            msgList.Add(tmpVar2);
+            msgList.Add(CFGErrorHandler.GetErrorString(216));//download success
+            msgList.Add(CFGErrorHandler.GetErrorString(217));//download fail 
 
         }
 
