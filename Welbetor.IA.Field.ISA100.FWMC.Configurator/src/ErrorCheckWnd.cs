@@ -434,12 +434,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             singleItemMsgList.Clear();
             if (allowCheck == true)
             {
-                bool b24 = false;
-                // Three outcomes: a false return is a failure, true with b24 set is a warning, and
-                // true with b24 clear is a pass.
-                if (ErrorCheckFunc.CheckFieldDevTotalNum(singleItemMsgList, currentData, ref b24))
+                bool isWarning = false;
+                // Three outcomes: a false return is a failure, true with isWarning set is a
+                // warning, and true with isWarning clear is a pass.
+                if (ErrorCheckFunc.CheckFieldDevTotalNum(singleItemMsgList, currentData, ref isWarning))
                 {
-                    if (b24 == true)
+                    if (isWarning == true)
                     {
                         SetTitleType(ref titleType, ErrcheckMsgTile.Warning);
                     }
@@ -623,12 +623,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 
             if (allowCheck == true)
             {
-                bool b28 = false;
-                // Same three-way result as in Check08: false is a failure, true with b28 set is a
-                // warning.
-                if (ErrorCheckFunc.CheckPublications(singleItemMsgList, currentData, ref b28))
+                bool isWarning = false;
+                // Same three-way result as in Check08: false is a failure, true with isWarning set
+                // is a warning.
+                if (ErrorCheckFunc.CheckPublications(singleItemMsgList, currentData, ref isWarning))
                 {
-                    if (b28 == true)
+                    if (isWarning == true)
                     {
                         SetTitleType(ref titleType, ErrcheckMsgTile.Warning);
                     }
