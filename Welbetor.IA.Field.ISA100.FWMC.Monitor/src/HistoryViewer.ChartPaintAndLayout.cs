@@ -116,7 +116,7 @@ public partial class HistoryViewer : System.Windows.Forms.Form
     // The label is centred horizontally on the line's first endpoint and sits one text height
     // above it; for a 40 x 12 label at (200, 50) it is drawn at (180, 38).
     PointF pointF5 = new PointF(absolutePoint1.X - sizeF.Width / 2f, absolutePoint1.Y - sizeF.Height);
-    Brush brush = (Brush) new SolidBrush(Color.Black);
+    Brush brush = new SolidBrush(Color.Black);
     graphics.DrawString(defaultThresLabel, chart.Font, brush, pointF5);
   }
 
@@ -124,20 +124,20 @@ public partial class HistoryViewer : System.Windows.Forms.Form
   {
     if (chart == this.chartPubLoss)
     {
-      defAlert = (double) this.currentData.HistOverviewInfo.DefaultAlert.PublicationLoss;
-      advAlert = (double) this.currentData.HistOverviewInfo.AdvancedAlert.PublicationLoss;
+      defAlert = this.currentData.HistOverviewInfo.DefaultAlert.PublicationLoss;
+      advAlert = this.currentData.HistOverviewInfo.AdvancedAlert.PublicationLoss;
     }
     else if (chart == this.chartInterval)
     {
       // Interval and latency alert values are scaled by 0.1 before being placed on the axis, so a
       // stored 250 is drawn at 25.
-      defAlert = (double) this.currentData.HistOverviewInfo.DefaultAlert.Interval * 0.1;
-      advAlert = (double) this.currentData.HistOverviewInfo.AdvancedAlert.Interval * 0.1;
+      defAlert = this.currentData.HistOverviewInfo.DefaultAlert.Interval * 0.1;
+      advAlert = this.currentData.HistOverviewInfo.AdvancedAlert.Interval * 0.1;
     }
     else if (chart == this.chartLatency)
     {
-      defAlert = (double) this.currentData.HistOverviewInfo.DefaultAlert.Latency * 0.1;
-      advAlert = (double) this.currentData.HistOverviewInfo.AdvancedAlert.Latency * 0.1;
+      defAlert = this.currentData.HistOverviewInfo.DefaultAlert.Latency * 0.1;
+      advAlert = this.currentData.HistOverviewInfo.AdvancedAlert.Latency * 0.1;
     }
     else if (chart == this.chartPER)
     {
@@ -150,8 +150,8 @@ public partial class HistoryViewer : System.Windows.Forms.Form
       // is 0.0 in DrawAlertLineAndLabel.
       if (chart != this.chartRSSI)
         return;
-      defAlert = (double) this.currentData.HistOverviewInfo.DefaultAlert.RSSI;
-      advAlert = (double) this.currentData.HistOverviewInfo.AdvancedAlert.RSSI;
+      defAlert = this.currentData.HistOverviewInfo.DefaultAlert.RSSI;
+      advAlert = this.currentData.HistOverviewInfo.AdvancedAlert.RSSI;
     }
   }
 
@@ -234,7 +234,7 @@ public partial class HistoryViewer : System.Windows.Forms.Form
     {
       if (e.ScrollOrientation != ScrollOrientation.VerticalScroll)
         return;
-      if (splitterPanel.Controls.Contains((Control) this.chartPER))
+      if (splitterPanel.Controls.Contains(this.chartPER))
       {
         // The chart area stays hidden while its series are rebuilt and is shown again afterwards,
         // so the chart is not drawn while the series are only half built.
@@ -242,19 +242,19 @@ public partial class HistoryViewer : System.Windows.Forms.Form
         this.UpdateSeriesForChartPER(ref this.chartPER);
         this.chartPER.ChartAreas[0].Visible = true;
       }
-      else if (splitterPanel.Controls.Contains((Control) this.chartRSSI))
+      else if (splitterPanel.Controls.Contains(this.chartRSSI))
       {
         this.chartRSSI.ChartAreas[0].Visible = false;
         this.UpdateSeriesForChartRSSI(ref this.chartRSSI);
         this.chartRSSI.ChartAreas[0].Visible = true;
       }
-      else if (splitterPanel.Controls.Contains((Control) this.chartCCABackoff))
+      else if (splitterPanel.Controls.Contains(this.chartCCABackoff))
       {
         this.chartCCABackoff.ChartAreas[0].Visible = false;
         this.UpdateSeriesForChartCCABackoff(ref this.chartCCABackoff);
         this.chartCCABackoff.ChartAreas[0].Visible = true;
       }
-      else if (splitterPanel.Controls.Contains((Control) this.chartInterval))
+      else if (splitterPanel.Controls.Contains(this.chartInterval))
       {
         this.chartInterval.ChartAreas[0].Visible = false;
         this.UpdateSeriesForChartInterval(ref this.chartInterval);
@@ -263,7 +263,7 @@ public partial class HistoryViewer : System.Windows.Forms.Form
       else
       {
         // A panel holding none of the known charts is left unchanged.
-        if (!splitterPanel.Controls.Contains((Control) this.chartLatency))
+        if (!splitterPanel.Controls.Contains(this.chartLatency))
           return;
         this.chartLatency.ChartAreas[0].Visible = false;
         this.UpdateSeriesForChartLatency(ref this.chartLatency);
