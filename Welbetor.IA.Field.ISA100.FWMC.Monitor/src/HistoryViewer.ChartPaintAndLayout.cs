@@ -55,17 +55,17 @@ public partial class HistoryViewer : System.Windows.Forms.Form
   {
     double defAlert = 0.0;
     double advAlert = 0.0;
-    double num3;
-    double num4;
+    double axisMax;
+    double axisMin;
     if (chart == this.chartPubLoss)
     {
-      num3 = area.AxisX.Maximum;
-      num4 = area.AxisX.Minimum;
+      axisMax = area.AxisX.Maximum;
+      axisMin = area.AxisX.Minimum;
     }
     else
     {
-      num3 = area.AxisY.Maximum;
-      num4 = area.AxisY.Minimum;
+      axisMax = area.AxisY.Maximum;
+      axisMin = area.AxisY.Minimum;
     }
     this.GetAlertValueForChart(chart, ref defAlert, ref advAlert);
     float basePointX1;
@@ -74,8 +74,8 @@ public partial class HistoryViewer : System.Windows.Forms.Form
     float basePointY2;
     if (chart == this.chartPubLoss)
     {
-      basePointX1 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.X, num3);
-      basePointX2 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.X, num4);
+      basePointX1 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.X, axisMax);
+      basePointX2 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.X, axisMin);
       basePointY1 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.Y, defAlert);
       basePointY2 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.Y, advAlert);
     }
@@ -84,8 +84,8 @@ public partial class HistoryViewer : System.Windows.Forms.Form
       // For every chart except chartPubLoss the Y axis supplies the line's extent and the
       // threshold is placed on the X axis; chartPubLoss takes the X extent and places its
       // threshold on the Y axis.
-      basePointX1 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.Y, num3);
-      basePointX2 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.Y, num4);
+      basePointX1 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.Y, axisMax);
+      basePointX2 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.Y, axisMin);
       basePointY1 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.X, defAlert);
       basePointY2 = (float) chartGraphic.GetPositionFromAxis(area.Name, AxisName.X, advAlert);
     }
