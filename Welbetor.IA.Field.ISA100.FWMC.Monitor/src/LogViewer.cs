@@ -278,8 +278,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private int ImageindexJudge(logRank rank)
         {
             //Normal Log Rank:Information,Warning,Error 
-            logRank Rank = (logRank)rank;
-            switch (Rank)
+            switch (rank)
             {
                 case logRank.Information:
                     {
