@@ -27,31 +27,31 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             int ret = 0;
             switch (opType)
             {
-                case 3: // data from the gateway
+                case (byte)OperationType.DataFromYFGW410:
                     switch (opCode)
                     {
-                        case 5: // UlCfgMonShareEntities
+                        case (byte)OperationCodeRead.UlCfgMonShareEntities:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulShareEntities);
                             break;
-                        case 6: // UlMonOneDevInfoEnts
+                        case (byte)OperationCodeRead.UlMonOneDevInfoEnts:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulMonOneDevInfo);
                             break;
-                        case 7: // UlMonAllDevsInfoEnts
+                        case (byte)OperationCodeRead.UlMonAllDevsInfoEnts:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, this.trigeredByHand, ref this.ulMonAllDevsInfo);
                             break;
-                        case 8: // UlMonDownloadBFirmStatus
+                        case (byte)OperationCodeRead.UlMonDownloadBFirmStatus:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulEntDeliveryService);
                             break;
-                        case 9: // UlMonDownloadSFirmStatus
+                        case (byte)OperationCodeRead.UlMonDownloadSFirmStatus:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulEntUapDownStatus);
                             break;
-                        case 10: // UlMonDownloadRFirmStatus
+                        case (byte)OperationCodeRead.UlMonDownloadRFirmStatus:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulEntDevDownStatus);
                             break;
-                        case 11: // READ_MON_DS_DEV_VERSION
+                        case (byte)OperationCodeRead.READ_MON_DS_DEV_VERSION:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulDsVersion);
                             break;
-                        case 21: // MNTReadRadioStatus
+                        case (byte)OperationCodeRead.MNTReadRadioStatus:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, null, ref this.ulMntReadRadioStatus);
                             break;
                         default:
@@ -59,10 +59,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                             break;
                     }
                     break;
-                case 4: // data to the gateway
+                case (byte)OperationType.DataToYFGW410:
                     switch (opCode)
                     {
-                        case 5: // DlCfgMonShareEntities
+                        case (byte)OperationCodeWrite.DlCfgMonShareEntities:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.ulShareEntities);
                             break;
                         default:
@@ -70,61 +70,61 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                             break;
                     }
                     break;
-                case 5: // command to the gateway
+                case (byte)OperationType.CommandExecToYFGW410:
                     switch (opCode)
                     {
-                        case 2: // ExecUploadTechInfo
+                        case (byte)OperationCodeCommandToYFGW410.ExecUploadTechInfo:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.dsLoggetPara);
                             break;
-                        case 3: // ExecClearAllRecord
-                        case 5: // ExecSwitchActiveOrStandby
-                        case 7: // ExecResetGwCounter
-                        case 18: // ExecResetSmCounter
+                        case (byte)OperationCodeCommandToYFGW410.ExecClearAllRecord:
+                        case (byte)OperationCodeCommandToYFGW410.ExecSwitchActiveOrStandby:
+                        case (byte)OperationCodeCommandToYFGW410.ExecResetGwCounter:
+                        case (byte)OperationCodeCommandToYFGW410.ExecResetSmCounter:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, null);
                             break;
-                        case 4: // ExecChangeMaintenance
+                        case (byte)OperationCodeCommandToYFGW410.ExecChangeMaintenance:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smonMaintenancePara);
                             break;
-                        case 6: // ExecReadGwObject
+                        case (byte)OperationCodeCommandToYFGW410.ExecReadGwObject:
                             ret = msgProcessor.SendRecvPayloadToYFGW410(opType, opCode, this.gwReadObjectPara, ref this.readObjAttr);
                             break;
-                        case 8: // ExecDownloadGwFirmware
+                        case (byte)OperationCodeCommandToYFGW410.ExecDownloadGwFirmware:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.gwDownloadPara);
                             break;
-                        case 9: // ExecApplyGwFirmware
+                        case (byte)OperationCodeCommandToYFGW410.ExecApplyGwFirmware:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.gwApplyPara);
                             break;
-                        case 10: // ExecDownloadDsFirmware
+                        case (byte)OperationCodeCommandToYFGW410.ExecDownloadDsFirmware:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.dsDownloadPara);
                             break;
-                        case 11: // ExecApplyDsFirmware
+                        case (byte)OperationCodeCommandToYFGW410.ExecApplyDsFirmware:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.dsApplyPara);
                             break;
-                        case 12: // ExecReadDsVersion
+                        case (byte)OperationCodeCommandToYFGW410.ExecReadDsVersion:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.dsVersionReadPara);
                             break;
-                        case 13: // ExecResetDs
+                        case (byte)OperationCodeCommandToYFGW410.ExecResetDs:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.dsResetPara);
                             break;
-                        case 14: // ExecResetSm
+                        case (byte)OperationCodeCommandToYFGW410.ExecResetSm:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smResetPara);
                             break;
-                        case 15: // ExecSmOta
+                        case (byte)OperationCodeCommandToYFGW410.ExecSmOta:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smOtaPara);
                             break;
-                        case 16: // ExecApplySmFirmware
+                        case (byte)OperationCodeCommandToYFGW410.ExecApplySmFirmware:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smApplyPara);
                             break;
-                        case 17: // ExecDownloadSmFirmware
+                        case (byte)OperationCodeCommandToYFGW410.ExecDownloadSmFirmware:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smDownloadPara);
                             break;
-                        case 19: // ExecGetLogInfo
+                        case (byte)OperationCodeCommandToYFGW410.ExecGetLogInfo:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.logReadStart);
                             break;
-                        case 24: // ExecOTACmd
+                        case (byte)OperationCodeCommandToYFGW410.ExecOTACmd:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smOtaPorvPara);
                             break;
-                        case 25: // ExecEnableProv
+                        case (byte)OperationCodeCommandToYFGW410.ExecEnableProv:
                             ret = msgProcessor.SendPayloadToYFGW410(opType, opCode, this.smOtaEnablePara);
                             break;
                         default:
@@ -158,11 +158,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 {
                     this.currYFGW410Time = GetUTCTime();
                     this.currTimeOffset = GetTimeOffset();
-                    ret = SendRecvDataToYFGW410(3, 5);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlCfgMonShareEntities);
                 }
                 if (ret == 0)
                 {
-                    ret = SendRecvDataToYFGW410(3, 7);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlMonAllDevsInfoEnts);
                 }
                 if (ret == 0)
                 {
@@ -207,7 +207,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         public int GetDevInfo(ref FieldDevData data)
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            int ret = SendRecvDataToYFGW410(3, 6);
+            int ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlMonOneDevInfoEnts);
             if (ret == 0)
             {
                 MonUploadOneDevInfo oneDev = (MonUploadOneDevInfo)this.ulMonOneDevInfo;
@@ -223,7 +223,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         public int GetProhibitRadioTransmissionData(ref RadioTransmissionData data)
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            int ret = SendRecvDataToYFGW410(3, 21);
+            int ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.MNTReadRadioStatus);
             if (ret == 0)
             {
                 Entity_SUBNET_RF_TRANSMISSION rfStatus = (Entity_SUBNET_RF_TRANSMISSION)this.ulMntReadRadioStatus;
@@ -265,7 +265,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     {
                         this.smDownloadPara.networkID = subnet.subnetID;
                         FillDeviceUniques(subnet.devTagList, this.smDownloadPara.deviceUniqA);
-                        ret = SendRecvDataToYFGW410(5, 17);
+                        ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecDownloadSmFirmware);
                         if (ret != 0)
                         {
                             break;
@@ -279,7 +279,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         this.gwDownloadPara.tsapID = tsapID;
                         this.gwDownloadPara.objectID = objectID;
                         FillDeviceUniques(subnet.devTagList, this.gwDownloadPara.deviceUniqA);
-                        ret = SendRecvDataToYFGW410(5, 8);
+                        ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecDownloadGwFirmware);
                         if (ret != 0)
                         {
                             break;
@@ -288,7 +288,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     break;
                 case MNTFirmType.FIRM_TYPE_BB:
                     FillDeviceTags(BackBoneDevTag, this.dsDownloadPara.deviceTagA);
-                    ret = SendRecvDataToYFGW410(5, 10);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecDownloadDsFirmware);
                     break;
             }
             return ret;
@@ -310,7 +310,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         this.smApplyPara.networkID = subnet.subnetID;
                         this.smApplyPara.downloadCancel = downloadCancel;
                         FillDeviceUniques(subnet.devTagList, this.smApplyPara.deviceUniqA);
-                        ret = SendRecvDataToYFGW410(5, 16);
+                        ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecApplySmFirmware);
                         if (ret != 0)
                         {
                             break;
@@ -323,7 +323,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         this.gwApplyPara.networkID = subnet.subnetID;
                         this.gwApplyPara.downloadCancel = downloadCancel;
                         FillDeviceUniques(subnet.devTagList, this.gwApplyPara.deviceUniqA);
-                        ret = SendRecvDataToYFGW410(5, 9);
+                        ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecApplyGwFirmware);
                         if (ret != 0)
                         {
                             break;
@@ -333,7 +333,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 case MNTFirmType.FIRM_TYPE_BB:
                     this.dsApplyPara.downloadCancel = downloadCancel;
                     FillDeviceTags(BackBoneDevTag, this.dsApplyPara.deviceTagA);
-                    ret = SendRecvDataToYFGW410(5, 11);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecApplyDsFirmware);
                     break;
             }
             return ret;
@@ -346,7 +346,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         public int GetFirmDownloadStatus(MNTFirmType firmType, ref FwDownloadMgrData fwData)
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            int ret = SendRecvDataToYFGW410(3, 7);
+            int ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlMonAllDevsInfoEnts);
             if (ret != 0)
             {
                 return ret;
@@ -359,21 +359,21 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             switch (firmType)
             {
                 case MNTFirmType.FIRM_TYPE_ISA_RADIO:
-                    ret = SendRecvDataToYFGW410(3, 10);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlMonDownloadRFirmStatus);
                     if (ret == 0)
                     {
                         MNTDataMapper.DBdataMapToDownloadMgr_Radio(allDevs.devJoinStatus, allDevs.devStatus, (Entity_L_ENT_DEVICE_DOWNLOAD_STATUS)this.ulEntDevDownStatus, ref fwData);
                     }
                     break;
                 case MNTFirmType.FIRM_TYPE_SENSOR:
-                    ret = SendRecvDataToYFGW410(3, 9);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlMonDownloadSFirmStatus);
                     if (ret == 0)
                     {
                         MNTDataMapper.DBdataMapToDownloadMgr_Sensor(allDevs.devJoinStatus, allDevs.devStatus, allDevs.devUapStatus, (Entity_L_ENT_UAP_DOWNLOAD_STATUS)this.ulEntUapDownStatus, ref fwData);
                     }
                     break;
                 case MNTFirmType.FIRM_TYPE_BB:
-                    ret = SendRecvDataToYFGW410(3, 8);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlMonDownloadBFirmStatus);
                     if (ret == 0)
                     {
                         Entity_L_ENT_DELIVERY_SERVICE delivery = (Entity_L_ENT_DELIVERY_SERVICE)this.ulEntDeliveryService;
@@ -395,7 +395,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             this.gwReadObjectPara.tsapID = tsapID;
             this.gwReadObjectPara.objectID = objectID;
             this.gwReadObjectPara.attribute = attributeID;
-            int ret = SendRecvDataToYFGW410(5, 6);
+            int ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecReadGwObject);
             if (ret == 0)
             {
                 objAttr = ((ReadObjectAttrData)this.readObjAttr).objAttr;
@@ -434,12 +434,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             int ret = MNTDataMapper.PorvApplyDataMapToDBData(ref data, shared.device, ref applyList);
             if (ret == 0)
             {
-                ret = SendRecvDataToYFGW410(4, 5);
+                ret = SendRecvDataToYFGW410((byte)OperationType.DataToYFGW410, (byte)OperationCodeWrite.DlCfgMonShareEntities);
             }
             if (ret == 0)
             {
                 FillParameterForProv(data.NetworkID, applyList);
-                ret = SendRecvDataToYFGW410(5, 24);
+                ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecOTACmd);
             }
             return ret;
         }
@@ -456,7 +456,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             int ret = MNTDataMapper.PorvResetDataMapToDBData(ref data, allDevs.devJoinStatus, allDevs.devStatus, shared.device);
             if (ret == 0)
             {
-                ret = SendRecvDataToYFGW410(4, 5);
+                ret = SendRecvDataToYFGW410((byte)OperationType.DataToYFGW410, (byte)OperationCodeWrite.DlCfgMonShareEntities);
             }
             return ret;
         }
