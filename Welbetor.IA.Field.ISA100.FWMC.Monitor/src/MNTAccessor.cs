@@ -645,7 +645,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
 
             int ret;
             YFGWLock.CommandSemaphore.WaitOne();
-            ret = SendRecvDataToYFGW410(5, 2); ;
+            ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecUploadTechInfo); ;
             YFGWLock.CommandSemaphore.Release();
             DateTime dtBeginTime = DateTime.Now;
             // The expected time grows by 20 s per device, and it only scales the progress bar; the
@@ -705,7 +705,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         public int ClearAllDBLog()
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return SendRecvDataToYFGW410(5, 3);
+            return SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecClearAllRecord);
         }
 
         /// <summary>
@@ -717,10 +717,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             int ret = 0;
 
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            ret = SendRecvDataToYFGW410(5, 18);
+            ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecResetSmCounter);
             if (ret == 0)
             {
-                ret = SendRecvDataToYFGW410(5, 7);
+                ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecResetGwCounter);
             }
             return ret;
         }
@@ -728,14 +728,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         public int SwitchSM()
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return SendRecvDataToYFGW410(5, 5);
+            return SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecSwitchActiveOrStandby);
         }
 
         public int TurnOnMTMode(MNTMTMode MTflag)
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
             smonMaintenancePara.mode = (byte)MTflag;
-            return SendRecvDataToYFGW410(5, 4);
+            return SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecChangeMaintenance);
         }
 
         /// <summary>
@@ -763,7 +763,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
             if (FieldDevList.Count > 0)
             {
-                ret = SendRecvDataToYFGW410(5, 14);
+                ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecResetSm);
             }
 
             if (ret == 0)
@@ -780,7 +780,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 dsResetPara.YFGW410ResetNum = YFGW410ResetNum;
                 if (BackBoneDevTagList.Count != 0)
                 {
-                    ret = SendRecvDataToYFGW410(5, 13);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecResetDs);
                 }
             }
 
@@ -822,7 +822,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     // startRecordID for later pages.
                     logReadStart.startRecID = -1;
 
-                    ret = SendRecvDataToYFGW410(5, 19);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecGetLogInfo);
                     if (0 == ret && null != msgProcessor.logs)
                     {
                         for (int indexToArray = 0; indexToArray < msgProcessor.logs.Length; indexToArray++)
@@ -875,7 +875,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                         }
                     }
 
-                    ret = SendRecvDataToYFGW410(5, 19);
+                    ret = SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecGetLogInfo);
                     if (0 == ret && null != msgProcessor.logs)
                     {
                         int iCalidLogNum = 0;
@@ -955,7 +955,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             {
                 dlMntExecCmdProhibitRadio.networkID[indexToList] = subnetIDList[indexToList];
             }
-            return msgProcessor.SendPayloadToYFGW410((byte)5, (byte)20, dlMntExecCmdProhibitRadio);//20 set mnt prohibit to ent 
+            return msgProcessor.SendPayloadToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.MNTExecProhibitRadio, dlMntExecCmdProhibitRadio);//20 set mnt prohibit to ent 
         }
 
         public int OTAEnable(byte command, ushort networkID)
@@ -963,22 +963,22 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
             smOtaEnablePara.command = command;
             smOtaEnablePara.networkID = networkID;
-            return SendRecvDataToYFGW410(5, 25);//25 enable/disable OTA
+            return SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecEnableProv);//25 enable/disable OTA
         }
 
         public int MNTReadOTAInfo()
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)25, null, ref dlOTAInfo); //25 read OTA info
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadOTAProvInfo, null, ref dlOTAInfo); //25 read OTA info
         }
         private int MNTReadConcentratorEnt()
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)3, null, ref ulMntConcenObj);//3 read concentrator ent
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.UlCfgConcentratorObjects, null, ref ulMntConcenObj);//3 read concentrator ent
         }
         private int GetYFGW410Version()
         {
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)17, null, ref ulMntReadY410Version);//17 read YFGW410 Version
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.MNTReadYFGW410Version, null, ref ulMntReadY410Version);//17 read YFGW410 Version
         }
 
         private int Exec_ReadBBDevVersion(LocalData data)
@@ -992,12 +992,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             foreach (BBRData temp in data.BBRList)
                 YFGW410IFCommonlAlgorithm.StringToBytes(temp.General.BBRTag, ref dsVersionReadPara.deviceTagA[i++].deviceTag);
 
-            return SendRecvDataToYFGW410(5, 12);
+            return SendRecvDataToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecReadDsVersion);
         }
 
         private int GetResult_ReadBBDevVersion(ref LocalData data)
         {
-            return SendRecvDataToYFGW410(3, 11);
+            return SendRecvDataToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.READ_MON_DS_DEV_VERSION);
         }
 
         /// <summary>
@@ -1137,13 +1137,13 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private int MNTReadTrendCache()
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)31, null, ref ulMntReadTrendCache);//31 MNT Read Trend Cache
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadTrendCache, null, ref ulMntReadTrendCache);//31 MNT Read Trend Cache
         }
 
         private int MNTGettingTrendData()
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return msgProcessor.SendPayloadToYFGW410((byte)5, (byte)32, null);//32 MNT Getting Trend Data
+            return msgProcessor.SendPayloadToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.ExecGettingTrend, null);//32 MNT Getting Trend Data
         }
 
         private int MNTReadTrendEntity(UInt16 EntityIndex, int EntitySize, ref byte[] buf)
@@ -1178,28 +1178,28 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private int MNTReadTrendTag(ref object obj)
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)34, null, ref obj);//34 MNT Read Trend Tag
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadTrendTag, null, ref obj);//34 MNT Read Trend Tag
         }
 
         private int MNTReadDailyReport(ref object obj)
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)35, null, ref obj);//35 MNT Read Daily Report
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadDailyReport, null, ref obj);//35 MNT Read Daily Report
         }
 
         private int MNTReadTrendFRAM(ref object obj)
         {
             Logger.Putlog("Invoke operation: " + MethodBase.GetCurrentMethod(), LogLevel.DEBUG);
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)36, null, ref obj);//36 MNT Read Trend FRAM
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.ReadTrendFRAM, null, ref obj);//36 MNT Read Trend FRAM
         }
 
         private int MNTExecReservedFunc()
         {
-            return msgProcessor.SendPayloadToYFGW410((byte)5, (byte)22, dlMntExecCmdReserved);//22 Execute Reserved Function
+            return msgProcessor.SendPayloadToYFGW410((byte)OperationType.CommandExecToYFGW410, (byte)OperationCodeCommandToYFGW410.MNTExecCmdReserved, dlMntExecCmdReserved);//22 Execute Reserved Function
         }
         private int MNTReadReservedFunc()
         {
-            return msgProcessor.SendRecvPayloadToYFGW410((byte)3, (byte)24, null, ref dlMntReadReserved);//24 Read Reserved Function
+            return msgProcessor.SendRecvPayloadToYFGW410((byte)OperationType.DataFromYFGW410, (byte)OperationCodeRead.MNTReadReserved, null, ref dlMntReadReserved);//24 Read Reserved Function
         }
     }
 }
