@@ -79,11 +79,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 per = "-";
                 rsqi = "-";
             }
-            if (route.RSSI == -192)
+            if (route.RSSI == AppConst.UnmeasurableRSSIValue)
             {
                 rssi = "-";
             }
-            if (route.PER == 255)
+            if (route.PER == AppConst.UnmeasurablePERValue)
             {
                 per = "-";
             }

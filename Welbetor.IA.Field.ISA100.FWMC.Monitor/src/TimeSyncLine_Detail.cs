@@ -54,11 +54,11 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             masterTag.Text = bbr.General.SyncMasterTag;
             rssi.Text = YFGWStr.ToMNTStr(bbr.General.SyncRSSI, StrType.RSSI);
             per.Text = YFGWStr.ToMNTStr(bbr.General.SyncPER, StrType.PER);
-            if (bbr.General.SyncRSSI == -192)
+            if (bbr.General.SyncRSSI == AppConst.UnmeasurableRSSIValue)
             {
                 rssi.Text = "-";
             }
-            if (bbr.General.SyncPER == 255)
+            if (bbr.General.SyncPER == AppConst.UnmeasurablePERValue)
             {
                 per.Text = "-";
             }
