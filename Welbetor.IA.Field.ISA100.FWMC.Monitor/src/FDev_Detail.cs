@@ -132,22 +132,22 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private void UpdateGUIForPERRSSIUnmeasurable(FieldDevData dev)
         {
             //PER measure not possibleだったらブランク表示にする（Primary）
-            if (dev.PrimaryStatus.PER == 255)
+            if (dev.PrimaryStatus.PER == AppConst.UnmeasurablePERValue)
             {
                 textBoxPERP.Text = "-";
             }
             //RSSI measure not possibleだったらブランク表示にする（Primary）
-            if (data.PrimaryStatus.RSSI == -192)
+            if (data.PrimaryStatus.RSSI == AppConst.UnmeasurableRSSIValue)
             {
                 textBoxRSSIP.Text = "-";
             }
             //PER measure not possibleだったらブランク表示にする（Secondary）
-            if (dev.SecondaryStatus.PER == 255)
+            if (dev.SecondaryStatus.PER == AppConst.UnmeasurablePERValue)
             {
                 textBoxPERS.Text = "-";
             }
             //RSSI measure not possibleだったらブランク表示にする（Secondary）
-            if (data.SecondaryStatus.RSSI == -192)
+            if (data.SecondaryStatus.RSSI == AppConst.UnmeasurableRSSIValue)
             {
                 textBoxRSSIS.Text = "-";
             }

@@ -100,7 +100,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     dats[1] = YFGWStr.ToMNTStr(string.Format("{0}/{1}", cndbrconfig.DevVendor, cndbrconfig.DevModelID), StrType.VendorModel);   //編集 XXXX/XXXXXXXX → XXXXXXXX【XXXX】
                     dats[2] = MNTStringFunc.GetStringByDevRole(cndbrconfig.Role);
                     // An RSSI of -192 is treated as having no defined value and shown as "-".
-                    if (cndbrconfig.RSSI == -192)
+                    if (cndbrconfig.RSSI == AppConst.UnmeasurableRSSIValue)
                     {//規定の無い値のとき
                         dats[3] = "-";                       
                     }
