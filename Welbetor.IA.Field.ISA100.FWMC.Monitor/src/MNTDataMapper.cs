@@ -1244,9 +1244,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // 255 in all of min, average and max is read as "no data". Only when all three
                 // match is the state UnknownIndication, so a single real 255 still gets compared
                 // with the threshold.
-                if ((interval.MinInterval == 255)
-                    && (interval.AvgInterval == 255)
-                    && (interval.MaxInterval == 255))
+                if ((interval.MinInterval == AppConst.UnmeasurableIntervalVaue)
+                    && (interval.AvgInterval == AppConst.UnmeasurableIntervalVaue)
+                    && (interval.MaxInterval == AppConst.UnmeasurableIntervalVaue))
                 {
                     interval.IntervalState = HistoryViewerAlerTypes.UnknownIndication;
                 }
@@ -1277,9 +1277,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
             else
             {
-                if ((latency.MinLatency == 255)
-                    && (latency.AvgLatency == 255)
-                    && (latency.MaxLatency == 255))
+                if ((latency.MinLatency == AppConst.UnmeasurableLatencyValue)
+                    && (latency.AvgLatency == AppConst.UnmeasurableLatencyValue)
+                    && (latency.MaxLatency == AppConst.UnmeasurableLatencyValue))
                 {
                     latency.LatencyState = HistoryViewerAlerTypes.UnknownIndication;
                 }
@@ -1310,9 +1310,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             }
             else
             {
-                if ((per.MinPER == 255)
-                    && (per.AvgPER == 255)
-                    && (per.MaxPER == 255))
+                if ((per.MinPER == AppConst.UnmeasurablePERValue)
+                    && (per.AvgPER == AppConst.UnmeasurablePERValue)
+                    && (per.MaxPER == AppConst.UnmeasurablePERValue))
                 {
                     per.PERState = HistoryViewerAlerTypes.UnknownIndication;
                 }
@@ -1346,9 +1346,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             {
                 // -192 is what -128 becomes after adding RSSI_BASE, so all three values at -192
                 // mean the report holds no RSSI sample for this link.
-                if ((rssi.MinRSSI == -192)
-                    && (rssi.AvgRSSI == -192)
-                    && (rssi.MaxRSSI == -192))
+                if ((rssi.MinRSSI == AppConst.UnmeasurableRSSIValue)
+                    && (rssi.AvgRSSI == AppConst.UnmeasurableRSSIValue)
+                    && (rssi.MaxRSSI == AppConst.UnmeasurableRSSIValue))
                 {
                     rssi.RSSIState = HistoryViewerAlerTypes.UnknownIndication;
                 }
@@ -1421,7 +1421,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                     // A power status of 255 means unknown. A status equal to
                     // MNTPowerSupplyStatus.Unknown counts as Normal without a battery check.
                     // Otherwise, a battery below altLowBait raises BatteryAlert.
-                    if (devPowerStatus == 255)
+                    if (devPowerStatus == AppConst.UnmeasurablePowerStsValue)
                     {
                         devOverviewHistInfo.PowerState = HistoryViewerAlerTypes.PowerUnknown;
                     }
