@@ -43,7 +43,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         private void OnButtonChange_Click(object sender, EventArgs e)
         {
             //Get question messages about switching Active/Standby
-            string message = MNTErrorHandler.GetErrorString(1016);
+            string message = MNTErrorHandler.GetErrorString(Common.ErrCode.WarningCodeWhenChangeActiveStandby1016);
             if (YFGWMessageBox.Show(MessageType.Question, message) != DialogResult.OK)
             {
                 return;

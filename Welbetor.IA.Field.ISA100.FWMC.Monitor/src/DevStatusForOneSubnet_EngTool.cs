@@ -477,7 +477,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         {
             // The counters are reset only after the user confirms in the dialog for message code
             // 1015.
-            if (YFGWMessageBox.Show(MessageType.Confirm, YFGWErrorHandler.GetErrorStringFromCode(1015)) == DialogResult.OK)
+            if (YFGWMessageBox.Show(MessageType.Confirm, YFGWErrorHandler.GetErrorStringFromCode(Common.ErrCode.WarningWhenRestartCounter1015)) == DialogResult.OK)
             {
                 this.ResetCounter_Invoke();
 

@@ -318,7 +318,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         }
         private void buttonDel_Click(object sender, EventArgs e)
         {
-            string msg = MNTErrorHandler.GetErrorString(1020);
+            string msg = MNTErrorHandler.GetErrorString(Common.ErrCode.ErrorDeleteLogAffirm1020);
             if (YFGWMessageBox.Show(MessageType.Alert, msg) == DialogResult.OK)
             {
                 ClearAllDBLog_Invoke();

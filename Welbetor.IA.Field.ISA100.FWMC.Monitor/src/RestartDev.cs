@@ -58,7 +58,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// </summary>
         private bool ResetDev(MNTDevResetMode resetMode, bool isBackboneDev)
         {
-            if (YFGWMessageBox.Show(MessageType.Question, YFGWErrorHandler.GetErrorStringFromCode(1012)) != DialogResult.OK)
+            if (YFGWMessageBox.Show(MessageType.Question, YFGWErrorHandler.GetErrorStringFromCode(Common.ErrCode.WarningWhenResetDev1012)) != DialogResult.OK)
             {
                 return false;
             }

@@ -404,7 +404,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 return;
             }
             //Create the dialog and ask "are you sure..."
-            if (YFGWMessageBox.Show(MessageType.Question, YFGWErrorHandler.GetErrorStringFromCode(1012)) != DialogResult.OK)
+            if (YFGWMessageBox.Show(MessageType.Question, YFGWErrorHandler.GetErrorStringFromCode(Common.ErrCode.WarningWhenResetDev1012)) != DialogResult.OK)
             {
                 return;
             }
