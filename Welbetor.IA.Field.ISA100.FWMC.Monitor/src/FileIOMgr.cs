@@ -174,7 +174,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         public static int ExportDeviceList(String fileName, UserGroup usrGr, LocalData data)
         {
             FileStream fs = null;
-            int Return_Code = 909;
+            int Return_Code = Common.ErrCode.File_OutPut_Error909;
             try
             {
                 // FileMode.Create overwrites an existing file. Any exception up to the final flush

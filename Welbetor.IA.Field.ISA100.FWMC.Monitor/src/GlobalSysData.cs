@@ -10,7 +10,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
     {
         public static LogLevel logLevel = LogLevel.LogAll;
         public static bool IsSuperUser = false;
-        public static int lastCmdResult = 65535;
+        public static int lastCmdResult = (int)MNTResult.NoData;
         public static bool isUIDataNeedUpdating = false;
         public static bool isOnline = true;
         public static bool isRD_Status_OK = false;
