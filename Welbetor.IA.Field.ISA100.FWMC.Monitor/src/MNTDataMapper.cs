@@ -104,7 +104,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             data.AvailableTagList.Clear();
             for (int ii = 0; ii < entDev.head.headUsedRecordMax; ii++)
             {
-                bool bee;
+                bool isEui64Empty;
                 // Only config records for real devices that are waiting for a key, and whose key
                 // is not user-disabled, can be picked as provisioning targets.
                 if (entDev.configDeviceInfos[ii].role == 0)//should not be a device
@@ -121,19 +121,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 }
                 
                 //current device have not joined yet.
-                bee = true;
+                isEui64Empty = true;
                 // An all-zero EUI-64 means no physical device has been bound to this config record
                 // yet. Any nonzero byte excludes the record.
                 for (int ik = 0; ik < entDev.configDeviceInfos[ii].Eui64.Length; ik++)
                 {
                     if (entDev.configDeviceInfos[ii].Eui64[ik] != 0)
                     {
-                        bee = false;
+                        isEui64Empty = false;
                         break;
                     }                        
                 }
                //it's ready to join 
-                if (bee)
+                if (isEui64Empty)
                 
                 {
                     string devTag=string.Empty ;
