@@ -526,30 +526,30 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
         /// </summary>
         private bool GetTabButtonSetList(TabPage tab, string str )
         {
-            bool boo = false;
+            bool isVisible = false;
             if ((str == "Hide Paths") || (str == "Show Paths"))// isHideTag 
             {
                 if ((TabButtonSetList[tab.Name] == "00") || (TabButtonSetList[tab.Name] == "10"))
                 {
-                    boo = true;
+                    isVisible = true;
                 }
                 else
                 {
-                    boo = false;
+                    isVisible = false;
                 }
             }
             else// isHidePath
             {
                 if ((TabButtonSetList[tab.Name] == "00") || (TabButtonSetList[tab.Name] == "01"))
                 {
-                    boo = true;
+                    isVisible = true;
                 }
                 else
                 {
-                    boo = false;
+                    isVisible = false;
                 }
             }
-            return boo;
+            return isVisible;
         }
 
         /// <summary>
