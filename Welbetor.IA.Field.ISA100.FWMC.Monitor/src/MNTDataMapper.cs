@@ -1787,14 +1787,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 uint trendRecordsLen = (uint)hourlyTrendRecords.Length;
                 while (tempTrendBufferIndex < trendRecordsLen)
                 {
-                    byte[] trendRecHeadBytes = new byte[16];
+                    byte[] trendRecHeadBytes = new byte[TrendRecordHeaderSize];
                     // A record needs its full 16-byte header inside the buffer. Example: with 40
                     // bytes and the index at 32, 32+15=47 is not below 40, so the tail is logged
                     // as incomplete and parsing stops.
-                    if ((tempTrendBufferIndex + 16 - 1) < trendRecordsLen)
+                    if ((tempTrendBufferIndex + TrendRecordHeaderSize - 1) < trendRecordsLen)
                     {
                         System.Array.Copy(hourlyTrendRecords, tempTrendBufferIndex, trendRecHeadBytes, 0, trendRecHeadBytes.Length);
-                        tempTrendBufferIndex += 16;
+                        tempTrendBufferIndex += TrendRecordHeaderSize;
                         // If the header fails to convert, the 16 bytes are already consumed and
                         // the loop goes on with the next 16 bytes.
                         object rcObj = Common.YFGW410IFCommonlAlgorithm.BytesToStruct(trendRecHeadBytes, typeof(Common.TrendRecordHeader));
