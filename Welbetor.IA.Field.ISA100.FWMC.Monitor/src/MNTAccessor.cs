@@ -193,7 +193,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
                 // covers 1500 values.
                 if (maxSeqNo - minSeqNo > 1499)
                 {
-                    minSeqNo = (uint)(maxSeqNo - 1499);
+                    minSeqNo = maxSeqNo - 1499;
                 }
             }
         }
