@@ -422,7 +422,6 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Monitor
             {
                 foreach (ToolStripItem toolS in tsmi.DropDownItems)
                 {
-                    string str = toolS.Name;
                     if (ACL.ACLJudge(toolS.Name) == false)
                     {
                         toolS.Visible = false;
