@@ -1073,7 +1073,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             int status = 0;//情况下的返值
             writeImageStatus.imageEntityID = (ushort)imageIndex;
-            writeImageStatus.head.headUsedRecordMax = (ushort)1;
+            writeImageStatus.head.headUsedRecordMax = 1;
             writeImageStatus.imageType = imageType;
             if (imageData != null) //用来指明下载镜像块数
             {
