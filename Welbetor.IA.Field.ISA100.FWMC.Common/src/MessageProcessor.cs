@@ -545,16 +545,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             serverInfo.serverIP = serverIP;
             serverInfo.serverPort = serverPort;
-            int status = this.communicator.ConnectToYF410(serverInfo.serverIP, serverInfo.serverPort);
-            return status;
+            return this.communicator.ConnectToYF410(serverInfo.serverIP, serverInfo.serverPort);
         }
         /// <summary>
         /// 关闭socket链路
         /// </summary>
         public int CloseConnectionToYFGW410Server()
         {
-            int status = this.communicator.ShutdownConnectToYF410();
-            return status;
+            return this.communicator.ShutdownConnectToYF410();
         }
         /// <summary>
         /// Client的socket异常时，需要重新启动连接
