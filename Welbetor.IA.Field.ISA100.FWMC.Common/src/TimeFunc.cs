@@ -57,8 +57,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 // AddSeconds throws when the result falls outside the DateTime range. The handlers
                 // then log and return AppConst.TimeSetting_Min.
-                DateTime resUTCTime = UTCReferenceTime.AddSeconds(utcTime);
-                return resUTCTime;
+                return UTCReferenceTime.AddSeconds(utcTime);
 
             }
             catch (ArgumentOutOfRangeException ae)
@@ -87,10 +86,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             if (needUTCConvert)
             {
-                TimeZoneInfo timeZone = TimeZoneInfo.Utc;
                 // An Unspecified input is treated as local time here. Without this conversion the
                 // value must already be UTC, because Subtract ignores Kind.
-                dateTime = TimeZoneInfo.ConvertTime(dateTime, timeZone);
+                dateTime = TimeZoneInfo.ConvertTime(dateTime, TimeZoneInfo.Utc);
             }
 
             DateTime startTime = new DateTime(1970, 1, 1, 0, 0, 0);
