@@ -254,8 +254,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             catch (SocketException sEx)
             {
                 // Every socket error returns -201; only 10061 is logged.
-                int sErrorCode = sEx.ErrorCode;
-                switch (sErrorCode)
+                switch (sEx.ErrorCode)
                 {
                     case 10061:
                     Logger.Putlog("Server Error!", LogLevel.Debug);
@@ -459,8 +458,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                 Logger.Putlog(sx.Message + "\n" + sx.SocketErrorCode + ":" + sx.ErrorCode, LogLevel.Debug);
 
-                int errorCode = sx.ErrorCode;
-                switch (errorCode)
+                switch (sx.ErrorCode)
                 {
                     // A timeout is the only socket error with its own code; all others give -202.
                     case 10060: //Connection timed out
