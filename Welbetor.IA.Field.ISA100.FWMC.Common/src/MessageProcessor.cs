@@ -700,7 +700,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                             strmMemo.Length, ios2.Length), LogLevel.Error);
                         if (ios2.Length >= 512 + parameter.readSize)
                         {
-                            Array.Copy(ios2.GetBuffer(), 0512, buf, 0, parameter.readSize);
+                            Array.Copy(ios2.GetBuffer(), 512, buf, 0, parameter.readSize);
                         }
                         else
                         {
