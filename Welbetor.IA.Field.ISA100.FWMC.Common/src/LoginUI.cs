@@ -235,8 +235,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                 // Keep the first failure code, because ret is overwritten below when the old user
                 // is logged back in.
-                int tmp;
-                tmp = ret;
+                int loginRet;
+                loginRet = ret;
                 // In change-user mode the old user is already logged out. Log them back in with
                 // the stored name and hash so the console stays online after a failed switch.
                 if (needLogOutOldUser)
@@ -269,14 +269,14 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                 // A user name error is shown by the icon next to the field instead of a message
                 // box. The dialog stays open in both cases.
-                if (tmp == (int)ErrorCode.USER_NAME_ERROR)
+                if (loginRet == (int)ErrorCode.USER_NAME_ERROR)
                 {
-                    warningIconUserName.Set(tmp);
+                    warningIconUserName.Set(loginRet);
                     return;
                 }
                 else
                 {
-                    String message = YFGWErrorHandler.GetErrorStringFromCode(tmp);
+                    String message = YFGWErrorHandler.GetErrorStringFromCode(loginRet);
                     YFGWMessageBox.Show(MessageType.RESULT, message);
 
                 }
