@@ -39,10 +39,10 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         /// Applies the same four-field identity as CFCompare to an object record.
         /// </summary>
         public static bool IsObjBelongToSameCF(cfObjsForDB obj, string vendor, string model, 
-            UInt16 nDevRev, byte ncfDev)
+            UInt16 nDevRev, byte nCfRev)
         {
             if (obj.CF_Vendor == vendor && obj.CF_Model == model &&
-                obj.nDevRev == nDevRev && obj.nCfRev == ncfDev)
+                obj.nDevRev == nDevRev && obj.nCfRev == nCfRev)
                 return true;
             else
                 return false;
@@ -269,9 +269,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
         {
             if (GetAttrTypeByObjTypeAndAttrID(objType, attrID) == CFGAttrType.Standard)
             {
-                string temp = GetObjNameFromType(objType);
-                if (temp.Contains("CO") || temp.Contains("DO") || temp.Contains("UAPMO"))
-                    return temp;
+                string typeName = GetObjNameFromType(objType);
+                if (typeName.Contains("CO") || typeName.Contains("DO") || typeName.Contains("UAPMO"))
+                    return typeName;
                 else
                     return string.Format("{0}_{1:D2}",
                         GetObjNameFromType(objType), objNum);
