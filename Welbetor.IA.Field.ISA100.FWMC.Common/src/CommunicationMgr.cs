@@ -106,7 +106,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 Logger.Putlog("Exception in " + MethodBase.GetCurrentMethod(), LogLevel.Debug);
                 Logger.Putlog(sx.Message, LogLevel.Debug);
-                return -200;
+                return ErrCode.Err_SetUpConnection;
             }
 
             return 0;
@@ -176,7 +176,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 Logger.Putlog(ex.Message, LogLevel.Debug);
                 YFGWMessageBox.Show(MessageType.ERROR, string.Format("FWMC Error  {0}", 105));
 
-                return -200;
+                return ErrCode.Err_SetUpConnection;
             }
 
             return rc;
@@ -213,7 +213,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 if (socketSendReceive == null || socketSendReceive.Connected == false)
                 {
-                    return -200;  
+                    return ErrCode.Err_SetUpConnection;  
                 }
             }
 
@@ -226,7 +226,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             // NullReferenceException, which also ends as -201.
             if (payloadToSend == null)
             {
-                return -201;
+                return ErrCode.Err_SendDataToYFGW410;
             }
 
             int response = 0;
@@ -271,7 +271,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                        break;
                 }
 
-                return -201;
+                return ErrCode.Err_SendDataToYFGW410;
 
             }
             catch (System.Exception ex)
@@ -280,7 +280,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 Logger.Putlog(ex.Message, LogLevel.Debug);
                 Logger.Putlog(ex.StackTrace, LogLevel.Debug);
 
-                return -201;
+                return ErrCode.Err_SendDataToYFGW410;
             }
 
             return response;
@@ -312,7 +312,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             catch (SocketException sx)
             {
                 Logger.Putlog(sx.Message + "\n" + sx.SocketErrorCode + ":" + sx.ErrorCode, LogLevel.Debug);
-                return -204;
+                return ErrCode.Err_CloseConnection;
             }
             return 0;
         }
@@ -353,19 +353,19 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
 
                                 if (dataLength - 4 - (long)dataLenRecved - 4 < dataLenRecved2)
                                 {
-                                    return -202;
+                                    return ErrCode.Err_RecvDataFromYFGW410;
                                 }
 
                                 payload[1] = new byte[dataLenRecved2];
                                 Array.Copy(packetdata, 4 + dataLenRecved + 4, payload[1], 0, dataLenRecved2);
                                 return 0;
                             }
-                            return -202;
+                            return ErrCode.Err_RecvDataFromYFGW410;
                         }
 
                         if (dataLength - 4 < (long)dataLenRecved)
                         {
-                            return -202;
+                            return ErrCode.Err_RecvDataFromYFGW410;
                         }
                     }
 
@@ -382,7 +382,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 }
 
                 // Fewer than 4 bytes means the length header itself is not complete yet.
-                return -202;
+                return ErrCode.Err_RecvDataFromYFGW410;
             }
             catch (System.Exception ex)
             {
@@ -390,7 +390,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 Logger.Putlog(ex.Message, LogLevel.Debug);
                 Logger.Putlog(ex.StackTrace, LogLevel.Debug);
 
-                return -202;
+                return ErrCode.Err_RecvDataFromYFGW410;
             }
             finally
             {
@@ -419,7 +419,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     if (returnrecvbytes > dataRecved.Length - returnrecvbytestotoal)
                     {
                         Logger.Putlog("Received data exceeds receive buffer in " + MethodBase.GetCurrentMethod(), LogLevel.Debug);
-                        return -202;
+                        return ErrCode.Err_RecvDataFromYFGW410;
                     }
 
                     Array.Copy(buffertr, 0, dataRecved, returnrecvbytestotoal, returnrecvbytes);
@@ -429,12 +429,12 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     // Zero bytes means the peer closed the connection; the method then returns -202.
                     if (returnrecvbytes == 0)
                     {
-                        return -202;
+                        return ErrCode.Err_RecvDataFromYFGW410;
                     }
 
                     // TCP can split a frame across reads, so the accumulated bytes are parsed
                     // again after every chunk.
-                    if (GetWantedDataFromYF410(dataRecved, returnrecvbytestotoal) != -202)
+                    if (GetWantedDataFromYF410(dataRecved, returnrecvbytestotoal) != ErrCode.Err_RecvDataFromYFGW410)
                     {
                         return 0;
                     }
@@ -462,7 +462,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 {
                     // A timeout is the only socket error with its own code; all others give -202.
                     case 10060: //Connection timed out
-                        return -203;
+                        return ErrCode.Err_RecvDataTimeOut;
 
                     case 10061:
                         Logger.Putlog("Server Error!", LogLevel.Debug);
@@ -480,7 +480,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                     default:
                         break;
                 }
-                return -202;
+                return ErrCode.Err_RecvDataFromYFGW410;
             }
             catch (System.Exception ex)
             {
@@ -488,7 +488,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                 Logger.Putlog(ex.Message, LogLevel.Debug);
                 Logger.Putlog(ex.StackTrace, LogLevel.Debug);
 
-                return -202;
+                return ErrCode.Err_RecvDataFromYFGW410;
             }
             finally
             {
