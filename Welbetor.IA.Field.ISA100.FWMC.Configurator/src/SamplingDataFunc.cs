@@ -51,9 +51,9 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             return cf;
         }
 
-        public static bool IsSettingObjBelongToCF(SamplingConfigurationSettingData.SettingObjectData obj, string vendor, string model, ushort nDevRev, byte ncfDev)
+        public static bool IsSettingObjBelongToCF(SamplingConfigurationSettingData.SettingObjectData obj, string vendor, string model, ushort nDevRev, byte nCfRev)
         {
-            if (obj.CF_Vendor == vendor && obj.CF_Model == model && obj.nDevRev == nDevRev && obj.nCfRev == ncfDev)
+            if (obj.CF_Vendor == vendor && obj.CF_Model == model && obj.nDevRev == nDevRev && obj.nCfRev == nCfRev)
                 return true;
             else
                 return false;
