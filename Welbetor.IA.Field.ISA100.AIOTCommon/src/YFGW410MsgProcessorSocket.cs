@@ -167,19 +167,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             {
                 if (payloadFromSocket != null)
                 {
-                    if (payloadFromSocket.Length == 6)//data length = 0 write to YFGW operations do not have real data
-                    {
-                        transID = payloadFromSocket[0];
-                        OpResult = payloadFromSocket[1];
-
-                        if (!TransactionIDJudge(transID))
-                        {
-                            Logger.Putlog(string.Format(CultureInfo.InvariantCulture, "!!!Error!!!, Data receive process is not correct, Except{0} but{1}", transactionID, transID), LogLevel.Error);
-                            return -202;
-                        }
-                        return GetResponseSatus(OpResult);
-                    }
-                    else if (payloadFromSocket.Length > 6)
+                    if (payloadFromSocket.Length >= 6)
                     {
                         transID = payloadFromSocket[0];
                         OpResult = payloadFromSocket[1];
@@ -190,7 +178,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
                             return -202;
                         }
                         int retMsg = GetResponseSatus(OpResult);
-                        if (retMsg != (int)ErrorCodes.Wu)
+                        if (payloadFromSocket.Length == 6 || retMsg != (int)ErrorCodes.Wu)//data length = 0 write to YFGW operations do not have real data
                         {
                             return retMsg;
                         }

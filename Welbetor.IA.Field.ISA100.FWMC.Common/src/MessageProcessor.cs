@@ -225,7 +225,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             {
                 if (payloadFromSocket != null )
                 {
-                    if (payloadFromSocket.Length == 6)        //ok
+                    if (payloadFromSocket.Length >= 6)        //ok
                     {
                         trans_ID = payloadFromSocket[0];
                         response_code = payloadFromSocket[1];
@@ -235,21 +235,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
                         {
                             return -202;
                         }
-                        else
-                        {
-                            return GetResponseSatus(response_code);
-                        }
-                    }
-                    else if (payloadFromSocket.Length > 6)
-                    {
-                        trans_ID = payloadFromSocket[0];
-                        response_code = payloadFromSocket[1];
-
-                        if (!this.TransactionIDJudge(trans_ID))
-                        {
-                            return -202;
-                        }
-                        else if (GetResponseSatus(response_code) != 0)
+                        else if (payloadFromSocket.Length == 6 || GetResponseSatus(response_code) != 0)
                         {
                             return GetResponseSatus(response_code);
                         }
