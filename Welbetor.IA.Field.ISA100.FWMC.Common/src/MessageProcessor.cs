@@ -628,23 +628,20 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Common
             }
             if (status == 0)
             {
-                if (status == 0)
-                {
-                    this.DownloadDataToByteStream(this.NewTransactionID(), opType, opCode, downPayloadData);
-                    status = this.communicator.SendDataToYF410(this.payloadToSend);
+                this.DownloadDataToByteStream(this.NewTransactionID(), opType, opCode, downPayloadData);
+                status = this.communicator.SendDataToYF410(this.payloadToSend);
 
-                }
-                if (status == 0)
-                {
-                    status = this.communicator.BlockingRecvDataFromYF410();
+            }
+            if (status == 0)
+            {
+                status = this.communicator.BlockingRecvDataFromYF410();
 
-                }
-                if (status == 0)
-                {
+            }
+            if (status == 0)
+            {
 
-                    status = this.DecapsulatePayload(communicator.Payload0, ref upPayloadData);
+                status = this.DecapsulatePayload(communicator.Payload0, ref upPayloadData);
 
-                }
             }
             this.SetIsConnectionOK(status);
             return status;
