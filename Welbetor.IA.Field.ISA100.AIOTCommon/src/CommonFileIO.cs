@@ -1368,7 +1368,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             }
         }
 
-        public static void ExportValueToXML(object obj, string xmlFileName, bool append = false)
+        public static bool ExportValueToXML(object obj, string xmlFileName, bool append = false)
         {
             try
             {
@@ -1381,7 +1381,9 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
             catch (Exception ex)
             {
                 Logger.Putlog(ex.Message, LogLevel.Error);
+                return false;
             }
+            return true;
         }
 
         public static void ExportValueToXMLStream(object obj, StreamWriter sw)
@@ -1440,17 +1442,8 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         public static int WriteRouterInfoFile(string fileName, ConfigData data)
         {
             int errcode = 0;
-            try
+            if (!ExportValueToXML(data, fileName, false))
             {
-                XmlSerializer xmlSeler = new XmlSerializer(data.GetType());
-                using (TextWriter tw = new StreamWriter(fileName, false))
-                {
-                    xmlSeler.Serialize(tw, data);
-                }
-            }
-            catch (Exception ex)
-            {
-                Logger.Putlog(ex.Message, LogLevel.Error);
                 errcode = 909;
             }
             return errcode;
