@@ -70,6 +70,8 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             UpdateModbusCFGPageFromData();
             UpdateInputRegistersPageFromData();
             UpdateHoldingRegistersPageFromData();
+            inputPageNeedRefresh = false;
+            holdPageNeedfresh = false;
         }
 
         public List<ModbusParameter> GetAllParameters(LocalData data)
