@@ -257,6 +257,15 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
                 }
             }
 
+            // The routers chosen count this device, as InitRouterLinkedIONum counts the others.
+            foreach (RouterDevInfo rtInfo in RtDevList)
+            {
+                if ((rtInfo.DevTag == SelectedIODevList[index].PrimaryDevTag) || (rtInfo.DevTag == SelectedIODevList[index].SecondlyDevTag))
+                {
+                    rtInfo.LinkedIODevNum += SelectedIODevList[index].IncludedDevNum;
+                }
+            }
+
             // With no routers and no backbone routers, both tags stay empty and the device fails.
             if ((SelectedIODevList[index].PrimaryDevTag != "") || (SelectedIODevList[index].SecondlyDevTag != ""))
             {

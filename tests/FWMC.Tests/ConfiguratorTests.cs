@@ -694,6 +694,24 @@ namespace FWMC.Tests
         }
 
         [Fact]
+        public void AutoPathGivesARouterNoMoreThanFifteenDevices()
+        {
+            LocalData data = NewData();
+            Subnet subnet = NewSubnet(100, "BBR01", Enumerable.Range(1, 16).Select(i => "IO" + i).ToArray());
+            data.ISANetwork.SubnetList.Add(subnet);
+            Area area = new Area();
+            area.AreaInfor.SubnetID = 100;
+            AreaInfo info = new AreaInfo();
+            info.BBRDevList.Add(new DevIconInfo { DevTag = "BBR01", LocationX = 1000, LocationY = 1000 });
+            info.RTDevList.Add(new DevIconInfo { DevTag = "RT01", LocationX = 0, LocationY = 0 });
+            info.RTDevList.Add(new DevIconInfo { DevTag = "RT02", LocationX = 50, LocationY = 0 });
+            info.IODevList.AddRange(Enumerable.Range(1, 16).Select(i => new IODevInfo { DevTag = "IO" + i, LocationX = i, LocationY = 10, IncludedDevNum = 1 }));
+            Click(new AutoPathSettingWnd(info, data, area), "OnButtonOK_Click");
+            Assert.Equal(15, subnet.FieldDevList.Count(dev => dev.PrimaryParentTag == "RT01"));
+            Assert.Equal(15, subnet.FieldDevList.Count(dev => dev.SecondaryParentTag == "RT02"));
+        }
+
+        [Fact]
         public void RestoreRefusesAFileThatIsNotABackup()
         {
             string file = Path.GetTempFileName();
