@@ -516,7 +516,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
 					// index is set before the item is copied.
 					if (entProfinetMapping.itemList[i].enable == 0 && data.ProfinetSetting.ParameterList[l].Mapped && data.ProfinetSetting.ParameterList[l].indexForDB == 0)
 					{
-						data.ProfinetSetting.ParameterList[l].indexForDB = (byte)(i + 1);
+						data.ProfinetSetting.ParameterList[l].indexForDB = i + 1;
 						CFGDataMapper.CopyProfinetMappingItem(data, data.ProfinetSetting.ParameterList[l], entCfFile, entCfObj, entConcenObj, entDisperObj, entBBR, entDev, ref entProfinetMapping, i);
 						break;
 					}

@@ -241,7 +241,7 @@ namespace Welbetor.IA.Field.ISA100.FWMC.Configurator
             if (subnetBBR.ModelType == CFGModelTypes.ISA100)
                 entBBR.BBRConfigInfos[bbrID].modelMode = 1;
             else
-                entBBR.BBRConfigInfos[bbrID].modelMode = 0;
+                entBBR.BBRConfigInfos[bbrID].modelMode = 2;
             entBBR.BBRConfigInfos[bbrID].duocastGroupID = subnetBBR.DuocastGroupIndex;
             // The index of the network record, not the network ID. It must fit in a byte.
             entBBR.BBRConfigInfos[bbrID].networkRecID = (byte)netRecID;

@@ -630,7 +630,9 @@ namespace FWMC.Tests
             LocalData data = NewData();
             Subnet subnet = NewSubnet(5, "BBR01", "FT01", "FT02");
             subnet.FieldDevList[1].PrimaryParentTag = "FT01";
+            subnet.BBRList.Add(new Subnet.BBR { BBRTag = "BBR02", ModelType = CFGModelTypes.YFGW510, IPAddr = IP("192.168.200.112") });
             data.ISANetwork.SubnetList.Add(subnet);
+            data.ProfinetSetting.ParameterList.AddRange(Enumerable.Range(1, 257).Select(i => new ProfinetSettingData.ProfinetParamData { ParameterName = "GW01.S" + i, ParameterType = ProfinetParamType.ControlParamSnapshot, Mapped = true }));
             Area area = new Area();
             area.AreaInfor.AreaName = "AREA1";
             area.AreaInfor.SubnetID = 5;
@@ -651,7 +653,8 @@ namespace FWMC.Tests
 
             Subnet backSubnet = back.ISANetwork.SubnetList.Single();
             Assert.Equal(5, backSubnet.SubnetInfor.SubnetID);
-            Assert.Equal("BBR01", backSubnet.BBRList.Single().BBRTag);
+            Assert.Equal(new[] { "BBR01", "BBR02" }, backSubnet.BBRList.Select(bbr => bbr.BBRTag));
+            Assert.Equal(Enumerable.Range(1, 257), data.ProfinetSetting.ParameterList.Select(parameter => parameter.indexForDB));
             Assert.Equal(new[] { "FT01", "FT02" }, backSubnet.FieldDevList.Select(d => d.DevTag).OrderBy(t => t));
             Assert.Equal("FT01", backSubnet.FieldDevList.Single(d => d.DevTag == "FT02").PrimaryParentTag);
             Area backArea = back.GraphicEditor.AreaList.Single();
