@@ -1067,7 +1067,7 @@ namespace Welbetor.IA.Field.ISA100.AIOTCommon
         /// <summary>
         /// Indicates the size of bin image that is the target to be written or read.Maximum 3840 bytes.
         /// </summary>
-        public byte blockSize;
+        public ushort blockSize;
 
         /// <summary>
         /// Indicates the offset of read or write area in image area where it is read or write.
